@@ -1,0 +1,45 @@
+using UnityEngine;
+
+[System.Serializable]
+public class caminoMapa : MonoBehaviour {
+
+	public GameObject caminoPunteado1 ;
+	public GameObject caminoPunteado2 ;
+	public GameObject caminoPunteado3 ;
+	public GameObject caminoPunteado4 ;
+	public GameObject caminoPunteado5 ;
+	public GameObject caminoPunteado6 ;
+	public GameObject caminoPunteado7 ;
+	public GameObject caminoPunteado8 ;
+	public GameObject caminoPunteado9 ;
+	public GameObject caminoPunteado10 ;
+	public GameObject caminoPunteado11 ;
+	public GameObject caminoPunteado12 ;
+	public GameObject caminoPunteado13 ;
+	public GameObject caminoPunteado14 ;
+	public GameObject caminoPunteado15 ;
+	public GameObject caminoPunteado16 ;
+	public GameObject caminoPunteado17 ;
+	public GameObject caminoPunteado18 ;
+	public GameObject caminoPunteado19 ;
+	public GameObject caminoPunteado20 ;
+	public GameObject caminoActual ;
+	public int nivelActual ;
+	 public string camino;
+
+	void Start() {
+		// GameObject.Find sees only active objects, so "Cam" + level must already be active;
+		// otherwise it returns null and the next line throws.
+		caminoActual = GameObject.Find ("Cam" + nivelActual);
+		caminoActual.SetActive (true);
+		camino = "Cam" + nivelActual;
+	}
+
+	/// <summary>
+	/// Runs every frame, so nivelActual follows the player's level only after Start has already
+	/// used the Inspector value.
+	/// </summary>
+	void Update() {
+		nivelActual = manejadorEscenarioNiveles.nivelActualJugador;
+	}
+}

@@ -1,0 +1,16 @@
+using UnityEngine;
+
+ [System.Serializable]
+public class efectoSLOWMOTION : MonoBehaviour
+{
+	// Use this for initialization
+	public virtual  void Start (){
+		
+		
+	}
+	
+	// Update is called once per frame
+	public virtual  void Update (){
+		
+	}
+}

@@ -1,0 +1,46 @@
+using UnityEngine;
+
+public class escaladorArmeria : MonoBehaviour {
+
+	//se instancian las imagenes que google cardboard elimina vignete
+	public GameObject fondoArmaNormal;
+	public GameObject fondoArmaResol43;
+
+	// Use this for initialization
+	public virtual void Start () {
+
+		var x=0.0f;
+		var y=0.0f;
+
+		var resoldivid = 0.0f;
+
+		x = Screen.width;
+		y = Screen.height;
+
+		// 1.34 separates 4:3 screens (about 1.33) from wider ones; e.g. 1024x768 gives 1.33 and
+		// switches to the 4:3 layout.
+		resoldivid = 1.34f;
+
+		Debug.Log("ancho: "+x.ToString()+"alto:"+y.ToString()+"ancho/alto: "+ (x/y).ToString() );
+
+		if( (x/y) > resoldivid ) //resol de 16:9 = 381;
+			{
+			//maximo
+			}
+			else
+			{
+			// Narrow screens shrink the armory to 0.15 and swap in the 4:3 background.
+			transform.localScale = new Vector3(0.15f,0.15f,0.15f);//minimo
+			fondoArmaNormal.SetActive(false);//arma desactivada
+			fondoArmaResol43.SetActive(true);//arma 4:3 activa
+			}
+
+	
+	
+	}
+	
+	// Update is called once per frame
+	public virtual void Update () {
+		
+	}
+}
