@@ -5,7 +5,7 @@ using AlbeTix.IxviRo;
 
 
 	
-public class Manager_botones : MonoBehaviour{
+public partial class Manager_botones : MonoBehaviour{
   
     public     string URLmarket;
     public     string url_privacy_policy;    

@@ -155,6 +155,7 @@ public class menu0 : MonoBehaviour {
 				PlayerPrefs.SetString ("lenguaje", "ingles");
 				PlayerPrefs.SetString ("fxSound", "SI");
 				PlayerPrefs.SetString ("musica", "SI");
+				PlayerPrefs.SetString ("nivelACargar", "menu1");
 		}
 
 		estado="CARGANDO";

@@ -152,6 +152,12 @@ namespace AlbeTix.IxviRo
 			pluginClass.CallStatic("SetBannerPosition", position);
 		}
 
+		public enum eBxBannerAdPosition { Top = 0 }
+
+		public void SetBannerPosition(eBxBannerAdPosition position) {
+			SetBannerPosition((int)position);
+		}
+
 		public void OnWin()
 		{
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
@@ -290,7 +296,7 @@ namespace AlbeTix.IxviRo
 			pluginClass.CallStatic("SaveScreen", aScreen);
 		}
 		        
-		public void SaveEvent(string aCategory, string aAction, string aLabel, long aValue) {
+		public void SaveEvent(string aCategory, string aAction, string aLabel, long aValue = 0) {
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
 			pluginClass.CallStatic("SaveEvent", aCategory, aAction, aLabel, aValue);
 		}
@@ -530,6 +536,16 @@ namespace AlbeTix.IxviRo
 		{
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
 			pluginClass.CallStatic("Setapplicationlanguage", aLanguage);
+		}
+
+		public void saveConsentAccepted(bool accepted) {
+			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
+			pluginClass.CallStatic("saveConsentAccepted", accepted);
+		}
+
+		public bool isConsentAccepted() {
+			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
+			return pluginClass.CallStatic<bool>("isConsentAccepted");
 		}
 
 		public void GPGShowLeaderboard(string id) {
