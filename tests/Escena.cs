@@ -1,6 +1,7 @@
 // The tests' one helper: a fresh launch of the game (engine, preferences, plugin and the game's
 // static flags reset), and running frames until a condition holds.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using UnityEngine;
@@ -10,19 +11,20 @@ using Xunit;
 
 public static class Escena
 {
+	// Every static field's value at launch (the first read runs its initializer, which a type runs once only).
+	static Dictionary<FieldInfo, object> iniciales;
+
 	public static void Nueva()
 	{
 		Debug.echo = false;
+		Debug.log.Clear();
 		Engine.Reset();
 		com.bridadex.IxviRo.Reset();
-		foreach (Type tipo in typeof(menu0).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition))
-		{
-			foreach (FieldInfo campo in tipo.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-				if (!campo.IsLiteral && !campo.IsInitOnly)
-					campo.SetValue(null, campo.FieldType.IsValueType ? Activator.CreateInstance(campo.FieldType) : null);
-			if (tipo.TypeInitializer != null)
-				tipo.TypeInitializer.Invoke(null, null);
-		}
+		iniciales = iniciales ?? typeof(menu0).Assembly.GetTypes().Where(t => !t.IsGenericTypeDefinition)
+			.SelectMany(t => t.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
+			.Where(c => !c.IsLiteral && !c.IsInitOnly).ToDictionary(c => c, c => c.GetValue(null));
+		foreach (var inicial in iniciales)
+			inicial.Key.SetValue(null, inicial.Value);
 	}
 
 	// Runs frames until the condition holds, at most for the given seconds; answers whether it held.
