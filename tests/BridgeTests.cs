@@ -200,9 +200,14 @@ public class BridgeTests
 	public void ElAnuncioCruzadoDelPluginSeMuestraAbreSuDestinoYSaleDeBurbuja()
 	{
 		Escena.Nueva();
-		Plugin.crossPromotionAds = "1#market://details?id=otro#" + Imagen("cp_otro.png");
 		Puente();
 		CrossPromotionManager manager = Arranque.Objeto<CrossPromotionManager>("CrossPromotionManager");
+		Engine.RunFrame();
+		Assert.False(manager.IsInitialized);
+
+		// No line at Start: the plugin's ad server answer brings it later.
+		Plugin.crossPromotionAds = "1#market://details?id=otro#" + Imagen("cp_otro.png");
+		Engine.SendMessageNextFrame("IxviRo", "onAdsServerRequestCompleted", null);
 		Engine.RunFrame();
 		Assert.True(manager.IsInitialized);
 
