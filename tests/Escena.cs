@@ -32,4 +32,15 @@ public static class Escena
 			Engine.RunFrame();
 		return condicion();
 	}
+
+	// Presses, at its centre, the n-th thing drawn last frame with this text or texture name, and runs a frame.
+	public static void Pulsar(string nombre, int cual = 0)
+	{
+		GUI.Drawn dibujo = GUI.drawn.Where(d => d.text == nombre).ElementAtOrDefault(cual);
+		Assert.True(dibujo != null, nombre + " is not on screen");
+		Input.Click(dibujo.rect.center.x, dibujo.rect.center.y);
+		Engine.RunFrame();
+	}
+
+	public static bool Dibujado(string nombre) { return GUI.drawn.Any(d => d.text == nombre); }
 }

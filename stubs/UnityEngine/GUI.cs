@@ -64,7 +64,7 @@ namespace UnityEngine
         public static GUISkin skin { get { return _skin ?? defaultSkin; } set { _skin = value; } }
 
         internal static void Reset() { drawn = new List<Drawn>(); current = new List<Drawn>(); BeginFrame(); }
-        internal static void BeginFrame() { current = new List<Drawn>(); areas.Clear(); BeginBehaviour(); }
+        internal static void BeginFrame() { current = new List<Drawn>(); areas.Clear(); clickUsed = false; BeginBehaviour(); }
         internal static void BeginBehaviour() { matrix = Matrix4x4.identity; color = Color.white; _skin = null; enabled = true; areas.Clear(); }
         internal static void EndFrame() { drawn = current; }
         internal static void PushArea(Rect r) { areas.Push(Offset() + new Vector2(r.x, r.y)); }
@@ -98,11 +98,16 @@ namespace UnityEngine
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { Record("Texture", position, Name(image)); }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) { Record("Texture", position, Name(image)); }
 
+        // The first button drawn under a click takes it (the engine uses the event), so a button drawn
+        // later in the same place, or that appears in the same pass, does not fire too.
+        static bool clickUsed;
         static bool Pressed(Rect screen, bool repeat)
         {
-            if (!enabled) return false;
+            if (!enabled || (!repeat && clickUsed)) return false;
             Vector2? p = repeat ? Input.heldPoint : Input.clickPoint;
-            return p.HasValue && screen.Contains(p.Value);
+            if (!p.HasValue || !screen.Contains(p.Value)) return false;
+            if (!repeat) clickUsed = true;
+            return true;
         }
         public static bool Button(Rect position, string text) { return Pressed(Record("Button", position, text), false); }
         public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(Record("Button", position, text), false); }
