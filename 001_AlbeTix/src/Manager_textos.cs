@@ -73,7 +73,7 @@ public class Manager_textos:MonoBehaviour
         else
         {
             // These flags are independent. If several are set, the last one assigned
-            // (nivelDeSniper) is what stays shown.
+            // (nivelHunter) is what stays shown.
             if (soyDineroJugador)
             {
                 textoInicial.text = PlayerPrefs.GetInt("dinero").ToString();
@@ -91,7 +91,7 @@ public class Manager_textos:MonoBehaviour
 
             if (soyNivelSniper)
             {
-                textoInicial.text = PlayerPrefs.GetString("nivelDeSniper");
+                textoInicial.text = PlayerPrefs.GetString("nivelHunter");
             }
         }
     }

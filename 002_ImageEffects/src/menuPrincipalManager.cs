@@ -7,7 +7,7 @@ public class menuPrincipalManager : MonoBehaviour
 	public menuPrincipalManager() { }
 	
 	// Initializer, performed when this script runs for the first time.
-	public void start()
+	public void Start()
 	{
 		ShowMenu(this.CurrentMenu);
 	}

@@ -26,7 +26,7 @@ public class popUpRate : MonoBehaviour {
 	void Start () {
 		numEstrellas = 0 ;
 		// Set while open so other scripts can see a popup is up; each closing path below clears
-		// it, except rate later.
+		// it.
 		manejadorEscenarioNiveles.hayUnPopUp = true;
 		popHab = "popUpNumEstrellas";
 
@@ -163,6 +163,7 @@ public class popUpRate : MonoBehaviour {
 
 	public void botonRateLater () {//del popUp RATE US
 		manejadorSonidosCamara.huboSwich = true;
+		manejadorEscenarioNiveles.hayUnPopUp = false;
 		gameObject.SetActive (false);
 	}
 

@@ -109,6 +109,7 @@ public class popUpRate2sniEstrellas : MonoBehaviour {
 
 	public void botonRateLater () {//del popUp RATE US
 		manejadorSonidosCamara.huboSwich = true;
+		manejadorEscenarioNiveles.hayUnPopUp = false;
 		gameObject.SetActive (false);
 	}
 
