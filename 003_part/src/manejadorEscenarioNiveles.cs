@@ -1,9 +1,10 @@
 using UnityEngine;
 
 /// <summary>
-/// The level map's manager. It takes the player's level from "nivel" (1 to 40 on the map), gives
-/// the area of the selected level and how much of the player's area is done, names the selected
-/// mission, and counts down the missing-gem notice and the special-hunt time.
+/// The level map's manager. It takes the player's level from "nivel" (1 to 40 on the map) and
+/// selects that mission as a normal one, gives the area of the selected level and how much of that
+/// area is done, names the selected mission, and counts down the missing-gem notice and the
+/// special-hunt time.
 /// </summary>
 public class manejadorEscenarioNiveles : MonoBehaviour
 {
@@ -23,12 +24,14 @@ public class manejadorEscenarioNiveles : MonoBehaviour
 	public virtual void Start (){
 		nivelActualJugador = Mathf.Clamp(PlayerPrefs.GetInt("nivel"), 1, 40);
 		nivel_selec = nivelActualJugador;
+		MANAGER_DATOS.Mision_selec_EsEspecial = false;
 	}
 
 	public virtual void Update (){
-		// Ten missions an area: level 23 is in area 3, and a player on level 13 has done 20% of area 2.
+		// Ten missions an area: level 23 is in area 3; a player on level 13 has done 20% of area 2,
+		// all of area 1 and none of area 3.
 		area_selec = (nivel_selec - 1) / 10 + 1;
-		porcentaje = ((nivelActualJugador - 1) % 10) * 10;
+		porcentaje = Mathf.Clamp(nivelActualJugador - 1 - (area_selec - 1) * 10, 0, 10) * 10;
 		if (nombresMisiones != null && nivel_selec >= 1 && nivel_selec <= nombresMisiones.Length)
 			texto_nivel_selec = nombresMisiones[nivel_selec - 1];
 
