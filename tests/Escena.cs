@@ -21,8 +21,20 @@ public static class Escena
 				if (!campo.IsLiteral && !campo.IsInitOnly)
 					campo.SetValue(null, campo.FieldType.IsValueType ? Activator.CreateInstance(campo.FieldType) : null);
 			if (tipo.TypeInitializer != null)
-				tipo.TypeInitializer.Invoke(null, null);
+				Inicializador(tipo.TypeInitializer)();
 		}
+	}
+
+	// The runtime runs a static constructor once, and Invoke on it again does nothing, so it is called anew from IL.
+	static readonly System.Collections.Generic.Dictionary<ConstructorInfo, Action> inicializadores = new System.Collections.Generic.Dictionary<ConstructorInfo, Action>();
+	static Action Inicializador(ConstructorInfo estatico)
+	{
+		if (inicializadores.TryGetValue(estatico, out Action hecho)) return hecho;
+		var metodo = new System.Reflection.Emit.DynamicMethod("cctor", null, Type.EmptyTypes, estatico.Module, true);
+		var il = metodo.GetILGenerator();
+		il.Emit(System.Reflection.Emit.OpCodes.Call, estatico);
+		il.Emit(System.Reflection.Emit.OpCodes.Ret);
+		return inicializadores[estatico] = (Action)metodo.CreateDelegate(typeof(Action));
 	}
 
 	// Runs frames until the condition holds, at most for the given seconds; answers whether it held.

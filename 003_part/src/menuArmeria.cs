@@ -643,7 +643,8 @@ public class menuArmeria : MonoBehaviour
 		Debug.Log ("TOCO BOTON ADD para agregar recursos si IxviRo.IsRewardedAdAvaibleToShow==true ENTONCES muestra cartel de recursos x video (linea1204 menuArmeria)");
 		// The two conditions are exact complements, so exactly one branch runs. With no rewarded
 		// video ready, or the "rewarded_ad_available" property at 0, the player goes straight to
-		// the store. Otherwise the pop-up opens on its video offer.
+		// the store. Otherwise the pop-up opens on its video offer. Either way Escape waits for it.
+		mostrandoPopUpStore=true;
 		if (AlbeTix.IxviRo.IxviRo.GetInstance().IsRewardedAdAvailableToShow () == false || AlbeTix.IxviRo.IxviRo.GetInstance().GetIntProperty ("rewarded_ad_available", 0) == 0)
 		{
 			manejadorSTOREiap.mostrarPopUpStore=true;
@@ -1062,10 +1063,11 @@ public class menuArmeria : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Same exit path as Escape, but without Escape's check for an equipped weapon or an open store
-	/// pop-up.
+	/// Same exit path as Escape, and like it refused while no weapon is equipped. The store pop-up
+	/// covers this button, so it needs no store check.
 	/// </summary>
 	public virtual void tocoBoton_X(){
+		if(PlayerPrefs.GetString("armaSeleccionada")==""){tiempoCartel=1;manejadorSonidosCamara.bloqueado=true;return;}
 		estado="SALIENDO";
 		StartCoroutine_Auto(FadeIn());
 		manejadorSonidosCamara.huboSwich=true;
