@@ -1052,7 +1052,7 @@ if( MANAGER_DATOS.Mision_selec_EsEspecial==false) {
 }
 	else {
 					//MISIONES ESPECIALES
-		if(PlayerPrefs.GetInt("nivel")<=10) {
+		if(MANAGER_DATOS.nivEspArea<=10) {
 		nombreArea 			= area + "1";
 		escenaEspecial1.	SetActive(true);
 		
@@ -1063,7 +1063,7 @@ if( MANAGER_DATOS.Mision_selec_EsEspecial==false) {
 		reward 				=       50;
 
 		}
-		if(PlayerPrefs.GetInt("nivel")>10 && PlayerPrefs.GetInt("nivel")<=20) {
+		if(MANAGER_DATOS.nivEspArea>10 && MANAGER_DATOS.nivEspArea<=20) {
 		nombreArea 			= area + "2";
 		escenaEspecial1.	SetActive(true);
 		cantidadPresas 		=       2;
@@ -1073,7 +1073,7 @@ if( MANAGER_DATOS.Mision_selec_EsEspecial==false) {
 		reward 				=       150;
 
 		}
-		if(PlayerPrefs.GetInt("nivel")>20 && PlayerPrefs.GetInt("nivel")<=30) {
+		if(MANAGER_DATOS.nivEspArea>20 && MANAGER_DATOS.nivEspArea<=30) {
 		nombreArea 			= area + "3";
 		escenaEspecial1.	SetActive(true);
 		cantidadPresas 		=       3;
@@ -1083,7 +1083,7 @@ if( MANAGER_DATOS.Mision_selec_EsEspecial==false) {
 		reward 				=       250;
 
 		}
-		if(PlayerPrefs.GetInt("nivel")>30 && PlayerPrefs.GetInt("nivel")<=40) {
+		if(MANAGER_DATOS.nivEspArea>30 && MANAGER_DATOS.nivEspArea<=40) {
 		nombreArea 			= area + "4";
 		escenaEspecial1.	SetActive(true);
 		
@@ -1200,9 +1200,9 @@ if( Input.GetKeyDown(KeyCode.Escape) ) {
 			IxviRo.GetInstance().SaveEvent("Levels","Initialized",PlayerPrefs.GetInt("nivel").ToString(),1);
 		} else {
 			if(MANAGER_DATOS.nivEspArea <=10 )  Application.LoadLevel("NIVELsniperVSsniperAREA1");
-			if(MANAGER_DATOS.nivEspArea >10 && PlayerPrefs.GetInt("nivel")<=20 )  Application.LoadLevel("NIVELsniperVSsniperAREA2");
-			if(MANAGER_DATOS.nivEspArea >20 && PlayerPrefs.GetInt("nivel")<=30 )  Application.LoadLevel("NIVELsniperVSsniperAREA3");
-			if(MANAGER_DATOS.nivEspArea >30 && PlayerPrefs.GetInt("nivel")<=40 )  Application.LoadLevel("NIVELsniperVSsniperAREA4");
+			if(MANAGER_DATOS.nivEspArea >10 && MANAGER_DATOS.nivEspArea<=20 )  Application.LoadLevel("NIVELsniperVSsniperAREA2");
+			if(MANAGER_DATOS.nivEspArea >20 && MANAGER_DATOS.nivEspArea<=30 )  Application.LoadLevel("NIVELsniperVSsniperAREA3");
+			if(MANAGER_DATOS.nivEspArea >30 && MANAGER_DATOS.nivEspArea<=40 )  Application.LoadLevel("NIVELsniperVSsniperAREA4");
 			}
 		}
 		
