@@ -49,7 +49,6 @@ public class UnscaledPhysicsObject : MonoBehaviour {
 	}
 
 	void Start () {
-		_velocity = Vector3.zero;
 		// Registers only if the controller already exists when Start runs; otherwise this object
 		// is never checked until SetCollisionDisabled(false) is called.
 		if (UnscaledPhysicsController.instance)

@@ -1,5 +1,6 @@
 // Stand-in for the Unity engine's physics: colliders with world bounds from their transform,
-// trigger and collision messages at the end of each physics step, rays against those bounds,
+// trigger and collision messages at the end of each physics step, rays against those bounds
+// (a sphere or circle collider answers its own rays as a sphere or circle),
 // and CharacterController.Move. No forces are simulated.
 using System;
 using System.Collections.Generic;
@@ -26,7 +27,7 @@ namespace UnityEngine
         }
         public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
         public Vector3 ClosestPointOnBounds(Vector3 p) { return bounds.ClosestPoint(p); }
-        public bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        public virtual bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default(RaycastHit);
             if (!bounds.IntersectRay(ray, out float d) || d > maxDistance) return false;
@@ -48,6 +49,17 @@ namespace UnityEngine
         public float radius = 0.5f;
         protected override Vector3 LocalCenter { get { return center; } }
         protected override Vector3 LocalSize { get { return Vector3.one * radius * 2; } }
+        // A ray against the sphere itself, its radius scaled by the largest axis.
+        public override bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
+        {
+            hitInfo = default(RaycastHit);
+            Vector3 s = transform.lossyScale, c = transform.TransformPoint(center);
+            float r = radius * Math.Max(Math.Abs(s.x), Math.Max(Math.Abs(s.y), Math.Abs(s.z)));
+            if (!Physics.RaySphere(ray, c, r, out float d) || d > maxDistance) return false;
+            Vector3 p = ray.GetPoint(d);
+            hitInfo = new RaycastHit { point = p, normal = (p - c).normalized, distance = d, collider = this };
+            return true;
+        }
     }
     public class CapsuleCollider : Collider
     {
@@ -126,6 +138,14 @@ namespace UnityEngine
             RaycastHit h = MakeHitOnBounds(c.bounds, ray, d);
             h.collider = c;
             return h;
+        }
+        // The entry distance of a ray into a sphere (0 from inside), if it meets it ahead.
+        internal static bool RaySphere(Ray ray, Vector3 c, float r, out float d)
+        {
+            Vector3 oc = ray.origin - c;
+            float b = Vector3.Dot(oc, ray.direction), disc = b * b - (oc.sqrMagnitude - r * r);
+            d = disc < 0 ? 0 : Math.Max(0, -b - (float)Math.Sqrt(disc));
+            return disc >= 0 && -b + Math.Sqrt(disc) >= 0;
         }
         internal static RaycastHit MakeHitOnBounds(Bounds b, Ray ray, float d)
         {
@@ -259,6 +279,15 @@ namespace UnityEngine
             foreach (Collider2D c in Object.FindObjectsOfType<Collider2D>())
             {
                 if (!c.enabled || (layerMask & (1 << c.gameObject.layer)) == 0) continue;
+                if (c is CircleCollider2D circle)
+                {
+                    // A circle in the plane of the ray, its radius scaled by the larger axis.
+                    Vector3 m = c.bounds.center, s = c.transform.lossyScale; m.z = ray.origin.z;
+                    if (!Physics.RaySphere(ray, m, circle.radius * Math.Max(Math.Abs(s.x), Math.Abs(s.y)), out float dc) || dc > distance) continue;
+                    Vector3 p = ray.GetPoint(dc);
+                    hits.Add(new RaycastHit2D { point = p, normal = (p - m).normalized, distance = dc, collider = c });
+                    continue;
+                }
                 Bounds b = c.bounds; b.extents = new Vector3(b.extents.x, b.extents.y, 1);
                 if (!b.IntersectRay(ray, out float d) || d > distance) continue;
                 RaycastHit h = Physics.MakeHitOnBounds(b, ray, d);
