@@ -8,9 +8,8 @@ public class MANAGERcanvasReloacion21_9 : MonoBehaviour {
 	public void Start () {
 		float relacion;
 		
-		// Screen.width and Screen.height are ints, so this is integer division: 2340x1080 gives 2,
-		// 1920x1080 gives 1, so the 1.9 check only passes at ratio 2 or more.
-		relacion= Screen.width/Screen.height;
+		// Screen.width and Screen.height are ints, so one is cast for the ratio: 2340x1080 gives 2.17.
+		relacion= (float)Screen.width/Screen.height;
 		
 		if(relacion>=1.9f){
 			canvasNormal.SetActive(false);

@@ -144,8 +144,9 @@ namespace UnityEngine
                 Application.loadedLevelName = scene;
                 Application.loadedLevel = Application.levelsLoaded.Count;
                 Application.levelsLoaded.Add(scene);
-                foreach (MonoBehaviour mb in LiveBehaviours().ToArray()) Call(mb, "OnLevelWasLoaded", Application.loadedLevel);
+                // As in the engine, the new scene's objects exist when OnLevelWasLoaded is sent.
                 if (sceneSetups.TryGetValue(scene, out Action setUp)) setUp();
+                foreach (MonoBehaviour mb in LiveBehaviours().ToArray()) Call(mb, "OnLevelWasLoaded", Application.loadedLevel);
             }
         }
         // UnitySendMessage from a plugin: the message reaches the named object at the start of the next frame.
