@@ -129,20 +129,25 @@ public class FisicaSinEscalaTests
 		UnscaledPhysicsObject a = Cuerpo<CircleCollider2D>("a", Vector3.zero, false);
 		UnscaledPhysicsObject b = Cuerpo<CircleCollider2D>("b", new Vector3(0.6f, 0.6f, 0), false);
 		Cuerpo<BoxCollider2D>("caja", new Vector3(-0.9f, 0, 0), false);
+		UnscaledPhysicsObject suelo = Cuerpo<BoxCollider2D>("suelo", new Vector3(0, -0.9f, 0), false);
+		suelo.GetComponent<BoxCollider2D>().size = new Vector2(0.6f, 1);
 		Engine.RunFrame();
 
-		Assert.Equal(new[] { "Enter b", "Enter caja" }, De(a).vistos);
+		Assert.Equal(new[] { "Enter b", "Enter caja", "Enter suelo" }, De(a).vistos);
 		Vector3 haciaB = b.transform.position.normalized;
 		Cerca(-haciaB, De(a).colisiones[0].normal);
 		Cerca(b.transform.position - haciaB * 0.5f, De(a).colisiones[0].point);
 		// The box is met by the ray to the right from the circle's left edge, inside the box.
 		Cerca(new Vector3(-0.5f, 0, 0), De(a).colisiones[1].point);
 		Cerca(Vector3.right, De(a).colisiones[1].normal);
+		// A narrow box below is met by the ray down across the circle, on its top.
+		Cerca(new Vector3(0, -0.4f, 0), De(a).colisiones[2].point);
+		Cerca(Vector3.up, De(a).colisiones[2].normal);
 		Assert.Equal(new[] { "Enter a" }, De(b).vistos);
 
 		b.transform.position = new Vector3(3, 3, 0);
 		Engine.RunFrame();
-		Assert.Equal(new[] { "Enter b", "Enter caja", "Stay", "Exit b" }, De(a).vistos);
+		Assert.Equal(new[] { "Enter b", "Enter caja", "Enter suelo", "Stay", "Exit b" }, De(a).vistos);
 		Assert.Empty(Engine.errors);
 	}
 }

@@ -212,8 +212,8 @@ public class UnscaledPhysicsObject : MonoBehaviour {
 //								 SPECIAL COLLIDER: BOX 
 								Vector3 collisionDirection = Vector3.right;
 								// A box has no direction derived from positions. The ray is tried
-								// right, down, left, then up, and the loop stops at the first hit
-								// on the box.
+								// right, down, left, then up across the circle, and the loop stops
+								// at the first hit on the box.
 								Ray ray = new Ray(correctedCenter-collisionDirection*radius, collisionDirection);
 								bool hitFound = false;
 								if(ray.direction != Vector3.zero) {
@@ -233,6 +233,8 @@ public class UnscaledPhysicsObject : MonoBehaviour {
 										} else if (i == 2) {
 											ray.direction = Vector3.up;
 										}
+										// Each ray spans the diameter, from the edge behind it.
+										ray.origin = correctedCenter - ray.direction * radius;
 									}
 									if (!hitFound) {							// Colission is not detected. Only when the center of the 
 																				// the Box Collider2D is inside of the circle Collider2D. 
