@@ -1067,7 +1067,12 @@ public class menuArmeria : MonoBehaviour
 	/// covers this button, so it needs no store check.
 	/// </summary>
 	public virtual void tocoBoton_X(){
-		if(PlayerPrefs.GetString("armaSeleccionada")==""){tiempoCartel=1;manejadorSonidosCamara.bloqueado=true;return;}
+		if(PlayerPrefs.GetString("armaSeleccionada")=="")
+		{
+			tiempoCartel=1;
+			manejadorSonidosCamara.bloqueado=true;
+			return;
+		}
 		estado="SALIENDO";
 		StartCoroutine_Auto(FadeIn());
 		manejadorSonidosCamara.huboSwich=true;
