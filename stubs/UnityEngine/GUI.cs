@@ -64,7 +64,7 @@ namespace UnityEngine
         public static GUISkin skin { get { return _skin ?? defaultSkin; } set { _skin = value; } }
 
         internal static void Reset() { drawn = new List<Drawn>(); current = new List<Drawn>(); BeginFrame(); }
-        internal static void BeginFrame() { current = new List<Drawn>(); areas.Clear(); BeginBehaviour(); }
+        internal static void BeginFrame() { current = new List<Drawn>(); areas.Clear(); clickUsed = false; BeginBehaviour(); }
         internal static void BeginBehaviour() { matrix = Matrix4x4.identity; color = Color.white; _skin = null; enabled = true; areas.Clear(); }
         internal static void EndFrame() { drawn = current; }
         internal static void PushArea(Rect r) { areas.Push(Offset() + new Vector2(r.x, r.y)); }
@@ -98,11 +98,15 @@ namespace UnityEngine
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { Record("Texture", position, Name(image)); }
         public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) { Record("Texture", position, Name(image)); }
 
+        // A button that takes the click uses it, as the engine uses the event: no later button that frame sees it.
+        static bool clickUsed;
         static bool Pressed(Rect screen, bool repeat)
         {
-            if (!enabled) return false;
+            if (!enabled || (!repeat && clickUsed)) return false;
             Vector2? p = repeat ? Input.heldPoint : Input.clickPoint;
-            return p.HasValue && screen.Contains(p.Value);
+            bool hit = p.HasValue && screen.Contains(p.Value);
+            if (hit && !repeat) clickUsed = true;
+            return hit;
         }
         public static bool Button(Rect position, string text) { return Pressed(Record("Button", position, text), false); }
         public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(Record("Button", position, text), false); }

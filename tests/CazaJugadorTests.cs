@@ -1,0 +1,268 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+// A hunt level built in code, as its scene would hold it: the persistent IxviRo, indestructible,
+// sound and night-light objects, the player (camera, buttons, shooter, walker, weapons), the HUD
+// canvas and the level's referee.
+public class Nivel
+{
+	public static readonly string[] armas = { "sniper", "carabina", "rifle", "sniper4", "ametralladoraConMira", "sniper2", "sniper3", "sniper5", "sniper6", "rifleCalsico1", "rifleModerno1" };
+	public static readonly string[] modelos = { "sniper", "carabina", "rifle", "ametralladoraM16", "ametralladoraConMira", "sniper2", "sniper3", "sniper5", "sniper6", "rifleClasico", "rifleModerno1" };
+	public GameObject prefabs, jugador, camara, luz, relampago, presa, carteles;
+	public BOTONERACAMARA botonera;
+	public disparadorJugador disparador;
+	public vidasYpuntos vidas;
+	public manejadorCANVASingame hud;
+	public AudioSource sonidos;
+	public readonly Dictionary<string, GameObject> partes = new Dictionary<string, GameObject>();
+
+	public GameObject Prefab(string nombre, string etiqueta = "Untagged")
+	{
+		GameObject g = new GameObject(nombre) { tag = etiqueta };
+		g.transform.SetParent(prefabs.transform, false);
+		return g;
+	}
+	static GameObject Hijo(string nombre, GameObject padre, bool activo = false)
+	{
+		GameObject g = new GameObject(nombre);
+		g.transform.SetParent(padre.transform, false);
+		g.SetActive(activo);
+		return g;
+	}
+	static UnityEngine.UI.Text Texto(GameObject padre) { return Hijo("texto", padre, true).AddComponent<UnityEngine.UI.Text>(); }
+
+	// The slow bullet: moves, slows time, carries the kill-cam camera and the blood spawner.
+	GameObject BalaSlow(string nombre, bool lejos)
+	{
+		GameObject b = Prefab(nombre);
+		b.AddComponent<AudioSource>();
+		b.AddComponent<BoxCollider>().isTrigger = true;
+		bala comp = Arranque.Marcadores(b.AddComponent<bala>());
+		comp.soyBalaSlow = true; comp.valorSlowmotion = 0.5f; comp.balaParaPresaLejos = lejos;
+		comp.sangre = Prefab("sangre");
+		GameObject cam = Hijo("camaraSlow", b, true);
+		cam.AddComponent<Camera>();
+		camaraSLOW c = cam.AddComponent<camaraSLOW>();
+		c.velocidadField1 = 50; c.velocidadField3 = 40;
+		cam.AddComponent<rotadorBala>().velocidadRota = 30;
+		sangradorBalaSlow s = Hijo("modelo", b, true).AddComponent<sangradorBalaSlow>();
+		s.sangreBala = Prefab("chispazoSlow"); s.manchaSangre = Prefab("mancha"); s.colisionadorBalaJug = Prefab("colisionador");
+		return b;
+	}
+
+	public Nivel(string arma = "sniper", bool conCanvas = false, bool slowmo = false, int presas = 2)
+	{
+		Escena.Nueva();
+		PlayerPrefs.SetString("armaSeleccionada", arma);
+		PlayerPrefs.SetString("fxSound", "SI");
+		PlayerPrefs.SetString("musica", "SI");
+		PlayerPrefs.SetInt("nivel", 3);
+		Arranque.Objeto<AlbeTix.IxviRo.IxviRo>("IxviRo");
+		prefabs = new GameObject("prefabs");
+		prefabs.SetActive(false);
+
+		GameObject ind = new GameObject("indestructible");
+		ind.AddComponent<AudioSource>();
+		indestructible i = Arranque.Marcadores(ind.AddComponent<indestructible>());
+		i.balaSLOWMOTION = BalaSlow("balaSlowCerca", false);
+		i.balaSLOWMOTIONrapi = BalaSlow("balaSlowRapi", false);
+		i.balaSLOWMOTIONrapiLej = BalaSlow("balaSlowLejos", true);
+		foreach (string t in new[] { "fondoBZoom", "fondoEnrejado", "barraCarga", "marcoCronometro", "marcoBlanco", "botonInfra", "estrella1" })
+			typeof(indestructible).GetField(t).SetValue(i, new Texture2D { name = t });
+
+		GameObject son = new GameObject("manejadorSonidosCamara");
+		sonidos = son.AddComponent<AudioSource>();
+		Arranque.Marcadores(son.AddComponent<manejadorSonidosCamara>()).audio1 = sonidos;
+
+		GameObject noche = new GameObject("manejadorLuzInfrarrojo");
+		manejadorLuzInfrarrojo mli = noche.AddComponent<manejadorLuzInfrarrojo>();
+		mli.luz = luz = Hijo("luz", noche, true);
+		mli.relampago = relampago = Hijo("relampago", noche, true);
+		mli.tiempoEntreRelampagos = 10;
+
+		jugador = new GameObject("Jugador");
+		jugador.AddComponent<CharacterController>();
+		jugador.AddComponent<movedorLadosJugador>();
+		camara = Hijo("Main Camera", jugador, true);
+		camara.tag = "MainCamera";
+		camara.AddComponent<Camera>();
+		camara.AddComponent<manejadorCamaraConTouch>();
+		disparador = Arranque.Marcadores(camara.AddComponent<disparadorJugador>());
+		disparador.layerPresas = 1 << 8;
+		disparador.partesBonus = 1 << 9;
+		GameObject balaJ = Prefab("balaJugador", "balaJugador");
+		balaJ.AddComponent<AudioSource>();
+		balaJ.AddComponent<BoxCollider>().isTrigger = true;
+		Arranque.Marcadores(balaJ.AddComponent<bala>());
+		disparador.balaJugador = balaJ;
+
+		botonera = Arranque.Marcadores(jugador.AddComponent<BOTONERACAMARA>());
+		botonera.areaWidth = 1280; botonera.areaHeight = 800;
+		botonera.camara = camara;
+		botonera.mostrarInfrarrojo = true;
+		botonera.tiempoQpierdeJugadorDisparo = 5;
+		foreach (string m in modelos.Concat(new[] { "carabinaApuntando", "rifleApuntando", "ametralladraApuntando", "rifleClasicoApuntando", "rifleModerno1Apuntando", "destelladorParaMiras" }))
+		{
+			partes[m] = Hijo(m, camara);
+			typeof(BOTONERACAMARA).GetField(m).SetValue(botonera, partes[m]);
+		}
+		// Weapon feel: the sniper sways, dips on aiming; the scope flash is the sniper's; the carbine kicks and flashes.
+		partes["sniper"].AddComponent<efectoArmaAlCaminar>().soySniper = true;
+		partes["sniper"].AddComponent<efectoArmaaMira>();
+		destellador ds = partes["destelladorParaMiras"].AddComponent<destellador>();
+		ds.soySniper = true; ds.chispazo = Prefab("chispazo");
+		aPatea ap = partes["carabinaApuntando"].AddComponent<aPatea>();
+		ap.efectoActivado = true; ap.efectoEsRotacion = true;
+		partes["carabinaApuntando"].AddComponent<destellador>().chispazo = Prefab("chispazo");
+
+		if (conCanvas)
+		{
+			GameObject c = new GameObject("Canvas");
+			hud = c.AddComponent<manejadorCANVASingame>();
+			foreach (string p in new[] { "panelEstadoApuntando", "panelEstadoNormal", "panelInfrarrojo", "panelDistanciaTarget", "panelScroll", "mira1", "mira2", "mira3", "mira4", "mira5", "mira6", "binoculares", "botonBinoculares", "botonDisparar", "botonDispararOscuro" })
+			{
+				partes[p] = Hijo(p, c);
+				typeof(manejadorCANVASingame).GetField(p).SetValue(hud, partes[p]);
+			}
+			hud.textoTiempoInfra = Texto(c); hud.zoom = Texto(c); hud.textoDistancia = Texto(c);
+			hud.scrollBar = Hijo("scroll", c, true).AddComponent<UnityEngine.UI.Scrollbar>();
+		}
+
+		GameObject n = new GameObject("Nivel");
+		vidas = Arranque.Marcadores(n.AddComponent<vidasYpuntos>());
+		vidas.areaWidth = 1280; vidas.areaHeight = 800;
+		vidas.tiempoDeNivel = 60; vidas.presasParaGanarNivel = presas;
+		vidas.habilitoCronometro = true; vidas.SLOWMOTIONactivado = slowmo;
+		vidas.modoDeNivel = "Normal";
+		vidas.cartel_preg_salir = Hijo("cartelSalir", n);
+		vidas.cartel_perdioNivel = Hijo("cartelPerdio", n);
+		vidas.cartel_ganoMision = Hijo("cartelGano", n);
+	}
+
+	// A prey part in front of the player, on the prey layer (8) or the organ layer (9).
+	public GameObject Presa(float distancia, string etiqueta = "presa", int capa = 8)
+	{
+		GameObject p = new GameObject(etiqueta) { tag = etiqueta, layer = capa };
+		p.transform.position = new Vector3(0, 0, distancia);
+		p.AddComponent<BoxCollider>().size = new Vector3(1, 1, 0.5f);
+		return p;
+	}
+
+	// Presses the IMGUI button drawn at a point of the 1279x800 layout; holds it when asked.
+	public static void Tocar(float x, float y) { Input.Click(x * Screen.width / 1279f, y * Screen.height / 800f); Engine.RunFrame(); }
+	public static void Mantener(float x, float y, float segundos) { Input.Hold(x * Screen.width / 1279f, y * Screen.height / 800f); Engine.RunSeconds(segundos); Input.Release(); Engine.RunFrame(); }
+	public static bool Dibujado(string nombre) { return GUI.drawn.Any(d => d.text == nombre); }
+	public void Apuntar() { Tocar(150, 675); Engine.RunSeconds(0.2f); }
+	public void Disparar() { Tocar(1125, 675); }
+}
+
+public class ControlesJugadorTests
+{
+	[Fact]
+	public void CadaArmaMuestraSuModeloYSuMira()
+	{
+		string[] miras = { "mira1", null, null, null, "mira2", "mira3", "mira5", "mira4", "mira6", null, null };
+		for (int i = 0; i < Nivel.armas.Length; i++)
+		{
+			Nivel n = new Nivel(Nivel.armas[i], conCanvas: true);
+			Engine.RunFrame();
+			Assert.Equal(i + 1, BOTONERACAMARA.armaNumero);
+			foreach (string m in Nivel.modelos)
+				Assert.Equal(m == Nivel.modelos[i], n.partes[m].activeSelf);
+			foreach (string m in new[] { "mira1", "mira2", "mira3", "mira4", "mira5", "mira6" })
+				Assert.Equal(m == miras[i], n.partes[m].activeSelf);
+			Assert.Equal(miras[i] != null, n.partes["panelScroll"].activeSelf);
+			Assert.Empty(Engine.errors);
+		}
+	}
+
+	[Fact]
+	public void CaminarApuntarYZoomConLosBotones()
+	{
+		Nivel n = new Nivel();
+		Engine.RunFrame();
+		Nivel.Mantener(100, 450, 1);
+		Assert.True(n.jugador.transform.position.x < -2.5f);
+		Nivel.Mantener(1200, 450, 0.5f);
+		Assert.InRange(n.jugador.transform.position.x, -2f, -1f);
+		Camera cam = n.camara.GetComponent<Camera>();
+		Assert.Equal(60, cam.fieldOfView);
+
+		n.Apuntar();
+		Assert.Equal("apuntando", BOTONERACAMARA.estado);
+		Assert.False(n.partes["sniper"].activeSelf);
+		Assert.True(n.partes["destelladorParaMiras"].activeSelf);
+		Assert.Equal(40, cam.fieldOfView);
+		Assert.True(Nivel.Dibujado("40.0x"));
+		// The zoom bar held at its top narrows the view to the weapon's closest, 25.
+		Nivel.Mantener(1220, 100, 0.2f);
+		Assert.Equal(25, cam.fieldOfView, 1);
+
+		Nivel.Tocar(150, 675);
+		Engine.RunFrame();
+		Assert.Equal("normal", BOTONERACAMARA.estado);
+		Assert.True(n.partes["sniper"].activeSelf);
+		Assert.Equal(60, cam.fieldOfView);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void LosBinocularesSoloSiSeCompraron()
+	{
+		Nivel n = new Nivel();
+		Engine.RunFrame();
+		Nivel.Tocar(1200, 150);
+		Assert.Equal("normal", BOTONERACAMARA.estado);
+
+		n = new Nivel();
+		PlayerPrefs.SetString("binocularComprado", "SI");
+		Engine.RunFrame();
+		Nivel.Tocar(1200, 150);
+		Engine.RunFrame();
+		Assert.Equal("usandoBinoculares", BOTONERACAMARA.estado);
+		Assert.Equal(20, n.camara.GetComponent<Camera>().fieldOfView);
+		Assert.False(n.partes["sniper"].activeSelf);
+		Assert.True(Nivel.Dibujado("binocularText"));
+		Nivel.Tocar(1200, 150);
+		Engine.RunFrame();
+		Assert.Equal("normal", BOTONERACAMARA.estado);
+		Assert.Equal(60, n.camara.GetComponent<Camera>().fieldOfView);
+		Assert.True(n.partes["sniper"].activeSelf);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void ElInfrarrojoDuraSuTiempo()
+	{
+		Nivel n = new Nivel();
+		PlayerPrefs.SetInt("tiempoDeInfrarrojo", 2);
+		Engine.RunFrame();
+		Assert.False(n.luz.activeSelf);
+		n.Apuntar();
+		Nivel.Tocar(110, 85);
+		Engine.RunFrame();
+		Assert.True(n.luz.activeSelf);
+		Engine.RunSeconds(1.5f);
+		Assert.True(n.luz.activeSelf);
+		Engine.RunSeconds(0.7f);
+		Assert.False(n.luz.activeSelf);
+		Assert.True(BOTONERACAMARA.barraInfrarrojo < 0);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void ArrastrarUnDedoGiraLaCamaraFueraDeLaZonaMuerta()
+	{
+		Nivel n = new Nivel();
+		Engine.RunFrame();
+		Input.SetTouches(new Touch { phase = TouchPhase.Moved, position = new Vector2(1200, 300), deltaPosition = new Vector2(20, 0) });
+		Engine.RunFrames(3);
+		Assert.Equal(0, n.camara.transform.localEulerAngles.y, 2);
+		Input.SetTouches(new Touch { phase = TouchPhase.Moved, position = new Vector2(600, 300), deltaPosition = new Vector2(20, 0) });
+		Engine.RunFrames(3);
+		Assert.InRange(n.camara.transform.localEulerAngles.y, 10f, 20f);
+		Assert.Empty(Engine.errors);
+	}
+}
