@@ -266,3 +266,63 @@ public class ControlesJugadorTests
 		Assert.Empty(Engine.errors);
 	}
 }
+
+public class DisparoTests
+{
+	static int Balas(string nombre) { return Object.FindObjectsOfType<bala>().Count(b => b.name == nombre); }
+
+	[Fact]
+	public void ElDisparoConMiraAvisaALaPresaYLaBalaLaAlcanza()
+	{
+		Nivel n = new Nivel();
+		GameObject presa = n.Presa(30);
+		presa.AddComponent<sangrador>().sangre = n.Prefab("sangre");
+		n.Presa(29.8f, "corazon", 9);
+		BOTONERACAMARA.ruidoHastaEscapar = 30;
+		Engine.RunFrame();
+		n.Apuntar();
+		Assert.True(disparadorJugador.presaDetectada);
+		Assert.Equal(29.75f, disparadorJugador.distanciaPresa, 2);
+		Assert.True(Nivel.Dibujado("29.8 m"));
+		float tiempo = vidasYpuntos.tiempoHastaPerder;
+		n.Disparar();
+		Assert.Equal(20, BOTONERACAMARA.ruidoHastaEscapar);
+		Assert.True(manejadorCiervo.huboDisparo);
+		Assert.InRange(vidasYpuntos.tiempoHastaPerder, tiempo - 5.1f, tiempo - 5f);
+		Engine.RunFrame();
+		GameObject b = GameObject.Find("balaJugador");
+		Assert.NotNull(b);
+		Assert.NotNull(GameObject.Find("chispaSniper"));
+		Assert.Equal("disparoCorazon", vidasYpuntos.bonusXTiroAl);
+		Assert.True(Escena.Hasta(() => GameObject.Find("sangre") != null, 1));
+		Assert.True(b.transform.position.z > 20);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void SinPresaLaBalaComunSumaRuidoYElDisparoEsperaSuEnfriamiento()
+	{
+		Nivel n = new Nivel("carabina");
+		Engine.RunFrame();
+		n.Apuntar();
+		Assert.Equal("apuntando", BOTONERACAMARA.estado);
+		Assert.True(n.partes["carabinaApuntando"].activeSelf);
+		n.Disparar();
+		Engine.RunFrame();
+		Assert.Equal(1, Balas("bala"));
+		Assert.NotNull(GameObject.Find("chispa"));
+		n.Disparar();
+		Engine.RunFrame();
+		Assert.Equal(1, Balas("bala"));
+		Engine.RunSeconds(2);
+		Assert.Equal(1, disparadorJugador.ruidoDeDisparo);
+		// A second finger that lands on the fire corner shoots too.
+		Input.SetTouches(new Touch { phase = TouchPhase.Stationary, position = new Vector2(100, 400) },
+			new Touch { phase = TouchPhase.Began, position = new Vector2(1200, 100) });
+		Engine.RunFrame();
+		Input.SetTouches();
+		Engine.RunFrame();
+		Assert.Equal(2, Balas("bala"));
+		Assert.Empty(Engine.errors);
+	}
+}
