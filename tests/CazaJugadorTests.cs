@@ -326,3 +326,138 @@ public class DisparoTests
 		Assert.Empty(Engine.errors);
 	}
 }
+
+public class ArbitroNivelTests
+{
+	static int Llamadas(string metodo, string arg) { return com.bridadex.IxviRo.Calls(metodo).Count(c => c.args.Any(a => "" + a == arg)); }
+
+	[Fact]
+	public void AlAtraparLasPresasSeGanaSePagaYNextVaAlMapaTrasElAnuncio()
+	{
+		Nivel n = new Nivel();
+		foreach (var p in new Dictionary<string, int> { { "trofeosAdar", 3 }, { "diamantesAdar", 2 }, { "recompensaDeNivel", 500 }, { "bonusDeNivel", 100 }, { "dinero", 1000 }, { "trofeos", 4 }, { "diamantes", 1 } })
+			PlayerPrefs.SetInt(p.Key, p.Value);
+		Engine.RunSeconds(1);
+		Assert.InRange(vidasYpuntos.tiempoHastaPerder, 58.9f, 59.1f);
+		Assert.True(Nivel.Dibujado(vidasYpuntos.tiempoHastaPerder.ToString("f1")));
+		vidasYpuntos.cantPresasAtrapadas = 2;
+		Engine.RunSeconds(1.9f);
+		Assert.False(vidasYpuntos.ganoNivel);
+		Engine.RunSeconds(0.2f);
+		Assert.True(vidasYpuntos.ganoNivel);
+		Assert.True(n.vidas.cartel_ganoMision.activeSelf);
+		Assert.Equal(7, PlayerPrefs.GetInt("trofeos"));
+		Assert.Equal(3, PlayerPrefs.GetInt("diamantes"));
+		Assert.Equal(1600, PlayerPrefs.GetInt("dinero"));
+		Assert.Equal(4, PlayerPrefs.GetInt("nivel"));
+		Assert.Equal(1, Llamadas("SaveEvent", "Completed") / 2);
+		Assert.Equal(1, Llamadas("UnlockIncrementalAchievement", GPservicesManejador.IDachievTROFEOS));
+		Assert.Equal(1, Llamadas("SubmitScore", GPservicesManejador.IDcantObjetivosAlcanzados));
+		Engine.RunSeconds(1.1f);
+		Assert.Equal(0, Time.timeScale);
+		n.vidas.gano_y_toco_next();
+		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 1));
+		Assert.Single(com.bridadex.IxviRo.Calls("OnWin"));
+		Assert.Equal("SI", PlayerPrefs.GetString("ganoNuevoNivel"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void LosNivelesFantasiaYPorDineroPaganComoEstaEscrito()
+	{
+		Nivel n = new Nivel();
+		n.vidas.soyNivelFantasy = true; n.vidas.recompensa = 300;
+		PlayerPrefs.SetInt("recompensaDeNivel", 999); PlayerPrefs.SetInt("trofeosAdar", 2);
+		Engine.RunFrame();
+		vidasYpuntos.cantPresasAtrapadas = 2;
+		Engine.RunSeconds(3.2f);
+		Assert.Equal(300, PlayerPrefs.GetInt("dinero"));
+		n.vidas.gano_y_toco_next();
+		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 1));
+		Assert.Equal(1, PlayerPrefs.GetInt("nivelFantasy"));
+		Assert.Equal(2, PlayerPrefs.GetInt("trofeosAcobrar"));
+
+		n = new Nivel();
+		n.vidas.soyNivelPorDinero = true;
+		PlayerPrefs.SetInt("recompensaDeNivel", 250);
+		Engine.RunFrame();
+		Assert.True(vidasYpuntos.avisoSoyNivelPlata);
+		vidasYpuntos.cantPresasAtrapadas = 2;
+		Engine.RunSeconds(2.2f);
+		Assert.Equal(250, PlayerPrefs.GetInt("dinero"));
+		Assert.Equal(3, PlayerPrefs.GetInt("nivel"));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void ElJugadorAlcanzadoPierdeYExitSaleTrasElAnuncio()
+	{
+		Nivel n = new Nivel();
+		GameObject carteles = new GameObject("carteles");
+		canvasCartelesJugador cc = carteles.AddComponent<canvasCartelesJugador>();
+		cc.cartelInocenteHerido = new GameObject("inocente"); cc.cartelInocenteHerido.SetActive(false);
+		cc.cartelDisparoRecibido = new GameObject("herido"); cc.cartelDisparoRecibido.SetActive(false);
+		Engine.RunFrame();
+		GameObject balaEnemiga = new GameObject("balaEnemigo") { tag = "balaEnemigo" };
+		balaEnemiga.AddComponent<SphereCollider>().isTrigger = true;
+		Engine.RunFrames(2);
+		Assert.True(BOTONERACAMARA.ocultarBotonera);
+		Assert.True(cc.cartelDisparoRecibido.activeSelf);
+		Assert.DoesNotContain(GUI.drawn, d => d.kind == "RepeatButton");
+		Assert.False(vidasYpuntos.perdioNivel);
+		Engine.RunSeconds(3);
+		Assert.True(vidasYpuntos.perdioNivel);
+		Assert.True(n.vidas.cartel_perdioNivel.activeSelf);
+		Assert.Equal(1, Llamadas("SaveEvent", "Lost") / 2);
+		Engine.RunSeconds(1.1f);
+		n.vidas.exit_perdio_nivel();
+		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 1));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void AlAcabarElTiempoHuyenYRetryRecargaElNivelTrasElAnuncio()
+	{
+		Nivel n = new Nivel();
+		n.vidas.tiempoDeNivel = 1;
+		Engine.RunSeconds(1.1f);
+		Assert.Equal(0, vidasYpuntos.tiempoHastaPerder);
+		Assert.True(manejadorCiervo.ordenoEscapar);
+		vidasYpuntos.perdioNivel = true;
+		Engine.RunSeconds(1.1f);
+		Assert.Equal(0, Time.timeScale);
+		n.vidas.perdio_nivel_rety();
+		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "LEVEL3", 1.5f));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void EscapeYSalirDeLaAplicacionPausanYPreguntan()
+	{
+		Nivel n = new Nivel();
+		Engine.RunFrame();
+		Input.PressKey(KeyCode.Escape);
+		Engine.RunFrame();
+		Assert.True(vidasYpuntos.cartelSalir);
+		Assert.Equal(0, Time.timeScale);
+		Engine.RunFrame();
+		Assert.True(n.vidas.cartel_preg_salir.activeSelf);
+		Input.PressKey(KeyCode.Escape);
+		Engine.RunFrame();
+		Assert.False(vidasYpuntos.cartelSalir);
+		Assert.Equal(1, Time.timeScale);
+
+		Engine.PauseApplication(true);
+		Engine.RunFrame();
+		Assert.True(vidasYpuntos.cartelSalir);
+		Assert.Equal(0, Time.timeScale);
+		n.vidas.presiono_salir_no();
+		Engine.RunFrame();
+		Assert.False(n.vidas.cartel_preg_salir.activeSelf);
+		Input.PressKey(KeyCode.Escape);
+		Engine.RunFrame();
+		n.vidas.presiono_salir_si();
+		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 1));
+		Assert.Empty(Engine.errors);
+	}
+}

@@ -20,8 +20,15 @@ public static class Escena
 			foreach (FieldInfo campo in tipo.GetFields(BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
 				if (!campo.IsLiteral && !campo.IsInitOnly)
 					campo.SetValue(null, campo.FieldType.IsValueType ? Activator.CreateInstance(campo.FieldType) : null);
+			// The runtime won't run a type initializer twice through reflection; a call to it in emitted code does.
 			if (tipo.TypeInitializer != null)
-				tipo.TypeInitializer.Invoke(null, null);
+			{
+				var inicio = new System.Reflection.Emit.DynamicMethod("inicio", null, Type.EmptyTypes, tipo.Module, true);
+				var il = inicio.GetILGenerator();
+				il.Emit(System.Reflection.Emit.OpCodes.Call, tipo.TypeInitializer);
+				il.Emit(System.Reflection.Emit.OpCodes.Ret);
+				inicio.Invoke(null, null);
+			}
 		}
 	}
 

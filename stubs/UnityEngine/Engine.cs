@@ -89,6 +89,12 @@ namespace UnityEngine
             EndOfFrame();
         }
 
+        // The application goes to the background (true) or comes back (false): OnApplicationPause reaches every live script.
+        public static void PauseApplication(bool paused)
+        {
+            foreach (MonoBehaviour mb in LiveBehaviours().ToArray()) if (mb.started) Call(mb, "OnApplicationPause", paused);
+        }
+
         static void RunInvokes()
         {
             foreach (MonoBehaviour mb in LiveBehaviours())
