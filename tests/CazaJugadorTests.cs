@@ -46,7 +46,8 @@ public class Nivel
 		cam.AddComponent<Camera>();
 		camaraSLOW c = cam.AddComponent<camaraSLOW>();
 		c.velocidadField1 = 50; c.velocidadField3 = 40;
-		cam.AddComponent<rotadorBala>().velocidadRota = 30;
+		rotadorBala r = cam.AddComponent<rotadorBala>();
+		r.velocidadRota = 30; r.soyContenedorCamara = true;
 		sangradorBalaSlow s = Hijo("modelo", b, true).AddComponent<sangradorBalaSlow>();
 		s.sangreBala = Prefab("chispazoSlow"); s.manchaSangre = Prefab("mancha"); s.colisionadorBalaJug = Prefab("colisionador");
 		return b;
@@ -459,5 +460,60 @@ public class ArbitroNivelTests
 		n.vidas.presiono_salir_si();
 		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 1));
 		Assert.Empty(Engine.errors);
+	}
+}
+
+public class CamaraLentaTests
+{
+	[Fact]
+	public void ElTiroALaUltimaPresaVaEnCamaraLentaYVuelveElTiempo()
+	{
+		Nivel n = new Nivel(slowmo: true, presas: 1);
+		n.Presa(10);
+		Engine.RunFrame();
+		n.Apuntar();
+		Engine.RunSeconds(0.4f);
+		n.Disparar();
+		Engine.RunFrames(2);
+		GameObject b = GameObject.Find("balaSLOWMOcerca");
+		Assert.NotNull(b);
+		Assert.Equal(0.5f, Time.timeScale);
+		Assert.True(BOTONERACAMARA.ocultarBotonera);
+		Assert.DoesNotContain(GUI.drawn, d => d.kind == "Button" || d.kind == "Label");
+		Camera cam = b.GetComponentInChildren<Camera>();
+		Engine.RunSeconds(1.4f);
+		Assert.InRange(cam.fieldOfView, 40f, 50f);
+		Assert.NotEqual(Quaternion.identity, cam.transform.localRotation);
+
+		Assert.True(Escena.Hasta(() => GameObject.Find("sangre") != null, 5));
+		Assert.True(manejadorCiervo.forzarMorirCiervo);
+		Engine.RunSeconds(0.2f);
+		Assert.NotNull(GameObject.Find("chispazoSlow"));
+		Assert.NotNull(GameObject.Find("manche"));
+		Assert.InRange(b.transform.position.z, 9f, 9.5f);
+		Assert.True(Escena.Hasta(() => Time.timeScale == 1, 14));
+		Assert.True(cam.fieldOfView > 75);
+		Engine.RunFrame();
+		Assert.False(BOTONERACAMARA.ocultarBotonera);
+		Assert.True(b == null);
+		Assert.Contains(GUI.drawn, d => d.kind == "Button");
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void LaBalaLentaSegunLaDistanciaYSoloParaLaUltimaPresa()
+	{
+		foreach (var (distancia, presas, nombre) in new[] { (20f, 1, "balaSlowmoRapi"), (30f, 1, "balaSlowmoRapiLejos"), (10f, 2, "balaJugador") })
+		{
+			Nivel n = new Nivel(slowmo: true, presas: presas);
+			n.Presa(distancia);
+			Engine.RunFrame();
+			n.Apuntar();
+			Engine.RunSeconds(0.4f);
+			n.Disparar();
+			Engine.RunFrame();
+			Assert.NotNull(GameObject.Find(nombre));
+			Assert.Empty(Engine.errors);
+		}
 	}
 }
