@@ -517,3 +517,60 @@ public class CamaraLentaTests
 		}
 	}
 }
+
+public class InfrarrojoTests
+{
+	static int Sonaron(AudioSource a, string clip) { return a.oneShots.Count(c => c.name == clip); }
+
+	[Fact]
+	public void ElBotonInfrarrojoPrendeLaLuzYVuelveTransparentesALasPresas()
+	{
+		Nivel n = new Nivel();
+		GameObject presa = n.Presa(30);
+		Renderer r = presa.AddComponent<MeshRenderer>();
+		efectoRayosXTextura rx = presa.AddComponent<efectoRayosXTextura>();
+		rx.ciervoComun = new Material { name = "comun" };
+		rx.ciervoTransparente = new Material { name = "transparente" };
+		r.material = rx.ciervoComun;
+		Engine.RunFrame();
+		n.Apuntar();
+		Nivel.Tocar(110, 85);
+		Engine.RunFrame();
+		Assert.True(n.luz.activeSelf);
+		Assert.Equal("transparente", r.material.name);
+		Assert.Equal(1, Sonaron(n.sonidos, "infrarrojo"));
+		Engine.RunSeconds(0.5f);
+		Nivel.Tocar(160, 85);
+		Engine.RunFrame();
+		Assert.False(n.luz.activeSelf);
+		Assert.Equal("comun", r.material.name);
+		Assert.Equal(2, Sonaron(n.sonidos, "infrarrojo"));
+
+		// A new scene turns the night light off.
+		manejadorLuzInfrarrojo.activar = true;
+		Engine.RunFrame();
+		Application.LoadLevel("muestraEscenario");
+		Engine.RunFrames(2);
+		Assert.False(n.luz.activeSelf);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void RelampagosYTruenosSoloDondeEstanHabilitados()
+	{
+		Nivel n = new Nivel();
+		Engine.RunFrame();
+		Assert.True(n.relampago.activeSelf);
+		Assert.Equal(1, Sonaron(n.sonidos, "trueno"));
+		Engine.RunSeconds(0.3f);
+		Assert.False(n.relampago.activeSelf);
+		Assert.True(Escena.Hasta(() => n.relampago.activeSelf, 10));
+		Engine.RunSeconds(2.2f);
+		Assert.Equal(3, Sonaron(n.sonidos, "trueno"));
+
+		manejadorLuzInfrarrojo.deshabilitarRelampago = true;
+		Assert.False(Escena.Hasta(() => n.relampago.activeSelf, 20));
+		Assert.Equal(3, Sonaron(n.sonidos, "trueno"));
+		Assert.Empty(Engine.errors);
+	}
+}
