@@ -574,3 +574,98 @@ public class InfrarrojoTests
 		Assert.Empty(Engine.errors);
 	}
 }
+
+public class HudTests
+{
+	[Fact]
+	public void ElCanvasMuestraLosPanelesDelEstadoYReemplazaLaGuiVieja()
+	{
+		Nivel n = new Nivel("sniper3", conCanvas: true);
+		n.Presa(30);
+		PlayerPrefs.SetString("binocularComprado", "SI");
+		Engine.RunFrame();
+		var p = n.partes;
+		Assert.True(p["botonBinoculares"].activeSelf);
+		Assert.True(p["mira5"].activeSelf);
+		Assert.True(p["panelEstadoNormal"].activeSelf);
+		Assert.False(p["panelEstadoApuntando"].activeSelf);
+		Assert.Equal("5.00", n.hud.textoTiempoInfra.text);
+		Engine.RunSeconds(0.4f);
+		Assert.True(BOTONERACAMARA.hayCanvasReemplazo);
+
+		n.Apuntar();
+		Assert.True(p["panelEstadoApuntando"].activeSelf);
+		Assert.False(p["panelEstadoNormal"].activeSelf);
+		Assert.True(p["panelInfrarrojo"].activeSelf);
+		Assert.True(p["panelDistanciaTarget"].activeSelf);
+		Assert.Equal("29.8", n.hud.textoDistancia.text);
+		Assert.DoesNotContain(GUI.drawn, d => d.text.EndsWith("x") || d.text.EndsWith(" m") || d.kind == "Scrollbar");
+		// The canvas zoom bar spans the weapon's range: 13 to 60 for this scope.
+		n.hud.scrollBar.value = 0;
+		n.hud.cambiarEstadoZoom();
+		Engine.RunFrame();
+		Assert.Equal(13, n.camara.GetComponent<Camera>().fieldOfView);
+		Assert.Equal("13.0", n.hud.zoom.text);
+		Assert.True(p["botonDisparar"].activeSelf);
+		n.Disparar();
+		Engine.RunFrame();
+		Assert.False(p["botonDisparar"].activeSelf);
+		Assert.True(p["botonDispararOscuro"].activeSelf);
+
+		Nivel.Tocar(150, 675);
+		Nivel.Tocar(1200, 150);
+		Engine.RunFrame();
+		Assert.True(p["binoculares"].activeSelf);
+		Assert.False(p["panelEstadoNormal"].activeSelf);
+		Assert.DoesNotContain(GUI.drawn, d => d.text == "binocularText");
+		vidasYpuntos.perdioNivel = true;
+		Engine.RunFrame();
+		Assert.False(p["panelEstadoNormal"].activeSelf || p["panelEstadoApuntando"].activeSelf);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void CartelesCanvasAlaCamaraDialogosYZoomDelEscenario()
+	{
+		Escena.Nueva();
+		Arranque.Objeto<AlbeTix.IxviRo.IxviRo>("IxviRo");
+		GameObject son = new GameObject("sonidos");
+		AudioSource audio = son.AddComponent<AudioSource>();
+		Arranque.Marcadores(son.AddComponent<manejadorSonidosCamara>());
+		PlayerPrefs.SetString("fxSound", "SI");
+		new GameObject("Main Camera").AddComponent<Camera>();
+		GameObject g = new GameObject("canvas");
+		g.transform.position = new Vector3(0, 0, 10);
+		g.AddComponent<canvasApuntaCamara>();
+		canvasCartelesJugador cc = g.AddComponent<canvasCartelesJugador>();
+		cc.cartelInocenteHerido = new GameObject("inocente");
+		cc.cartelInocenteHerido.SetActive(false);
+		canvasDialogosAnul cd = g.AddComponent<canvasDialogosAnul>();
+		foreach (string c in new[] { "panelDialogos", "botonTransparente", "botonAvanza", "botonMision" })
+			typeof(canvasDialogosAnul).GetField(c).SetValue(cd, new GameObject(c));
+		cd.botonMision.SetActive(false);
+		manejadorZoomEscenario z = g.AddComponent<manejadorZoomEscenario>();
+		z.cameraZoom1 = new GameObject("z1"); z.cameraZoom2 = new GameObject("z2"); z.cameraZoom3 = new GameObject("z3");
+		z.textoZoom = g.AddComponent<UnityEngine.UI.Text>();
+		MANAGER_DATOS.Mision_selec_EsEspecial = true;
+		Engine.RunFrame();
+		Assert.True(Vector3.Dot(g.transform.forward, Vector3.back) > 0.99f);
+		Assert.False(cd.panelDialogos.activeSelf || cd.botonAvanza.activeSelf || cd.botonTransparente.activeSelf);
+		Assert.True(cd.botonMision.activeSelf);
+		vidasYpuntos.habCartelInocente = true;
+		Engine.RunFrame();
+		Assert.True(cc.cartelInocenteHerido.activeSelf);
+
+		Assert.Equal("x3", z.textoZoom.text);
+		string[] rotulos = { "x2", "x1", "x3" };
+		for (int i = 0; i < 3; i++)
+		{
+			z.CanbioZoomEscenario();
+			Assert.Equal(rotulos[i], z.textoZoom.text);
+			Assert.Equal(new[] { i == 2, i == 0, i == 1 }, new[] { z.cameraZoom1.activeSelf, z.cameraZoom2.activeSelf, z.cameraZoom3.activeSelf });
+		}
+		Engine.RunFrame();
+		Assert.Single(audio.oneShots, c => c.name == "swich");
+		Assert.Empty(Engine.errors);
+	}
+}
