@@ -188,6 +188,7 @@ public class ControlesJugadorTests
 		Assert.True(n.jugador.transform.position.x < -2.5f);
 		Nivel.Mantener(1200, 450, 0.5f);
 		Assert.InRange(n.jugador.transform.position.x, -2f, -1f);
+		Assert.Equal(3, n.sonidos.oneShots.Count(c => c.name == "paso1"));
 		Camera cam = n.camara.GetComponent<Camera>();
 		Assert.Equal(60, cam.fieldOfView);
 
@@ -666,6 +667,56 @@ public class HudTests
 		}
 		Engine.RunFrame();
 		Assert.Single(audio.oneShots, c => c.name == "swich");
+		Assert.Empty(Engine.errors);
+	}
+}
+
+public class SonidoTests
+{
+	[Fact]
+	public void CadaAvisoSuenaUnaVezSegunFxSoundYLaMusicaSegunMusicaYElNivel()
+	{
+		Escena.Nueva();
+		Arranque.Objeto<AlbeTix.IxviRo.IxviRo>("IxviRo");
+		PlayerPrefs.SetString("fxSound", "SI");
+		PlayerPrefs.SetString("musica", "NO");
+		GameObject ind = new GameObject("indestructible");
+		AudioSource fondo = ind.AddComponent<AudioSource>();
+		Arranque.Marcadores(ind.AddComponent<indestructible>());
+		GameObject son = new GameObject("sonidos");
+		AudioSource a = son.AddComponent<AudioSource>();
+		manejadorSonidosCamara m = Arranque.Marcadores(son.AddComponent<manejadorSonidosCamara>());
+		m.audio1 = a;
+		Engine.RunFrame();
+		Assert.True(a.mute);
+		Assert.True(fondo.mute);
+		Assert.Equal("fondoLluvia", fondo.clip.name);
+
+		manejadorSonidosCamara.huboDisparo = manejadorSonidosCamara.huboSwichInfra = manejadorSonidosCamara.huboEscape = true;
+		Engine.RunFrames(2);
+		Assert.Equal(new[] { "infrarrojo", "disparo" }, a.oneShots.Select(c => c.name));
+		Assert.Equal("escapando", a.clip.name);
+		Assert.False(manejadorSonidosCamara.huboDisparo || manejadorSonidosCamara.huboSwichInfra || manejadorSonidosCamara.huboEscape);
+
+		// With effects off a shot is dropped, while thunder waits for them to be back.
+		PlayerPrefs.SetString("fxSound", "NO");
+		manejadorSonidosCamara.huboDisparo = manejadorSonidosCamara.huboTrueno = true;
+		Engine.RunFrame();
+		Assert.Equal(2, a.oneShots.Count);
+		PlayerPrefs.SetString("fxSound", "SI");
+		Engine.RunFrame();
+		Assert.Equal("trueno", a.oneShots.Last().name);
+		Assert.Equal(3, a.oneShots.Count);
+
+		PlayerPrefs.SetString("musica", "SI");
+		Engine.RunFrame();
+		Assert.False(fondo.mute);
+		PlayerPrefs.SetString("estoyEnNivel", "SI");
+		Engine.RunFrame();
+		Assert.True(fondo.mute);
+		indestructible.pongoSonidoBosque = true;
+		Engine.RunFrame();
+		Assert.Equal("fondoBosque", fondo.clip.name);
 		Assert.Empty(Engine.errors);
 	}
 }
