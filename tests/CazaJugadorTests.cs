@@ -10,7 +10,7 @@ public class Nivel
 {
 	public static readonly string[] armas = { "sniper", "carabina", "rifle", "sniper4", "ametralladoraConMira", "sniper2", "sniper3", "sniper5", "sniper6", "rifleCalsico1", "rifleModerno1" };
 	public static readonly string[] modelos = { "sniper", "carabina", "rifle", "ametralladoraM16", "ametralladoraConMira", "sniper2", "sniper3", "sniper5", "sniper6", "rifleClasico", "rifleModerno1" };
-	public GameObject prefabs, jugador, camara, luz, relampago, presa, carteles;
+	public GameObject prefabs, jugador, camara, luz, relampago;
 	public BOTONERACAMARA botonera;
 	public disparadorJugador disparador;
 	public vidasYpuntos vidas;
@@ -111,7 +111,8 @@ public class Nivel
 		}
 		// Weapon feel: the sniper sways, dips on aiming; the scope flash is the sniper's; the carbine kicks and flashes.
 		partes["sniper"].AddComponent<efectoArmaAlCaminar>().soySniper = true;
-		partes["sniper"].AddComponent<efectoArmaaMira>();
+		partes["mira"] = Hijo("modeloSniper", partes["sniper"], true);
+		partes["mira"].AddComponent<efectoArmaaMira>();
 		destellador ds = partes["destelladorParaMiras"].AddComponent<destellador>();
 		ds.soySniper = true; ds.chispazo = Prefab("chispazo");
 		aPatea ap = partes["carabinaApuntando"].AddComponent<aPatea>();
@@ -717,6 +718,51 @@ public class SonidoTests
 		indestructible.pongoSonidoBosque = true;
 		Engine.RunFrame();
 		Assert.Equal("fondoBosque", fondo.clip.name);
+		Assert.Empty(Engine.errors);
+	}
+}
+
+public class SensacionArmaTests
+{
+	static float Recorrido(Transform t, float segundos, System.Action cadaCuadro)
+	{
+		float min = float.MaxValue, max = float.MinValue;
+		for (float s = 0; s < segundos; s += Engine.frameTime)
+		{
+			cadaCuadro();
+			Engine.RunFrame();
+			min = Mathf.Min(min, t.localPosition.x); max = Mathf.Max(max, t.localPosition.x);
+		}
+		return max - min;
+	}
+
+	[Fact]
+	public void ElArmaSeMeceAlCaminarBajaAlApuntarYPateaAlDisparar()
+	{
+		Nivel n = new Nivel();
+		Engine.RunFrame();
+		Transform arma = n.partes["sniper"].transform;
+		float quieto = Recorrido(arma, 1, () => { });
+		Input.Hold(100, 450);
+		float caminando = Recorrido(arma, 1, () => { });
+		Input.Release();
+		Assert.True(caminando > 3 * quieto && caminando > 0.015f);
+
+		Nivel.Tocar(150, 675);
+		Engine.RunFrames(2);
+		Assert.True(n.partes["mira"].transform.localPosition.y < -0.3f);
+
+		n = new Nivel("carabina");
+		Engine.RunFrame();
+		n.Apuntar();
+		n.Disparar();
+		Engine.RunSeconds(0.2f);
+		Transform modelo = n.partes["carabinaApuntando"].transform;
+		Assert.InRange(modelo.localEulerAngles.x, 355f, 356f);
+		Assert.True(modelo.localPosition.magnitude > 0.05f);
+		Engine.RunSeconds(1);
+		Assert.Equal(0, aPatea.fuerzaPatada);
+		Assert.Equal(0, modelo.localEulerAngles.x, 2);
 		Assert.Empty(Engine.errors);
 	}
 }
