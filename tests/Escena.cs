@@ -21,8 +21,18 @@ public static class Escena
 				if (!campo.IsLiteral && !campo.IsInitOnly)
 					campo.SetValue(null, campo.FieldType.IsValueType ? Activator.CreateInstance(campo.FieldType) : null);
 			if (tipo.TypeInitializer != null)
-				tipo.TypeInitializer.Invoke(null, null);
+				Reinicia(tipo.TypeInitializer);
 		}
+	}
+
+	// Runs a static constructor again (reflection's Invoke does not run one that has already run).
+	static void Reinicia(ConstructorInfo cctor)
+	{
+		var metodo = new System.Reflection.Emit.DynamicMethod("reinicia", null, Type.EmptyTypes, cctor.DeclaringType, true);
+		System.Reflection.Emit.ILGenerator il = metodo.GetILGenerator();
+		il.Emit(System.Reflection.Emit.OpCodes.Call, cctor);
+		il.Emit(System.Reflection.Emit.OpCodes.Ret);
+		((Action)metodo.CreateDelegate(typeof(Action)))();
 	}
 
 	// Runs frames until the condition holds, at most for the given seconds; answers whether it held.
