@@ -37,7 +37,7 @@ static class Monte
 		var s = Arranque.Marcadores((Component)go.AddComponent(tipo));
 		foreach (FieldInfo f in tipo.GetFields(BindingFlags.Instance | BindingFlags.Public))
 			if (f.FieldType == typeof(GameObject) && f.GetValue(s) == null)
-				f.SetValue(s, Marca(f.Name, pos + new Vector3(0, 0, 1000)));
+				f.SetValue(s, Marca("campo " + f.Name, pos + new Vector3(0, 0, 1000)));
 		if (tipo.GetField("gravity") != null) ((dynamic)s).gravity = 0f;
 		return s;
 	}
@@ -59,6 +59,8 @@ static class Monte
 		Arranque.Objeto<AlbeTix.IxviRo.IxviRo>("IxviRo");
 		vidasYpuntos.tiempoHastaPerder = 100;
 	}
+
+	public static int Cuantos(string nombre) { return UnityEngine.Object.FindObjectsOfType<Transform>().Count(t => t.name == nombre); }
 
 	public static int Logros() { return Plugin.Calls("UnlockIncrementalAchievement").Count(); }
 }
