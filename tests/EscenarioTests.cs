@@ -92,6 +92,7 @@ public class EscenarioTests
 		Engine.RunSeconds(14.9f);
 		Assert.True(d != null);
 		Assert.True(Escena.Hasta(() => d == null, 0.2f));
+		Assert.Empty(Engine.errors);
 	}
 
 	[Fact]
