@@ -290,7 +290,7 @@ public class DisparoTests
 		float tiempo = vidasYpuntos.tiempoHastaPerder;
 		n.Disparar();
 		Assert.Equal(20, BOTONERACAMARA.ruidoHastaEscapar);
-		Assert.True(manejadorCiervo.huboDisparo);
+		Assert.True(manejadorCiervo.huboDisparo && manejadorJabali.huboDisparo2 && apatosaurus.huboDisparo4 && triceratops.huboDisparo5 && allosaurio.huboDisparo7);
 		Assert.InRange(vidasYpuntos.tiempoHastaPerder, tiempo - 5.1f, tiempo - 5f);
 		Engine.RunFrame();
 		GameObject b = GameObject.Find("balaJugador");

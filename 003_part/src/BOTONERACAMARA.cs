@@ -261,6 +261,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 								manejadorJabali.huboDisparo2=true;
 								manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 								
 								// Locked before habilitoDisparo starts, so a second press cannot
 								// fire until tiempoEntreDisparos has passed. The same lock also
@@ -421,6 +422,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 						manejadorJabali.huboDisparo2=true;
 						manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 						
 						botonDispHabilitado=false;
 								disparadorJugador.disparar=true;
@@ -511,6 +513,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 						ruidoHastaEscapar-=10;
 						manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 						botonDispHabilitado=false;
 								disparadorJugador.disparar=true;
 								manejadorSonidosCamara.huboDisparo=true;
@@ -602,6 +605,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 						ruidoHastaEscapar-=10;
 						manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 						botonDispHabilitado=false;
 								disparadorJugador.disparar=true;
 								manejadorSonidosCamara.huboDisparo=true;
@@ -691,6 +695,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 								manejadorJabali.huboDisparo2=true;
 								manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 								
 								botonDispHabilitado=false;
 								disparadorJugador.dispararSniper=true;
@@ -830,6 +835,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 								manejadorJabali.huboDisparo2=true;
 								manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 								
 								botonDispHabilitado=false;
 								disparadorJugador.dispararSniper=true;
@@ -968,6 +974,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 								manejadorJabali.huboDisparo2=true;
 								manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 								
 								botonDispHabilitado=false;
 								disparadorJugador.dispararSniper=true;
@@ -1110,6 +1117,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 								manejadorJabali.huboDisparo2=true;
 								manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 								
 								botonDispHabilitado=false;
 								disparadorJugador.dispararSniper=true;
@@ -1250,6 +1258,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 								manejadorJabali.huboDisparo2=true;
 								manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 								
 								botonDispHabilitado=false;
 								disparadorJugador.dispararSniper=true;
@@ -1386,6 +1395,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 						manejadorJabali.huboDisparo2=true;
 						manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 						botonDispHabilitado=false;
 								disparadorJugador.disparar=true;
 								manejadorSonidosCamara.huboDisparo=true;
@@ -1475,6 +1485,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 						manejadorJabali.huboDisparo2=true;
 						manejadorCiervo.huboDisparo=true;
 								manejadorCiervoOrejon.huboDisparo1=true;
+								apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 						botonDispHabilitado=false;
 								disparadorJugador.disparar=true;
 								manejadorSonidosCamara.huboDisparo=true;
@@ -1708,6 +1719,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 					ruidoHastaEscapar-=10;
 					manejadorCiervo.huboDisparo=true;
 					manejadorCiervoOrejon.huboDisparo1=true;
+					manejadorJabali.huboDisparo2=apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 					botonDispHabilitado=false;
 					// This list must match the weapons whose OnGUI branch fires with
 					// dispararSniper (1, 5, 6, 7, 8, 9). The rest fire with disparar.
