@@ -1,7 +1,6 @@
 // Stand-in for the Unity engine's Android bridge (AndroidJavaClass, AndroidJavaObject): a call on a
 // Java class is handed to the stand-in of that class in this folder, by the class's name.
 using System;
-using System.Collections.Generic;
 
 namespace UnityEngine
 {
@@ -14,7 +13,6 @@ namespace UnityEngine
         public void CallStatic(string methodName, params object[] args) { JavaClasses.Call(className, methodName, args, typeof(void)); }
         public T CallStatic<T>(string methodName, params object[] args) { return (T)JavaClasses.Call(className, methodName, args, typeof(T)); }
         public T GetStatic<T>(string fieldName) { return (T)JavaClasses.Call(className, fieldName, new object[0], typeof(T)); }
-        public void Call(string methodName, params object[] args) { JavaClasses.Call(className, methodName, args, typeof(void)); }
         public T Call<T>(string methodName, params object[] args) { return (T)JavaClasses.Call(className, methodName, args, typeof(T)); }
     }
 

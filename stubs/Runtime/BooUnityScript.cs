@@ -7,12 +7,6 @@ namespace Boo.Lang.Runtime
 {
     public static class RuntimeServices
     {
-        // UnityScript's + : numbers add, anything else joins as text.
-        public static object op_Addition(object a, object b)
-        {
-            if (a is string || b is string) return string.Concat(a, b);
-            return Convert.ToDouble(a) + Convert.ToDouble(b);
-        }
         public static string op_Addition(string a, string b) { return a + b; }
         public static string op_Addition(string a, object b) { return a + b; }
         public static string op_Addition(object a, string b) { return a + b; }
@@ -44,8 +38,6 @@ namespace UnityScript.Lang
     }
     public static class UnityBuiltins
     {
-        public static int parseInt(float value) { return (int)value; }
         public static int parseInt(int value) { return value; }
-        public static int parseInt(string value) { return int.Parse(value); }
     }
 }

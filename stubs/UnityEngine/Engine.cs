@@ -13,7 +13,6 @@ namespace UnityEngine
         internal class Invocation
         {
             public string method; public float at, repeat;
-            public Invocation(string method, float at, float repeat) { this.method = method; this.at = at; this.repeat = repeat; }
         }
         struct PendingDestroy { public Object obj; public float at; }
 
@@ -183,8 +182,6 @@ namespace UnityEngine
         internal float seconds;
         public WaitForSeconds(float seconds) { this.seconds = seconds; }
     }
-    public class WaitForEndOfFrame : YieldInstruction { }
-    public class WaitForFixedUpdate : YieldInstruction { }
     public class CustomYieldInstruction : IEnumerator
     {
         public virtual bool keepWaiting { get { return false; } }
@@ -198,7 +195,6 @@ namespace UnityEngine
         readonly MonoBehaviour owner;
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         internal readonly IEnumerator root;
-        internal string methodName;
         internal bool done;
         float waitUntil = -1;
         Coroutine waitFor;
@@ -237,9 +233,7 @@ namespace UnityEngine
         public static float time { get; private set; }
         public static float unscaledTime { get; private set; }
         public static float realtimeSinceStartup { get { return unscaledTime; } }
-        public static float timeSinceLevelLoad { get { return time; } }
         public static float timeScale = 1f;
-        public static float fixedDeltaTime = 0.02f;
         public static int frameCount { get; private set; }
         internal static void Advance(float dt)
         {
@@ -254,22 +248,17 @@ namespace UnityEngine
     {
         static readonly Dictionary<string, object> prefs = new Dictionary<string, object>();
         public static void SetInt(string key, int value) { prefs[key] = value; }
-        public static void SetFloat(string key, float value) { prefs[key] = value; }
         public static void SetString(string key, string value) { prefs[key] = value; }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { return prefs.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key) { return GetFloat(key, 0f); }
-        public static float GetFloat(string key, float defaultValue) { return prefs.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
         public static string GetString(string key) { return GetString(key, string.Empty); }
         public static string GetString(string key, string defaultValue) { return prefs.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
         public static bool HasKey(string key) { return prefs.ContainsKey(key); }
         public static void DeleteKey(string key) { prefs.Remove(key); }
         public static void DeleteAll() { prefs.Clear(); }
-        public static void Save() { }
     }
 
-    public enum SystemLanguage { Afrikaans, Arabic, Basque, Belarusian, Bulgarian, Catalan, Chinese, Czech, Danish, Dutch, English, Estonian, Faroese, Finnish, French, German, Greek, Hebrew, Icelandic = 19, Indonesian, Italian, Japanese, Korean, Latvian, Lithuanian, Norwegian, Polish, Portuguese, Romanian, Russian, SerboCroatian, Slovak, Slovenian, Spanish, Swedish, Thai, Turkish, Ukrainian, Vietnamese, Unknown = 42 }
-    public enum RuntimePlatform { Android = 11, IPhonePlayer = 8, WindowsEditor = 7 }
+    public enum SystemLanguage { English = 10 }
 
     public static class Application
     {
@@ -280,13 +269,8 @@ namespace UnityEngine
         public static readonly List<string> openedUrls = new List<string>();
         public static readonly List<string> externalCalls = new List<string>();
         public static SystemLanguage systemLanguage = SystemLanguage.English;
-        public static RuntimePlatform platform = RuntimePlatform.Android;
-        public static string dataPath = "Assets";
-        public static string persistentDataPath = System.IO.Path.GetTempPath();
-        public static bool isEditor { get { return false; } }
 
         public static void LoadLevel(string name) { Engine.RequestScene(name); }
-        public static void LoadLevel(int index) { Engine.RequestScene(index < levelsLoaded.Count ? levelsLoaded[index] : index.ToString()); }
         public static void Quit() { quitRequested = true; }
         public static void OpenURL(string url) { openedUrls.Add(url); }
         public static void ExternalCall(string functionName, params object[] args) { externalCalls.Add(functionName); }
@@ -302,42 +286,25 @@ namespace UnityEngine
         public static readonly List<string> log = new List<string>();
         public static bool echo = true;
         public static void Log(object message) { Write(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Write("Warning: " + message); }
         public static void LogError(object message) { Write("Error: " + message); }
-        public static void LogException(Exception e) { Write("Exception: " + e); }
         static void Write(string s) { log.Add(s); if (echo) Console.WriteLine(s); }
-        public static void DrawLine(Vector3 start, Vector3 end) { }
         public static void DrawLine(Vector3 start, Vector3 end, Color color) { }
-        public static void DrawRay(Vector3 start, Vector3 dir) { }
-        public static void DrawRay(Vector3 start, Vector3 dir, Color color) { }
     }
 
     public static class Screen
     {
         public static int width = 1280;
         public static int height = 800;
-        public static float dpi = 320;
-        public static bool fullScreen = true;
-        public static int sleepTimeout;
         internal static void Reset() { width = 1280; height = 800; }
-        public static void SetResolution(int w, int h, bool full) { width = w; height = h; fullScreen = full; }
     }
 
     public static class SystemInfo
     {
         public static int processorCount = 8;
-        public static int systemMemorySize = 4096;
-        public static string deviceModel = "Host";
     }
 }
 
 namespace UnityEngine.SceneManagement
 {
-    public struct Scene { public string name; }
-    public static class SceneManager
-    {
-        public static void LoadScene(string sceneName) { Application.LoadLevel(sceneName); }
-        public static void LoadScene(int index) { Application.LoadLevel(index); }
-        public static Scene GetActiveScene() { return new Scene { name = Application.loadedLevelName }; }
-    }
+    public struct Scene { }
 }

@@ -6,44 +6,20 @@ using System.Linq;
 
 namespace UnityEngine
 {
-    public class GUIStyleState { public Color textColor = Color.black; public Texture2D background; }
-    public enum TextAnchor { UpperLeft, UpperCenter, UpperRight, MiddleLeft, MiddleCenter, MiddleRight, LowerLeft, LowerCenter, LowerRight }
-    public enum FontStyle { Normal, Bold, Italic, BoldAndItalic }
-    public class Font : Object { }
-
     public class GUIStyle
     {
         public string name = string.Empty;
-        public GUIStyleState normal = new GUIStyleState(), hover = new GUIStyleState(), active = new GUIStyleState();
-        public int fontSize;
-        public Font font;
-        public FontStyle fontStyle;
-        public TextAnchor alignment;
-        public bool wordWrap;
         public static GUIStyle none { get { return new GUIStyle { name = "none" }; } }
-        public GUIStyle() { }
-        public GUIStyle(GUIStyle other) { if (other != null) { name = other.name; fontSize = other.fontSize; font = other.font; alignment = other.alignment; } }
     }
 
     public class GUISkin : Object
     {
-        public GUIStyle label = new GUIStyle(), button = new GUIStyle(), box = new GUIStyle(), verticalScrollbar = new GUIStyle();
         public GUIStyle[] customStyles = Enumerable.Range(0, 8).Select(i => new GUIStyle()).ToArray();
-        public Font font;
     }
-
-    public class GUIContent
-    {
-        public string text; public Texture image;
-        public GUIContent(string text) { this.text = text; }
-        public GUIContent(Texture image) { this.image = image; }
-    }
-
-    public enum ScaleMode { StretchToFill, ScaleAndCrop, ScaleToFit }
 
     public static class GUI
     {
-        // One thing OnGUI drew: its kind (Label, Button, RepeatButton, Box, Texture, Scrollbar), where on the screen, and its text or texture name.
+        // One thing OnGUI drew: its kind (Label, Button, RepeatButton, Texture, Scrollbar), where on the screen, and its text or texture name.
         public class Drawn
         {
             public string kind, text; public Rect rect;
@@ -52,16 +28,12 @@ namespace UnityEngine
         public static List<Drawn> drawn = new List<Drawn>();
         static List<Drawn> current = new List<Drawn>();
         static readonly Stack<Vector2> areas = new Stack<Vector2>();
-        static GUISkin defaultSkin = new GUISkin();
 
         public static Matrix4x4 matrix = Matrix4x4.identity;
         public static Color color = Color.white;
-        public static Color backgroundColor = Color.white;
-        public static Color contentColor = Color.white;
         public static bool enabled = true;
-        public static int depth;
         static GUISkin _skin;
-        public static GUISkin skin { get { return _skin ?? defaultSkin; } set { _skin = value; } }
+        public static GUISkin skin { set { _skin = value; } }
 
         internal static void Reset() { drawn = new List<Drawn>(); current = new List<Drawn>(); BeginFrame(); }
         internal static void BeginFrame() { current = new List<Drawn>(); areas.Clear(); clickUsed = false; BeginBehaviour(); }
@@ -88,15 +60,7 @@ namespace UnityEngine
 
         public static void Label(Rect position, string text) { Record("Label", position, text); }
         public static void Label(Rect position, string text, GUIStyle style) { Record("Label", position, text); }
-        public static void Label(Rect position, Texture image) { Record("Label", position, Name(image)); }
-        public static void Label(Rect position, Texture image, GUIStyle style) { Record("Label", position, Name(image)); }
-        public static void Label(Rect position, GUIContent content) { Record("Label", position, content.text ?? Name(content.image)); }
-        public static void Box(Rect position, string text) { Record("Box", position, text); }
-        public static void Box(Rect position, string text, GUIStyle style) { Record("Box", position, text); }
-        public static void Box(Rect position, Texture image) { Record("Box", position, Name(image)); }
         public static void DrawTexture(Rect position, Texture image) { Record("Texture", position, Name(image)); }
-        public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode) { Record("Texture", position, Name(image)); }
-        public static void DrawTexture(Rect position, Texture image, ScaleMode scaleMode, bool alphaBlend) { Record("Texture", position, Name(image)); }
 
         // The first button drawn under a click takes it (the engine uses the event), so a button drawn
         // later in the same place, or that appears in the same pass, does not fire too.
@@ -110,14 +74,9 @@ namespace UnityEngine
             return true;
         }
         public static bool Button(Rect position, string text) { return Pressed(Record("Button", position, text), false); }
-        public static bool Button(Rect position, string text, GUIStyle style) { return Pressed(Record("Button", position, text), false); }
         public static bool Button(Rect position, Texture image) { return Pressed(Record("Button", position, Name(image)), false); }
         public static bool Button(Rect position, Texture image, GUIStyle style) { return Pressed(Record("Button", position, Name(image)), false); }
-        public static bool Button(Rect position, GUIContent content) { return Pressed(Record("Button", position, content.text ?? Name(content.image)), false); }
-        public static bool RepeatButton(Rect position, string text) { return Pressed(Record("RepeatButton", position, text), true); }
-        public static bool RepeatButton(Rect position, Texture image) { return Pressed(Record("RepeatButton", position, Name(image)), true); }
         public static bool RepeatButton(Rect position, Texture image, GUIStyle style) { return Pressed(Record("RepeatButton", position, Name(image)), true); }
-        public static bool RepeatButton(Rect position, string text, GUIStyle style) { return Pressed(Record("RepeatButton", position, text), true); }
 
         // A held pointer inside the bar sets the value by where it is along the bar (top is topValue).
         public static float VerticalScrollbar(Rect position, float value, float size, float topValue, float bottomValue)
@@ -128,28 +87,20 @@ namespace UnityEngine
             float t = (p.Value.y - s.y) / s.height;
             return topValue + (bottomValue - size - topValue) * Mathf.Clamp01(t);
         }
-        public static float VerticalScrollbar(Rect position, float value, float size, float topValue, float bottomValue, GUIStyle style)
-        {
-            return VerticalScrollbar(position, value, size, topValue, bottomValue);
-        }
     }
 
     public static class GUILayout
     {
         public static void BeginArea(Rect screenRect) { GUI.PushArea(screenRect); }
-        public static void BeginArea(Rect screenRect, GUIStyle style) { GUI.PushArea(screenRect); }
         public static void EndArea() { GUI.PopArea(); }
     }
 
-    public enum KeyCode { None = 0, Backspace = 8, Return = 13, Escape = 27, Space = 32, A = 97, D = 100, Q = 113, S = 115, W = 119, Mouse0 = 323, Mouse1 = 324 }
-    public enum TouchPhase { Began, Moved, Stationary, Ended, Canceled }
+    public enum KeyCode { Escape = 27, Q = 113 }
+    public enum TouchPhase { Began, Moved, Stationary }
 
     public struct Touch
     {
-        public int fingerId;
         public Vector2 position, deltaPosition;
-        public float deltaTime;
-        public int tapCount;
         public TouchPhase phase;
     }
 
@@ -160,7 +111,6 @@ namespace UnityEngine
         internal static Vector2? clickPoint, heldPoint;
         public static Touch[] touches = new Touch[0];
         public static Vector3 mousePosition;
-        public static bool multiTouchEnabled = true;
 
         public static void Click(float x, float y) { clickPoint = new Vector2(x, y); mousePosition = new Vector3(x, Screen.height - y, 0); }
         public static void Hold(float x, float y) { heldPoint = new Vector2(x, y); mousePosition = new Vector3(x, Screen.height - y, 0); }
@@ -169,14 +119,9 @@ namespace UnityEngine
         public static void SetTouches(params Touch[] t) { touches = t; }
 
         public static bool GetKeyDown(KeyCode key) { return keysDown.Contains(key); }
-        public static bool GetKey(KeyCode key) { return keysDown.Contains(key) || keysHeld.Contains(key); }
-        public static bool GetKeyUp(KeyCode key) { return false; }
         public static bool GetMouseButtonDown(int button) { return button == 0 && clickPoint.HasValue; }
-        public static bool GetMouseButton(int button) { return button == 0 && (clickPoint.HasValue || heldPoint.HasValue); }
-        public static bool GetMouseButtonUp(int button) { return false; }
         public static int touchCount { get { return touches.Length; } }
         public static Touch GetTouch(int index) { return touches[index]; }
-        public static float GetAxis(string axisName) { return 0; }
 
         internal static void EndFrame() { keysDown.Clear(); clickPoint = null; }
         internal static void Reset() { keysDown.Clear(); keysHeld.Clear(); clickPoint = heldPoint = null; touches = new Touch[0]; }

@@ -16,7 +16,6 @@ namespace UnityEngine
         string _name = string.Empty;
         public virtual string name { get { return _name; } set { _name = value; } }
 
-        public int GetInstanceID() { return id; }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
         public override bool Equals(object other) { return ReferenceEquals(this, other) || (other == null && destroyed); }
         public override int GetHashCode() { return id; }
@@ -32,7 +31,6 @@ namespace UnityEngine
 
         public static void Destroy(Object obj) { Destroy(obj, 0f); }
         public static void Destroy(Object obj, float t) { if (!IsNull(obj)) Engine.ScheduleDestroy(obj, t); }
-        public static void DestroyImmediate(Object obj) { if (!IsNull(obj)) obj.DestroyNow(); }
         internal virtual void DestroyNow() { destroyed = true; }
 
         public static void DontDestroyOnLoad(Object target)
@@ -41,12 +39,7 @@ namespace UnityEngine
             if (go != null) go.transform.root.gameObject.keepOnLoad = true;
         }
 
-        public static Object Instantiate(Object original) { return Clone(original, null, null, null); }
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) { return Clone(original, position, rotation, null); }
-        public static Object Instantiate(Object original, Transform parent) { return Clone(original, null, null, parent); }
-        public static T Instantiate<T>(T original) where T : Object { return (T)Clone(original, null, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object { return (T)Clone(original, position, rotation, null); }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object { return (T)Clone(original, null, null, parent); }
 
         static Object Clone(Object original, Vector3? pos, Quaternion? rot, Transform parent)
         {
@@ -86,10 +79,8 @@ namespace UnityEngine
         bool _activeSelf = true;
         public string tag = "Untagged";
         public int layer;
-        public Transform transform { get; private set; }
-        public GameObject gameObject { get { return this; } }
+        public Transform transform { get; }
 
-        public GameObject() : this("New Game Object") { }
         public GameObject(string name) : this(name, true) { }
         public GameObject(string name, params Type[] components) : this(name, true)
         {
@@ -109,7 +100,6 @@ namespace UnityEngine
         {
             get { return !destroyed && _activeSelf && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
-        [Obsolete] public bool active { get { return activeInHierarchy; } set { SetActive(value); } }
 
         public void SetActive(bool value)
         {
@@ -199,7 +189,6 @@ namespace UnityEngine
 
         public Component GetComponent(Type type) { return components.FirstOrDefault(c => !c.destroyed && type.IsInstanceOfType(c)); }
         public T GetComponent<T>() { return (T)(object)GetComponent(typeof(T)); }
-        public Component GetComponent(string type) { return components.FirstOrDefault(c => !c.destroyed && c.GetType().Name == type); }
         public Component GetComponentInChildren(Type type) { return GetComponentsInChildren(type, false).FirstOrDefault(); }
         public T GetComponentInChildren<T>() { return (T)(object)GetComponentInChildren(typeof(T)); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive = false)
@@ -215,7 +204,6 @@ namespace UnityEngine
             foreach (Transform t in go.transform.children) Collect(t.gameObject, type, includeInactive, list);
         }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return GetComponentsInChildren(typeof(T), includeInactive).Cast<T>().ToArray(); }
-        public T[] GetComponents<T>() { return components.Where(c => !c.destroyed && c is T).Cast<T>().ToArray(); }
 
         public static GameObject Find(string name)
         {
@@ -232,14 +220,7 @@ namespace UnityEngine
             }
             return all.FirstOrDefault(g => g.activeInHierarchy && g.name == name);
         }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject FindGameObjectWithTag(string tag) { return all.FirstOrDefault(g => g.activeInHierarchy && g.tag == tag); }
-        public static GameObject[] FindGameObjectsWithTag(string tag) { return all.Where(g => g.activeInHierarchy && g.tag == tag).ToArray(); }
-        public bool CompareTag(string t) { return tag == t; }
 
-        public void SendMessage(string methodName) { SendMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, object value) { SendMessage(methodName, value, SendMessageOptions.RequireReceiver); }
-        public void SendMessage(string methodName, SendMessageOptions options) { SendMessage(methodName, null, options); }
         public void SendMessage(string methodName, object value, SendMessageOptions options)
         {
             bool found = false;
@@ -247,13 +228,6 @@ namespace UnityEngine
                 if (c is MonoBehaviour mb && !c.destroyed) found |= Messages.Invoke(mb, methodName, value, true);
             if (!found && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
-        }
-        public void BroadcastMessage(string methodName) { BroadcastMessage(methodName, null, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter) { BroadcastMessage(methodName, parameter, SendMessageOptions.RequireReceiver); }
-        public void BroadcastMessage(string methodName, object parameter, SendMessageOptions options)
-        {
-            foreach (Component c in GetComponentsInChildren(typeof(MonoBehaviour)))
-                Messages.Invoke((MonoBehaviour)c, methodName, parameter, true);
         }
 
         internal override void DestroyNow()
@@ -274,25 +248,14 @@ namespace UnityEngine
         GameObject _go;
         public GameObject gameObject { get { return _go; } }
         public Transform transform { get { return _go == null ? null : _go.transform; } }
-        public string tag { get { return _go.tag; } set { _go.tag = value; } }
+        public string tag { set { _go.tag = value; } }
         public override string name { get { return _go == null ? base.name : _go.name; } set { if (_go != null) _go.name = value; else base.name = value; } }
         internal virtual void Attach(GameObject go) { _go = go; }
 
         public Component GetComponent(Type type) { return _go.GetComponent(type); }
         public T GetComponent<T>() { return _go.GetComponent<T>(); }
-        public Component GetComponent(string type) { return _go.GetComponent(type); }
-        public Component GetComponentInChildren(Type type) { return _go.GetComponentInChildren(type); }
-        public T GetComponentInChildren<T>() { return _go.GetComponentInChildren<T>(); }
         public Component[] GetComponentsInChildren(Type type, bool includeInactive = false) { return _go.GetComponentsInChildren(type, includeInactive); }
         public T[] GetComponentsInChildren<T>(bool includeInactive = false) { return _go.GetComponentsInChildren<T>(includeInactive); }
-        public T[] GetComponents<T>() { return _go.GetComponents<T>(); }
-        public bool CompareTag(string t) { return _go.tag == t; }
-        public void SendMessage(string methodName) { _go.SendMessage(methodName); }
-        public void SendMessage(string methodName, object value) { _go.SendMessage(methodName, value); }
-        public void SendMessage(string methodName, object value, SendMessageOptions options) { _go.SendMessage(methodName, value, options); }
-        public void SendMessage(string methodName, SendMessageOptions options) { _go.SendMessage(methodName, options); }
-        public void BroadcastMessage(string methodName) { _go.BroadcastMessage(methodName); }
-        public void BroadcastMessage(string methodName, object parameter) { _go.BroadcastMessage(methodName, parameter); }
 
         internal override void DestroyNow()
         {
@@ -355,7 +318,6 @@ namespace UnityEngine
                 }
             }
         }
-        public bool isActiveAndEnabled { get { return _enabled && gameObject.activeInHierarchy; } }
         internal override void ResetClone() { awoken = started = onEnableCalled = false; }
         internal void Activated()
         {
@@ -385,7 +347,6 @@ namespace UnityEngine
     {
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
         internal readonly List<Engine.Invocation> invokes = new List<Engine.Invocation>();
-        public bool useGUILayout = true;
         internal override void ResetClone() { base.ResetClone(); Engine.ResetListsOf(this); }
 
         public static void print(object message) { Debug.Log(message); }
@@ -398,26 +359,8 @@ namespace UnityEngine
             return co;
         }
         public Coroutine StartCoroutine_Auto(IEnumerator routine) { return StartCoroutine(routine); }
-        public Coroutine StartCoroutine(string methodName) { return StartCoroutine(methodName, null); }
-        public Coroutine StartCoroutine(string methodName, object value)
-        {
-            MethodInfo m = Messages.Find(GetType(), methodName, value);
-            var e = (IEnumerator)m.Invoke(this, m.GetParameters().Length == 0 ? null : new[] { value });
-            var co = StartCoroutine(e);
-            co.methodName = methodName;
-            return co;
-        }
-        public void StopCoroutine(IEnumerator routine) { foreach (Coroutine c in coroutines) if (c.root == routine) c.done = true; }
-        public void StopCoroutine(Coroutine routine) { if (routine != null) routine.done = true; }
-        public void StopCoroutine(string methodName) { foreach (Coroutine c in coroutines) if (c.methodName == methodName) c.done = true; }
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines) c.done = true; }
         internal void StopOnDisable() { if (!gameObject.activeInHierarchy) StopAllCoroutines(); }
-
-        public void Invoke(string methodName, float time) { invokes.Add(new Engine.Invocation(methodName, Time.time + time, -1)); }
-        public void InvokeRepeating(string methodName, float time, float repeatRate) { invokes.Add(new Engine.Invocation(methodName, Time.time + time, repeatRate)); }
-        public void CancelInvoke() { invokes.Clear(); }
-        public void CancelInvoke(string methodName) { invokes.RemoveAll(i => i.method == methodName); }
-        public bool IsInvoking(string methodName) { return invokes.Any(i => i.method == methodName); }
     }
 
     // Finds and calls the engine's messages (Awake, Update, OnTriggerEnter, SendMessage targets) by name, private ones too.
@@ -435,7 +378,6 @@ namespace UnityEngine
                     && !list.Any(o => o.GetBaseDefinition() == m.GetBaseDefinition())));
             return cache[(type, name)] = list.ToArray();
         }
-        public static bool Has(Type type, string name) { return Candidates(type, name).Length > 0; }
         internal static MethodInfo Find(Type type, string name, object value)
         {
             MethodInfo[] ms = Candidates(type, name);

@@ -25,7 +25,6 @@ namespace UnityEngine
                 return new Bounds(transform.TransformPoint(LocalCenter), size);
             }
         }
-        public Rigidbody attachedRigidbody { get { return GetComponent<Rigidbody>(); } }
         public Vector3 ClosestPointOnBounds(Vector3 p) { return bounds.ClosestPoint(p); }
         public virtual bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
@@ -61,23 +60,13 @@ namespace UnityEngine
             return true;
         }
     }
-    public class CapsuleCollider : Collider
-    {
-        public Vector3 center = Vector3.zero;
-        public float radius = 0.5f, height = 2f;
-        public int direction = 1;
-        protected override Vector3 LocalCenter { get { return center; } }
-        protected override Vector3 LocalSize { get { Vector3 s = Vector3.one * radius * 2; s[direction] = Math.Max(height, radius * 2); return s; } }
-    }
-    public class MeshCollider : Collider { }
 
-    public enum CollisionFlags { None = 0, Sides = 1, Above = 2, Below = 4 }
+    public enum CollisionFlags { None = 0, Below = 4 }
 
     public class CharacterController : Collider
     {
         public Vector3 center = Vector3.zero;
         public float radius = 0.5f, height = 2f;
-        public float slopeLimit = 45, stepOffset = 0.3f;
         public bool isGrounded { get; private set; }
         public Vector3 velocity { get; private set; }
         protected override Vector3 LocalCenter { get { return center; } }
@@ -90,25 +79,11 @@ namespace UnityEngine
             isGrounded = motion.y <= 0;
             return isGrounded ? CollisionFlags.Below : CollisionFlags.None;
         }
-        public bool SimpleMove(Vector3 speed) { Move(speed * Time.deltaTime); return true; }
     }
-
-    public class Rigidbody : Component
-    {
-        public Vector3 velocity, angularVelocity;
-        public bool isKinematic, useGravity = true;
-        public float mass = 1, drag, angularDrag;
-        public void AddForce(Vector3 force) { velocity += force / mass; }
-        public void AddForce(Vector3 force, ForceMode mode) { AddForce(force); }
-    }
-    public enum ForceMode { Force, Acceleration, Impulse, VelocityChange }
 
     public class Collision
     {
         public Collider collider { get; internal set; }
-        public GameObject gameObject { get { return collider.gameObject; } }
-        public Transform transform { get { return collider.transform; } }
-        public Vector3 relativeVelocity { get; internal set; }
     }
 
     public struct RaycastHit
@@ -117,17 +92,13 @@ namespace UnityEngine
         public Vector3 normal { get; internal set; }
         public float distance { get; internal set; }
         public Collider collider { get; internal set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
-        public Rigidbody rigidbody { get { return collider == null ? null : collider.attachedRigidbody; } }
     }
 
     public static class Physics
     {
         public const int DefaultRaycastLayers = ~4;
-        public const int AllLayers = ~0;
         static readonly List<Collider> colliders = new List<Collider>();
         static readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
-        public static Vector3 gravity = new Vector3(0, -9.81f, 0);
 
         internal static void Register(Collider c) { colliders.Add(c); }
         internal static void Unregister(Collider c) { colliders.Remove(c); }
@@ -170,10 +141,6 @@ namespace UnityEngine
             }
             return hits.OrderBy(h => h.distance).ToArray();
         }
-        public static RaycastHit[] RaycastAll(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return RaycastAll(new Ray(origin, direction), maxDistance, layerMask);
-        }
         public static bool Raycast(Vector3 origin, Vector3 direction, out RaycastHit hitInfo, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
         {
             return Raycast(new Ray(origin, direction), out hitInfo, maxDistance, layerMask);
@@ -183,10 +150,6 @@ namespace UnityEngine
             RaycastHit[] hits = RaycastAll(ray, maxDistance, layerMask);
             hitInfo = hits.FirstOrDefault();
             return hits.Length > 0;
-        }
-        public static bool Raycast(Vector3 origin, Vector3 direction, float maxDistance = float.PositiveInfinity, int layerMask = DefaultRaycastLayers)
-        {
-            return RaycastAll(new Ray(origin, direction), maxDistance, layerMask).Length > 0;
         }
 
         // The end of a physics step: trigger and collision messages for the pairs whose bounds touch.
@@ -234,7 +197,6 @@ namespace UnityEngine
 
     public class Collider2D : Component
     {
-        public bool isTrigger;
         public bool enabled = true;
         public Vector2 offset;
         protected virtual Vector2 LocalSize { get { return Vector2.one; } }
@@ -266,7 +228,6 @@ namespace UnityEngine
         public Vector2 normal { get; internal set; }
         public float distance { get; internal set; }
         public Collider2D collider { get; internal set; }
-        public Transform transform { get { return collider == null ? null : collider.transform; } }
     }
 
     public static class Physics2D
