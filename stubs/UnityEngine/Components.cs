@@ -45,19 +45,16 @@ namespace UnityEngine
     }
     public class MeshRenderer : Renderer { }
 
-    public class AnimationClip : Object { public float length = 1f; }
+    public class AnimationClip : Object { }
 
-    // Legacy animation: which clip plays. A clip plays for its length (1 s unless the clip says otherwise).
+    // Legacy animation: which clip plays, and every clip played.
     public class Animation : Behaviour
     {
         public string playing { get; private set; }
         public readonly List<string> played = new List<string>();
-        float endsAt;
-        readonly Dictionary<string, AnimationClip> clips = new Dictionary<string, AnimationClip>();
         public bool Play(string animation)
         {
             playing = animation; played.Add(animation);
-            endsAt = Time.time + (clips.TryGetValue(animation, out AnimationClip c) ? c.length : 1f);
             return true;
         }
         public void Stop() { playing = null; }

@@ -10,10 +10,6 @@ namespace UnityEngine
     // The host's side of the engine: runs frames, loads scenes by the set-ups it registered, resets state.
     public static class Engine
     {
-        internal class Invocation
-        {
-            public string method; public float at, repeat;
-        }
         struct PendingDestroy { public Object obj; public float at; }
 
         static readonly List<PendingDestroy> destroyQueue = new List<PendingDestroy>();
@@ -60,7 +56,7 @@ namespace UnityEngine
         static void Call(MonoBehaviour mb, string name, object arg = null)
         {
             if (mb.destroyed || !mb.gameObject.activeInHierarchy) return;
-            try { Messages.Invoke(mb, name, arg, false); }
+            try { Messages.Invoke(mb, name, arg); }
             catch (Exception e) { Report(e); }
         }
         internal static void Report(Exception e)
@@ -78,7 +74,6 @@ namespace UnityEngine
             foreach (MonoBehaviour mb in LiveBehaviours()) if (mb.started) Call(mb, "FixedUpdate");
             Physics.Step();
             foreach (MonoBehaviour mb in LiveBehaviours()) if (mb.started) Call(mb, "Update");
-            RunInvokes();
             RunCoroutines();
             foreach (MonoBehaviour mb in LiveBehaviours()) if (mb.started) Call(mb, "LateUpdate");
             GUI.BeginFrame();
@@ -92,17 +87,6 @@ namespace UnityEngine
         public static void PauseApplication(bool paused)
         {
             foreach (MonoBehaviour mb in LiveBehaviours().ToArray()) if (mb.started) Call(mb, "OnApplicationPause", paused);
-        }
-
-        static void RunInvokes()
-        {
-            foreach (MonoBehaviour mb in LiveBehaviours())
-                foreach (Invocation inv in mb.invokes.ToArray())
-                {
-                    if (inv.at > Time.time + 1e-4f) continue;
-                    if (inv.repeat > 0) inv.at += inv.repeat; else mb.invokes.Remove(inv);
-                    Call(mb, inv.method);
-                }
         }
 
         static void RunCoroutines()
@@ -120,7 +104,6 @@ namespace UnityEngine
         internal static void ResetListsOf(MonoBehaviour mb)
         {
             typeof(MonoBehaviour).GetField("coroutines", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(mb, new List<Coroutine>());
-            typeof(MonoBehaviour).GetField("invokes", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).SetValue(mb, new List<Invocation>());
         }
 
         // A copied component gets its own list of what it recorded.

@@ -106,7 +106,7 @@ namespace UnityEngine
 
     public static class Input
     {
-        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>(), keysHeld = new HashSet<KeyCode>();
+        static readonly HashSet<KeyCode> keysDown = new HashSet<KeyCode>();
         // The host's pointer: a click lasts one frame; a held point lasts until released. Screen points, y from the top.
         internal static Vector2? clickPoint, heldPoint;
         public static Touch[] touches = new Touch[0];
@@ -124,6 +124,6 @@ namespace UnityEngine
         public static Touch GetTouch(int index) { return touches[index]; }
 
         internal static void EndFrame() { keysDown.Clear(); clickPoint = null; }
-        internal static void Reset() { keysDown.Clear(); keysHeld.Clear(); clickPoint = heldPoint = null; touches = new Touch[0]; }
+        internal static void Reset() { keysDown.Clear(); clickPoint = heldPoint = null; touches = new Touch[0]; }
     }
 }

@@ -225,7 +225,7 @@ namespace UnityEngine
         {
             bool found = false;
             foreach (Component c in components.ToArray())
-                if (c is MonoBehaviour mb && !c.destroyed) found |= Messages.Invoke(mb, methodName, value, true);
+                if (c is MonoBehaviour mb && !c.destroyed) found |= Messages.Invoke(mb, methodName, value);
             if (!found && options == SendMessageOptions.RequireReceiver)
                 Debug.LogError("SendMessage " + methodName + " has no receiver!");
         }
@@ -266,7 +266,7 @@ namespace UnityEngine
         }
         internal virtual void DestroyComponent()
         {
-            if (this is MonoBehaviour mb) Messages.Invoke(mb, "OnDestroy", null, false);
+            if (this is MonoBehaviour mb) Messages.Invoke(mb, "OnDestroy", null);
             if (this is Collider col) Physics.Unregister(col);
             destroyed = true;
         }
@@ -321,7 +321,7 @@ namespace UnityEngine
         internal override void ResetClone() { awoken = started = onEnableCalled = false; }
         internal void Activated()
         {
-            if (!awoken) { awoken = true; if (this is MonoBehaviour mb) Messages.Invoke(mb, "Awake", null, false); }
+            if (!awoken) { awoken = true; if (this is MonoBehaviour mb) Messages.Invoke(mb, "Awake", null); }
             if (_enabled && !destroyed) Enabled();
         }
         internal void Deactivated() { if (_enabled && awoken) Disabled(); }
@@ -329,7 +329,7 @@ namespace UnityEngine
         {
             if (onEnableCalled) return;
             onEnableCalled = true;
-            if (this is MonoBehaviour mb) Messages.Invoke(mb, "OnEnable", null, false);
+            if (this is MonoBehaviour mb) Messages.Invoke(mb, "OnEnable", null);
         }
         void Disabled()
         {
@@ -337,7 +337,7 @@ namespace UnityEngine
             onEnableCalled = false;
             if (this is MonoBehaviour mb)
             {
-                Messages.Invoke(mb, "OnDisable", null, false);
+                Messages.Invoke(mb, "OnDisable", null);
                 mb.StopOnDisable();
             }
         }
@@ -346,7 +346,6 @@ namespace UnityEngine
     public class MonoBehaviour : Behaviour
     {
         internal readonly List<Coroutine> coroutines = new List<Coroutine>();
-        internal readonly List<Engine.Invocation> invokes = new List<Engine.Invocation>();
         internal override void ResetClone() { base.ResetClone(); Engine.ResetListsOf(this); }
 
         public static void print(object message) { Debug.Log(message); }
@@ -385,7 +384,7 @@ namespace UnityEngine
                 ?? ms.FirstOrDefault(m => m.GetParameters().Length == 0)
                 ?? ms.FirstOrDefault(m => m.GetParameters().Length == 1 && value != null && value is IConvertible && m.GetParameters()[0].ParameterType.IsPrimitive);
         }
-        public static bool Invoke(MonoBehaviour target, string name, object value, bool requireEnabledIgnored)
+        public static bool Invoke(MonoBehaviour target, string name, object value)
         {
             MethodInfo m = Find(target.GetType(), name, value);
             if (m == null) return false;

@@ -189,7 +189,7 @@ namespace UnityEngine
             foreach (Component c in self.gameObject.components.ToArray())
                 if (c is MonoBehaviour mb && !mb.destroyed && mb.enabled && mb.awoken && self.gameObject.activeInHierarchy)
                 {
-                    try { Messages.Invoke(mb, message, arg, false); }
+                    try { Messages.Invoke(mb, message, arg); }
                     catch (Exception e) { Engine.Report(e); }
                 }
         }
