@@ -151,6 +151,27 @@ public class MapaTests
 		Assert.Empty(Engine.errors);
 	}
 
+	static int Explosiones() { return Object.FindObjectsOfType<GameObject>().Count(g => g.name == "boomNuevoNivel"); }
+
+	[Fact]
+	public void TrasGanarElMarcadorDelNivelNuevoExplotaUnaSolaVez()
+	{
+		Escena.Nueva();
+		PlayerPrefs.SetString("ganoNuevoNivel", "SI");
+		Mapa(13);
+		Marcador(12); Marcador(13);
+		Engine.RunFrames(2);
+		Assert.Equal(1, Explosiones());
+		Assert.True(manejadorSonidosCamara.huboExplosion);
+
+		Application.LoadLevel("muestraEscenario");
+		Engine.RunFrame();
+		Marcador(13);
+		Engine.RunFrames(2);
+		Assert.Equal(0, Explosiones());
+		Assert.Empty(Engine.errors);
+	}
+
 	[Fact]
 	public void ElOKDeLaCaceriaEspecialCierraSuPopUpYFijaSuTiempo()
 	{

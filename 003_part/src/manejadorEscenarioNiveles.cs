@@ -3,8 +3,8 @@ using UnityEngine;
 /// <summary>
 /// The level map's manager. It takes the player's level from "nivel" (1 to 40 on the map) and
 /// selects that mission as a normal one, gives the area of the selected level and how much of that
-/// area is done, names the selected mission, and counts down the missing-gem notice and the
-/// special-hunt time.
+/// area is done, names the selected mission, counts down the missing-gem notice and the
+/// special-hunt time, and after a won hunt has the new level's marker play its explosion.
 /// </summary>
 public class manejadorEscenarioNiveles : MonoBehaviour
 {
@@ -25,6 +25,11 @@ public class manejadorEscenarioNiveles : MonoBehaviour
 		nivelActualJugador = Mathf.Clamp(PlayerPrefs.GetInt("nivel"), 1, 40);
 		nivel_selec = nivelActualJugador;
 		MANAGER_DATOS.Mision_selec_EsEspecial = false;
+		// A won hunt leaves "ganoNuevoNivel" = "SI": the new level's marker plays its explosion once.
+		if (PlayerPrefs.GetString("ganoNuevoNivel") == "SI") {
+			ZonaMisionMANEJADOR.ganoNivelNuevo = true;
+			PlayerPrefs.SetString("ganoNuevoNivel", "NO");
+		}
 	}
 
 	public virtual void Update (){
