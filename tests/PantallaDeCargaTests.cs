@@ -24,4 +24,16 @@ public class PantallaDeCargaTests
 		Assert.Single(com.bridadex.IxviRo.Calls("OnLoaded"));
 		Assert.Empty(Engine.errors);
 	}
+
+	[Fact]
+	public void EnUnDispositivoEnEspanolLaPrimeraVezPoneElIdiomaEs()
+	{
+		Escena.Nueva();
+		Application.systemLanguage = SystemLanguage.Spanish;
+		Engine.RegisterScene("menu0", Arranque.EscenaDeCarga);
+		Engine.LoadFirstScene("menu0");
+		Engine.RunFrame();
+
+		Assert.Equal("es", com.bridadex.IxviRo.Calls("Setapplicationlanguage").Single().args[0]);
+	}
 }

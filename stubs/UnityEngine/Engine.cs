@@ -241,7 +241,7 @@ namespace UnityEngine
         public static void DeleteAll() { prefs.Clear(); }
     }
 
-    public enum SystemLanguage { English = 10 }
+    public enum SystemLanguage { English = 10, French = 14, German = 15, Italian = 21, Portuguese = 28, Russian = 30, Spanish = 34 }
 
     public static class Application
     {
