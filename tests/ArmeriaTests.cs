@@ -213,20 +213,17 @@ public class ArmeriaTests
 	}
 
 	[Fact]
-	public void XYEscapeNoSalenSinArmaSeleccionada()
+	public void EscapeNoSaleSinArmaSeleccionadaYLaXSale()
 	{
 		menuArmeria armeria = Armeria(out _);
 		PlayerPrefs.SetString("sniper", "SI");
 		Engine.RunFrame();
 		Input.PressKey(KeyCode.Escape);
-		Engine.RunFrame();
-		Assert.True(armeria.mostrarCartel);
-		armeria.tocoBoton_X();
 		Engine.RunSeconds(1);
+		Assert.True(armeria.mostrarCartel);
 		Assert.Equal("armeria", Application.loadedLevelName);
 		Assert.Equal("MENUvisible", armeria.estado);
 
-		PlayerPrefs.SetString("armaSeleccionada", "sniper");
 		armeria.tocoBoton_X();
 		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 0.5f));
 		Assert.Empty(Engine.errors);

@@ -1063,16 +1063,10 @@ public class menuArmeria : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Same exit path as Escape, and like it refused while no weapon is equipped. The store pop-up
-	/// covers this button, so it needs no store check.
+	/// Same exit path as Escape, but without Escape's check for an equipped weapon or an open store
+	/// pop-up.
 	/// </summary>
 	public virtual void tocoBoton_X(){
-		if(PlayerPrefs.GetString("armaSeleccionada")=="")
-		{
-			tiempoCartel=1;
-			manejadorSonidosCamara.bloqueado=true;
-			return;
-		}
 		estado="SALIENDO";
 		StartCoroutine_Auto(FadeIn());
 		manejadorSonidosCamara.huboSwich=true;
