@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using AlbeTix.IxviRo;
@@ -252,6 +253,44 @@ public class BridgeTests
 		Assert.False(anuncio.activeSelf);
 		Assert.False(otroAnuncio.activeSelf);
 		Assert.False(manager.isInBubbleMode);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void LosAnunciosQueLleganTrasPedirlosOTrasDescargarLosDemasTambienSeDescargan()
+	{
+		Escena.Nueva();
+		Puente();
+		CrossPromotionManager manager = Arranque.Objeto<CrossPromotionManager>("CrossPromotionManager");
+		// The view asks for an ad before the plugin has any.
+		CrossPromotionController vista = Vista(out GameObject anuncio);
+		Engine.RunFrame();
+
+		Plugin.crossPromotionAds = "1#market://a#" + Imagen("cp_a.png");
+		Engine.SendMessageNextFrame("IxviRo", "onAdsServerRequestCompleted", null);
+		Assert.True(Escena.Hasta(() => anuncio.activeSelf, 1));
+		Assert.Equal("cp_a.png", vista.adImage.texture.name);
+
+		// Ads appended once every image is downloaded are downloaded too.
+		CrossPromotionAd siguiente = null;
+		manager.SetAds("1#market://b#" + Imagen("cp_b.png"));
+		manager.GetNextAd(ad => siguiente = ad);
+		Assert.True(Escena.Hasta(() => siguiente != null, 1));
+		Assert.Equal("market://b", siguiente.AppDestination);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void UnAnuncioPedidoDesdeLaRespuestaAlAnteriorTambienLlega()
+	{
+		Escena.Nueva();
+		CrossPromotionManager manager = Arranque.Objeto<CrossPromotionManager>("CrossPromotionManager");
+		manager.SetAds("2#market://a#" + Imagen("cp_a.png") + "#market://b#" + Imagen("cp_b.png"));
+		List<string> vistos = new List<string>();
+		manager.GetNextAd(ad => { vistos.Add(ad.AppDestination); manager.GetNextAd(otro => vistos.Add(otro.AppDestination)); });
+
+		Escena.Hasta(() => vistos.Count == 2, 1);
+		Assert.Equal(new[] { "market://a", "market://b" }, vistos);
 		Assert.Empty(Engine.errors);
 	}
 

@@ -34,7 +34,7 @@ namespace AlbeTix
 
 				public int AdsDownloaded
 				{
-					get { return _downloadIndex + 1; }
+					get { return _downloadIndex; }
 				}
 
 				public static CrossPromotionManager GetInstance ()
@@ -64,10 +64,12 @@ namespace AlbeTix
 				/// <summary>
 				/// The format is a count, then one destination and one image URL per ad, separated
 				/// by '#'. "2#a#x#b#y" adds two ads. On a parse error, ads added before the failure
-				/// stay and IsInitialized is unchanged. Each call appends.
+				/// stay and IsInitialized is unchanged. Each call appends, and a started download
+				/// chain that has no ad left to download goes on with the new ones.
 				/// </summary>
 				public void SetAds (String crossPromotionString)
 				{
+					bool downloadIdle = _imagesDownloadStarted && _downloadIndex == _adsList.Count;
 					try{
 						string[] crossPromotionStrings = crossPromotionString.Split('#');
 						int index = 0;
@@ -87,6 +89,8 @@ namespace AlbeTix
 					}catch(Exception ex){
 						Debug.Log("IxviRo - Error parsing cross promotion ads: " + ex.ToString());
 					}
+					if (downloadIdle)
+						DownloadNextAdImage ();
 				}
 
 				void DownloadNextAdImage()
@@ -133,9 +137,10 @@ namespace AlbeTix
 					if(_getNextAdCallback != null && _currentIndex < _adsList.Count && _adsList[_currentIndex].IsAvailable())
 					{
 						int currentIndex = _currentIndex;
+						GetNextAdDelegate callback = _getNextAdCallback;
 						_currentIndex++;
-						_getNextAdCallback(_adsList[currentIndex]);
 						_getNextAdCallback = null;
+						callback(_adsList[currentIndex]);
 					}
 				}
 
