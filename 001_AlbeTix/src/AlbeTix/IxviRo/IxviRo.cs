@@ -382,10 +382,9 @@ namespace AlbeTix.IxviRo
 		}
 
 		/// <summary>
-		/// Runs until the plugin returns a non-empty string, then never again. Setting the flag
-		/// does not depend on CrossPromotionManager existing, so if the manager is missing at that
-		/// moment the ads are never handed over. A null from the plugin passes the empty check and
-		/// also sets the flag.
+		/// Runs until the plugin's non-empty string is handed to CrossPromotionManager, then never
+		/// again; while the manager is missing, a later call tries again. A null from the plugin
+		/// passes the empty check and is handed over too.
 		/// </summary>
 		private void InitCrossPromotion() {			
 			if (!_crossPromotionInitialized) {
@@ -397,9 +396,8 @@ namespace AlbeTix.IxviRo
 					Debug.Log ("IxviRo - Setting crossPromotionAds with line: "+ crossPromotionAds);
 					if (CrossPromotionManager.GetInstance () != null) {
 						CrossPromotionManager.GetInstance ().SetAds (crossPromotionAds);
+						_crossPromotionInitialized = true;
 					}
-						
-					_crossPromotionInitialized = true;
 				}
 			}
 		}
