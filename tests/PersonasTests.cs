@@ -129,9 +129,11 @@ public class PersonasTests
 		Assert.Equal(0, Monte.Cuantos("balaEnemigo"));
 		Assert.True(Escena.Hasta(() => Monte.Cuantos("balaEnemigo") == 1, 3));
 		Monte.Bala(s);
+		Monte.Bala(s);
 		Assert.Equal(1, vidasYpuntos.cantPresasAtrapadas);
 		Assert.Equal("ACHIEVEMENT_ID_SNIPERS_MUERTOS", Plugin.Calls("UnlockIncrementalAchievement").Single().args[0]);
 		Assert.Equal("murio", s.anim.triggers.Last());
+		Assert.Single(s.anim.triggers, "murio");
 
 		// The walking soldier runs to its firing point, fires once a second and, after its time, true shots.
 		var c = Monte.Con<manejadorSoldadoEnemigoCamina>(new Vector3(50, 0, 0));
@@ -147,8 +149,26 @@ public class PersonasTests
 		Assert.Equal(1, Monte.Cuantos("balaEnemigo"));
 		Assert.True(Escena.Hasta(() => Monte.Cuantos("balaEnemigo") == 2, 1.2f));
 		Monte.Bala(c);
+		Monte.Bala(c);
 		Assert.Equal(2, vidasYpuntos.cantPresasAtrapadas);
 		Assert.Equal("muere", c.anim.triggers.Last());
+		Assert.Single(c.anim.triggers, "muere");
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void ElSoldadoEnemigoMuertoEnElAmagoNoDispara()
+	{
+		Monte.Caza();
+		var s = Monte.Con<manejador_soldadoEnemigo>();
+		s.tiempoHastaDetecJug = 0.5f; s.disparoCertero = true;
+		Engine.RunFrame();
+		Assert.True(Escena.Hasta(() => s.anim.triggers.Contains("disparar"), 0.6f));
+		Monte.Bala(s);
+		Engine.RunSeconds(1.5f);
+		Assert.Equal(0, Monte.Cuantos("chispa"));
+		Assert.Equal(0, Monte.Cuantos("balaEnemigo"));
+		Assert.Empty(s.GetComponent<AudioSource>().oneShots);
 		Assert.Empty(Engine.errors);
 	}
 }

@@ -147,9 +147,9 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
     {
-        // Nothing here guards against repeats, so every player bullet that enters adds one to
-        // cantPresasAtrapadas, even after death.
-        if (collisionInfo.gameObject.tag == "balaJugador")
+        // The root collider stays enabled after death, so the muere check keeps later bullets
+        // from counting the same soldier again in cantPresasAtrapadas.
+        if (collisionInfo.gameObject.tag == "balaJugador" && this.sub_estado != this.muere)
         {
             vidasYpuntos.cantPresasAtrapadas++;
             this.desactivoColliders();

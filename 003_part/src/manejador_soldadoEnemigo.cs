@@ -69,8 +69,8 @@ public class manejador_soldadoEnemigo : MonoBehaviour
 
     void OnTriggerEnter(Collider collisionInfo)
     {
-		// Counts the kill on every bullet hit with no once-only check, unlike the blast below.
-		if(collisionInfo.gameObject.tag == "balaJugador")
+		// yaMurio counts the kill once, whether a bullet or the blast below comes first.
+		if(collisionInfo.gameObject.tag == "balaJugador" && !yaMurio)
 		{
 			vidasYpuntos.cantPresasAtrapadas++;
 			GPservicesManejador.mateOtroSniper();
@@ -90,12 +90,14 @@ public class manejador_soldadoEnemigo : MonoBehaviour
     }
 
     /// <summary>
-    /// The 0.3 s delay lines the shot up with the fire animation; the 1 s after it is the gap
-    /// before the next shot can start.
+    /// The 0.3 s delay lines the shot up with the fire animation; a soldier killed in it does not
+    /// fire. The 1 s after it is the gap before the next shot can start.
     /// </summary>
     IEnumerator disparar()
     {
         yield return new WaitForSeconds(0.3f);
+        if(yaMurio)
+            yield break;
         vectorPosicion = transform.position;
         GameObject newChispa = (GameObject)Instantiate(chispaso, transform.position, transform.rotation);
         newChispa.name = "chispa";
