@@ -27,7 +27,7 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
     public int dispara = 1;
     public int muere = 2;
 
-    public int quieto = 3;
+    public int quieto = 4;
 
     public int corre = 3;
 
@@ -58,7 +58,7 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
         this.activo = 1;
         this.dispara = 1;
         this.muere = 2;
-        this.quieto = 3;
+        this.quieto = 4;
         this.corre = 3;
     }
 
