@@ -50,6 +50,30 @@ public class PersonasTests
 	}
 
 	[Fact]
+	public void LaPausaGlobalDetieneALasPersonasYAlQuitarseVuelvenACaminar()
+	{
+		Monte.Caza();
+		var p = Monte.Con<manejador_persona>();
+		var i = Monte.Con<manejador_personaInocente>(new Vector3(30, 0, 0));
+		p.numDispHastaEscape = i.numDispHastaEscape = 5;
+		Engine.RunFrame();
+		manejador_persona.pausarPersonaje = bala.congelarPersonas = true;
+		Engine.RunFrame();
+		Vector3 donde = p.transform.position, dondeI = i.transform.position;
+		Engine.RunSeconds(1);
+		Assert.Equal(donde, p.transform.position);
+		Assert.Equal(dondeI, i.transform.position);
+		Assert.False(p.anim.enabled || i.anim.enabled);
+
+		manejador_persona.pausarPersonaje = bala.congelarPersonas = false;
+		Engine.RunSeconds(1);
+		Assert.True(p.anim.enabled && i.anim.enabled);
+		Assert.InRange(p.transform.position.z - donde.z, 0.8f, 1.2f);
+		Assert.InRange(i.transform.position.z - dondeI.z, 0.8f, 1.2f);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void ElObjetivoMuereABalazoExplosionUObjetoContundenteYCuentaComoAtrapado()
 	{
 		Monte.Caza();

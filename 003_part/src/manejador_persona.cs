@@ -221,10 +221,15 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 forward = this.transform.TransformDirection(UnityEngine.Vector3.forward);
         UnityEngine.Vector3 right = this.transform.TransformDirection(UnityEngine.Vector3.right);
         UnityEngine.Vector3 up = this.transform.TransformDirection(UnityEngine.Vector3.up);
-        // The static pause takes priority over the current state on every frame.
+        // The static pause takes priority over the current state on every frame; once it is
+        // cleared the person is active again.
         if (manejador_persona.pausarPersonaje)
         {
             this.estado = this.pausado;
+        }
+        else
+        {
+            this.estado = this.activo;
         }
         int state_0 = this.estado;
         if (state_0 == this.pausado)

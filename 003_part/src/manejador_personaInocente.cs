@@ -154,8 +154,9 @@ public class manejador_personaInocente : MonoBehaviour
         Vector3 derecha = gameObject.transform.TransformDirection(Vector3.right);
         Vector3 arriba = gameObject.transform.TransformDirection(Vector3.up);
 
-		// The shared freeze flag overrides whatever state this bystander was in; child colliders
-		// are switched off only on the first frozen frame, guarded by unaVez33.
+		// The shared freeze flag overrides whatever state this bystander was in, until it is
+		// cleared; child colliders are switched off only on the first frozen frame, guarded by
+		// unaVez33.
 		if(bala.congelarPersonas == true)
 		{
 			estado = pausado;
@@ -165,6 +166,8 @@ public class manejador_personaInocente : MonoBehaviour
 				desactivoColliders();
 			}
 		}
+		else
+			estado = activo;
 
 		if (estado == pausado)
 		{
