@@ -77,9 +77,10 @@ public class PersonasTests
 	public void ElObjetivoMuereABalazoExplosionUObjetoContundenteYCuentaComoAtrapado()
 	{
 		Monte.Caza();
-		var p = new manejador_persona[4];
-		for (int i = 0; i < 4; i++) { p[i] = Monte.Con<manejador_persona>(new Vector3(20 * i, 0, 0)); p[i].numDispHastaEscape = 5; }
+		var p = new manejador_persona[5];
+		for (int i = 0; i < 5; i++) { p[i] = Monte.Con<manejador_persona>(new Vector3(20 * i, 0, 0)); p[i].numDispHastaEscape = 5; }
 		p[2].perderAlExplotar = true;
+		p[4].noMorirDeBala = true;
 		Engine.RunFrame();
 		Monte.Bala(p[0]);
 		Monte.Bala(p[0]);
@@ -91,10 +92,15 @@ public class PersonasTests
 
 		Monte.Bala(p[1], "ondaExpansiva");
 		Assert.Equal(2, vidasYpuntos.cantPresasAtrapadas);
+		// A blast is the indirect death that a person who must not die of a bullet is caught by.
+		Monte.Bala(p[4], "ondaExpansiva");
+		Assert.Equal(3, vidasYpuntos.cantPresasAtrapadas);
+		Engine.RunSeconds(1.6f);
+		Assert.False(vidasYpuntos.perdioNivel);
 		Monte.Bala(p[2], "ondaExpansiva");
-		Assert.Equal(2, vidasYpuntos.cantPresasAtrapadas);
+		Assert.Equal(3, vidasYpuntos.cantPresasAtrapadas);
 		Monte.Bala(p[3], "objetoContundente");
-		Assert.Equal(4, vidasYpuntos.cantPresasAtrapadas);
+		Assert.Equal(5, vidasYpuntos.cantPresasAtrapadas);
 		Assert.True(manejadorSonidosCamara.huboGritoMujer);
 		Assert.False(vidasYpuntos.perdioNivel);
 		Assert.True(Escena.Hasta(() => vidasYpuntos.perdioNivel, 1.5f));

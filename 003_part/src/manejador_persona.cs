@@ -341,12 +341,8 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         if (collisionInfo.gameObject.tag == "ondaExpansiva" && this.unaVez2 == true)
         {
             this.unaVezTiempo = false;
-            // If both noMorirDeBala and perderAlExplotar are set, a blast starts two loss
-            // coroutines. Both set the same flag.
-            if ((this.noMorirDeBala))
-            {
-                StartCoroutine(this.perdio(1.5f));
-            }
+            // A blast is the indirect death a noMorirDeBala person is meant to get, so only
+            // perderAlExplotar loses the level here.
             this.unicaVez = false;
             this.unaVez2 = false;
             if ((this.perderAlExplotar == false))
