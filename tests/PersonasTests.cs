@@ -101,6 +101,14 @@ public class PersonasTests
 		Assert.Equal(3, vidasYpuntos.cantPresasAtrapadas);
 		Monte.Bala(p[3], "objetoContundente");
 		Assert.Equal(5, vidasYpuntos.cantPresasAtrapadas);
+		// The dead are not counted again, nor do they flee on the shots' noise.
+		Monte.Bala(p[3], "objetoContundente");
+		Monte.Bala(p[3]);
+		Monte.Bala(p[0], "objetoContundente");
+		Assert.Equal(5, vidasYpuntos.cantPresasAtrapadas);
+		disparadorJugador.ruidoDeDisparo = 5;
+		Engine.RunFrame();
+		Assert.Equal(p[3].muere, p[3].sub_estado);
 		Assert.True(manejadorSonidosCamara.huboGritoMujer);
 		Assert.False(vidasYpuntos.perdioNivel);
 		Assert.True(Escena.Hasta(() => vidasYpuntos.perdioNivel, 1.5f));

@@ -336,8 +336,8 @@ public class manejador_persona : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
     {
-        // unaVez2 makes a blast and a player bullet count only once, whichever arrives first. Each
-        // of them clears it.
+        // unaVez2 makes a blast, a blunt object and a player bullet count only once, whichever
+        // arrives first. Each of them clears it.
         if (collisionInfo.gameObject.tag == "ondaExpansiva" && this.unaVez2 == true)
         {
             this.unaVezTiempo = false;
@@ -361,10 +361,12 @@ public class manejador_persona : UnityEngine.MonoBehaviour
             this.estado = this.activo;
             this.sub_estado = this.muere;
         }
-        // This path is not guarded by unaVez2. Each blunt hit that enters adds 2 catches, even
-        // after a death by another cause.
-        if (collisionInfo.gameObject.tag == "objetoContundente")
+        // A blunt hit adds 2 catches.
+        if (collisionInfo.gameObject.tag == "objetoContundente" && this.unaVez2 == true)
         {
+            this.unaVezTiempo = false;
+            this.unicaVez = false;
+            this.unaVez2 = false;
             this.desactivoColliders();
             vidasYpuntos.cantPresasAtrapadas += 2;
             manejadorSonidosCamara.huboGritoMujer = true;
