@@ -154,6 +154,24 @@ public class PersonasTests
 	}
 
 	[Fact]
+	public void ElInocenteQueMuereOHuyeMientrasEsperaNoVuelveACaminar()
+	{
+		Monte.Caza();
+		var m = Monte.Con<manejador_personaInocente>();
+		var h = Monte.Con<manejador_personaInocente>(new Vector3(30, 0, 0));
+		m.numDispHastaEscape = h.numDispHastaEscape = 5; m.esperaEnPunto1 = h.esperaEnPunto1 = 1;
+		Monte.Zona(m.punto1, new Vector3(0, 0, 2), "zonaDeEsperaInoc");
+		Monte.Zona(h.punto1, new Vector3(30, 0, 2), "zonaDeEsperaInoc");
+		Assert.True(Escena.Hasta(() => m.sub_estado == m.espera && h.sub_estado == h.espera, 2));
+		Monte.Bala(m);
+		disparadorJugador.ruidoDeDisparo = 5;
+		Engine.RunSeconds(1.5f);
+		Assert.Equal(m.muere, m.sub_estado);
+		Assert.Equal(h.escapa, h.sub_estado);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void ElSoldadoEnemigoApuntaDisparaDeVerdadTrasSuTiempoYMuereABalazos()
 	{
 		Monte.Caza();

@@ -308,7 +308,9 @@ public class manejador_personaInocente : MonoBehaviour
 	IEnumerator volverACaminarEn(float tiempo)
 	{
 		yield return new WaitForSeconds(tiempo);
-		sub_estado = camina; 
+		// Walking resumes only if the bystander has not started fleeing or died meanwhile.
+		if(sub_estado != escapa && sub_estado != muere)
+			sub_estado = camina; 
 	}
 		
 	/// <summary>
