@@ -92,7 +92,10 @@ public class manejador_presona : MonoBehaviour {
 	
 	IEnumerator volverACaminarEn(float tiempo) {
 		yield return new WaitForSeconds(tiempo);
-		sub_estado=camina;
+		// Walking resumes only if the character has not started fleeing or died meanwhile.
+		if (sub_estado!=escapa && sub_estado!=muere){
+			sub_estado=camina;
+		}
 	}
 	
 	/// <summary>
