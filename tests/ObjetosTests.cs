@@ -75,6 +75,9 @@ public class ObjetosTests
 		Monte.Bala(b[1]);
 		Assert.True(scriptBomba.desactivoBomba);
 		Assert.False(b[0].canvasBomba.activeSelf);
+		// Once defused, more bullets on the right wire or another one change nothing.
+		Monte.Bala(b[1]);
+		Monte.Bala(b[2]);
 		Assert.Equal(1, Monte.Cuantos("chispa"));
 		Assert.Equal(1, vidasYpuntos.cantPresasAtrapadas);
 		int pitidos = b[0].GetComponent<AudioSource>().oneShots.Count;

@@ -93,7 +93,8 @@ public class scriptBomba : MonoBehaviour
 
     public virtual void OnTriggerEnter(Collider collisionInfo)
     {
-        if ((collisionInfo.gameObject.tag == "balaJugador"))
+        // A defused bomb takes no more bullets, so it is counted once and does not blow up.
+        if ((collisionInfo.gameObject.tag == "balaJugador") && desactivoBomba == false)
         {
             // Right wire: hide the bomb canvas, mark defused and count it as caught prey. Any
             // other wire explodes.
