@@ -99,11 +99,9 @@ public class generadorPresos : MonoBehaviour {
 				}	
 		}
         if(soyNivelArea4 ==true){
-			 // This reads and advances the same counter as area 3, so areas 3 and 4 share one
-			 // rotation.
-			 PlayerPrefs.SetInt("nivEspArea3",PlayerPrefs.GetInt("nivEspArea3")+1);
-			if( PlayerPrefs.GetInt("nivEspArea3")>3){ PlayerPrefs.SetInt("nivEspArea3",1); }
-			numNivel =PlayerPrefs.GetInt("nivEspArea3");
+			 PlayerPrefs.SetInt("nivEspArea4",PlayerPrefs.GetInt("nivEspArea4")+1);
+			if( PlayerPrefs.GetInt("nivEspArea4")>3){ PlayerPrefs.SetInt("nivEspArea4",1); }
+			numNivel =PlayerPrefs.GetInt("nivEspArea4");
 			switch (numNivel) {
 					case 1:
 							StartCoroutine(liberarPreso1(tiempoPreso2Aparece));
