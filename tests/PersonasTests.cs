@@ -50,12 +50,37 @@ public class PersonasTests
 	}
 
 	[Fact]
+	public void LaPausaGlobalDetieneALasPersonasYAlQuitarseVuelvenACaminar()
+	{
+		Monte.Caza();
+		var p = Monte.Con<manejador_persona>();
+		var i = Monte.Con<manejador_personaInocente>(new Vector3(30, 0, 0));
+		p.numDispHastaEscape = i.numDispHastaEscape = 5;
+		Engine.RunFrame();
+		manejador_persona.pausarPersonaje = bala.congelarPersonas = true;
+		Engine.RunFrame();
+		Vector3 donde = p.transform.position, dondeI = i.transform.position;
+		Engine.RunSeconds(1);
+		Assert.Equal(donde, p.transform.position);
+		Assert.Equal(dondeI, i.transform.position);
+		Assert.False(p.anim.enabled || i.anim.enabled);
+
+		manejador_persona.pausarPersonaje = bala.congelarPersonas = false;
+		Engine.RunSeconds(1);
+		Assert.True(p.anim.enabled && i.anim.enabled);
+		Assert.InRange(p.transform.position.z - donde.z, 0.8f, 1.2f);
+		Assert.InRange(i.transform.position.z - dondeI.z, 0.8f, 1.2f);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void ElObjetivoMuereABalazoExplosionUObjetoContundenteYCuentaComoAtrapado()
 	{
 		Monte.Caza();
-		var p = new manejador_persona[4];
-		for (int i = 0; i < 4; i++) { p[i] = Monte.Con<manejador_persona>(new Vector3(20 * i, 0, 0)); p[i].numDispHastaEscape = 5; }
+		var p = new manejador_persona[5];
+		for (int i = 0; i < 5; i++) { p[i] = Monte.Con<manejador_persona>(new Vector3(20 * i, 0, 0)); p[i].numDispHastaEscape = 5; }
 		p[2].perderAlExplotar = true;
+		p[4].noMorirDeBala = true;
 		Engine.RunFrame();
 		Monte.Bala(p[0]);
 		Monte.Bala(p[0]);
@@ -67,10 +92,23 @@ public class PersonasTests
 
 		Monte.Bala(p[1], "ondaExpansiva");
 		Assert.Equal(2, vidasYpuntos.cantPresasAtrapadas);
+		// A blast is the indirect death that a person who must not die of a bullet is caught by.
+		Monte.Bala(p[4], "ondaExpansiva");
+		Assert.Equal(3, vidasYpuntos.cantPresasAtrapadas);
+		Engine.RunSeconds(1.6f);
+		Assert.False(vidasYpuntos.perdioNivel);
 		Monte.Bala(p[2], "ondaExpansiva");
-		Assert.Equal(2, vidasYpuntos.cantPresasAtrapadas);
+		Assert.Equal(3, vidasYpuntos.cantPresasAtrapadas);
 		Monte.Bala(p[3], "objetoContundente");
-		Assert.Equal(4, vidasYpuntos.cantPresasAtrapadas);
+		Assert.Equal(5, vidasYpuntos.cantPresasAtrapadas);
+		// The dead are not counted again, nor do they flee on the shots' noise.
+		Monte.Bala(p[3], "objetoContundente");
+		Monte.Bala(p[3]);
+		Monte.Bala(p[0], "objetoContundente");
+		Assert.Equal(5, vidasYpuntos.cantPresasAtrapadas);
+		disparadorJugador.ruidoDeDisparo = 5;
+		Engine.RunFrame();
+		Assert.Equal(p[3].muere, p[3].sub_estado);
 		Assert.True(manejadorSonidosCamara.huboGritoMujer);
 		Assert.False(vidasYpuntos.perdioNivel);
 		Assert.True(Escena.Hasta(() => vidasYpuntos.perdioNivel, 1.5f));
@@ -116,6 +154,24 @@ public class PersonasTests
 	}
 
 	[Fact]
+	public void ElInocenteQueMuereOHuyeMientrasEsperaNoVuelveACaminar()
+	{
+		Monte.Caza();
+		var m = Monte.Con<manejador_personaInocente>();
+		var h = Monte.Con<manejador_personaInocente>(new Vector3(30, 0, 0));
+		m.numDispHastaEscape = h.numDispHastaEscape = 5; m.esperaEnPunto1 = h.esperaEnPunto1 = 1;
+		Monte.Zona(m.punto1, new Vector3(0, 0, 2), "zonaDeEsperaInoc");
+		Monte.Zona(h.punto1, new Vector3(30, 0, 2), "zonaDeEsperaInoc");
+		Assert.True(Escena.Hasta(() => m.sub_estado == m.espera && h.sub_estado == h.espera, 2));
+		Monte.Bala(m);
+		disparadorJugador.ruidoDeDisparo = 5;
+		Engine.RunSeconds(1.5f);
+		Assert.Equal(m.muere, m.sub_estado);
+		Assert.Equal(h.escapa, h.sub_estado);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void ElSoldadoEnemigoApuntaDisparaDeVerdadTrasSuTiempoYMuereABalazos()
 	{
 		Monte.Caza();
@@ -129,9 +185,11 @@ public class PersonasTests
 		Assert.Equal(0, Monte.Cuantos("balaEnemigo"));
 		Assert.True(Escena.Hasta(() => Monte.Cuantos("balaEnemigo") == 1, 3));
 		Monte.Bala(s);
+		Monte.Bala(s);
 		Assert.Equal(1, vidasYpuntos.cantPresasAtrapadas);
 		Assert.Equal("ACHIEVEMENT_ID_SNIPERS_MUERTOS", Plugin.Calls("UnlockIncrementalAchievement").Single().args[0]);
 		Assert.Equal("murio", s.anim.triggers.Last());
+		Assert.Single(s.anim.triggers, "murio");
 
 		// The walking soldier runs to its firing point, fires once a second and, after its time, true shots.
 		var c = Monte.Con<manejadorSoldadoEnemigoCamina>(new Vector3(50, 0, 0));
@@ -147,8 +205,26 @@ public class PersonasTests
 		Assert.Equal(1, Monte.Cuantos("balaEnemigo"));
 		Assert.True(Escena.Hasta(() => Monte.Cuantos("balaEnemigo") == 2, 1.2f));
 		Monte.Bala(c);
+		Monte.Bala(c);
 		Assert.Equal(2, vidasYpuntos.cantPresasAtrapadas);
 		Assert.Equal("muere", c.anim.triggers.Last());
+		Assert.Single(c.anim.triggers, "muere");
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void ElSoldadoEnemigoMuertoEnElAmagoNoDispara()
+	{
+		Monte.Caza();
+		var s = Monte.Con<manejador_soldadoEnemigo>();
+		s.tiempoHastaDetecJug = 0.5f; s.disparoCertero = true;
+		Engine.RunFrame();
+		Assert.True(Escena.Hasta(() => s.anim.triggers.Contains("disparar"), 0.6f));
+		Monte.Bala(s);
+		Engine.RunSeconds(1.5f);
+		Assert.Equal(0, Monte.Cuantos("chispa"));
+		Assert.Equal(0, Monte.Cuantos("balaEnemigo"));
+		Assert.Empty(s.GetComponent<AudioSource>().oneShots);
 		Assert.Empty(Engine.errors);
 	}
 }

@@ -27,7 +27,7 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
     public int dispara = 1;
     public int muere = 2;
 
-    public int quieto = 3;
+    public int quieto = 4;
 
     public int corre = 3;
 
@@ -58,7 +58,7 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
         this.activo = 1;
         this.dispara = 1;
         this.muere = 2;
-        this.quieto = 3;
+        this.quieto = 4;
         this.corre = 3;
     }
 
@@ -147,9 +147,9 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
     {
-        // Nothing here guards against repeats, so every player bullet that enters adds one to
-        // cantPresasAtrapadas, even after death.
-        if (collisionInfo.gameObject.tag == "balaJugador")
+        // The root collider stays enabled after death, so the muere check keeps later bullets
+        // from counting the same soldier again in cantPresasAtrapadas.
+        if (collisionInfo.gameObject.tag == "balaJugador" && this.sub_estado != this.muere)
         {
             vidasYpuntos.cantPresasAtrapadas++;
             this.desactivoColliders();

@@ -221,10 +221,15 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 forward = this.transform.TransformDirection(UnityEngine.Vector3.forward);
         UnityEngine.Vector3 right = this.transform.TransformDirection(UnityEngine.Vector3.right);
         UnityEngine.Vector3 up = this.transform.TransformDirection(UnityEngine.Vector3.up);
-        // The static pause takes priority over the current state on every frame.
+        // The static pause takes priority over the current state on every frame; once it is
+        // cleared the person is active again.
         if (manejador_persona.pausarPersonaje)
         {
             this.estado = this.pausado;
+        }
+        else
+        {
+            this.estado = this.activo;
         }
         int state_0 = this.estado;
         if (state_0 == this.pausado)
@@ -331,17 +336,13 @@ public class manejador_persona : UnityEngine.MonoBehaviour
 
     public virtual void OnTriggerEnter(UnityEngine.Collider collisionInfo)
     {
-        // unaVez2 makes a blast and a player bullet count only once, whichever arrives first. Each
-        // of them clears it.
+        // unaVez2 makes a blast, a blunt object and a player bullet count only once, whichever
+        // arrives first. Each of them clears it.
         if (collisionInfo.gameObject.tag == "ondaExpansiva" && this.unaVez2 == true)
         {
             this.unaVezTiempo = false;
-            // If both noMorirDeBala and perderAlExplotar are set, a blast starts two loss
-            // coroutines. Both set the same flag.
-            if ((this.noMorirDeBala))
-            {
-                StartCoroutine(this.perdio(1.5f));
-            }
+            // A blast is the indirect death a noMorirDeBala person is meant to get, so only
+            // perderAlExplotar loses the level here.
             this.unicaVez = false;
             this.unaVez2 = false;
             if ((this.perderAlExplotar == false))
@@ -360,10 +361,12 @@ public class manejador_persona : UnityEngine.MonoBehaviour
             this.estado = this.activo;
             this.sub_estado = this.muere;
         }
-        // This path is not guarded by unaVez2. Each blunt hit that enters adds 2 catches, even
-        // after a death by another cause.
-        if (collisionInfo.gameObject.tag == "objetoContundente")
+        // A blunt hit adds 2 catches.
+        if (collisionInfo.gameObject.tag == "objetoContundente" && this.unaVez2 == true)
         {
+            this.unaVezTiempo = false;
+            this.unicaVez = false;
+            this.unaVez2 = false;
             this.desactivoColliders();
             vidasYpuntos.cantPresasAtrapadas += 2;
             manejadorSonidosCamara.huboGritoMujer = true;
