@@ -319,10 +319,12 @@ public class DisparoTests
 		Assert.Equal(1, Balas("bala"));
 		Engine.RunSeconds(2);
 		Assert.Equal(1, disparadorJugador.ruidoDeDisparo);
-		// A second finger that lands on the fire corner shoots too.
+		// A second finger that lands on the fire corner shoots too, and the boar hears it.
+		manejadorJabali.huboDisparo2 = false;
 		Input.SetTouches(new Touch { phase = TouchPhase.Stationary, position = new Vector2(100, 400) },
 			new Touch { phase = TouchPhase.Began, position = new Vector2(1200, 100) });
 		Engine.RunFrame();
+		Assert.True(manejadorJabali.huboDisparo2);
 		Input.SetTouches();
 		Engine.RunFrame();
 		Assert.Equal(2, Balas("bala"));

@@ -1714,7 +1714,6 @@ public class BOTONERACAMARA: MonoBehaviour{
 				// to 0.25 of 800.
 				if(estado=="apuntando" && botonDispHabilitado && !(posDedit.x<=Screen.width*0.75f) && !(posDedit.y>=0.26f*Screen.height) ){
 					StartCoroutine(efectoDisparoPatea());
-					destellador.destellar=true;
 					vidasYpuntos.tiempoHastaPerder-=tiempoQpierdeJugadorDisparo;
 					ruidoHastaEscapar-=10;
 					manejadorCiervo.huboDisparo=true;
@@ -1722,11 +1721,18 @@ public class BOTONERACAMARA: MonoBehaviour{
 					manejadorJabali.huboDisparo2=apatosaurus.huboDisparo4=parasaurolophus.huboDisparo5=triceratops.huboDisparo5=allosaurio.huboDisparo7=true;
 					botonDispHabilitado=false;
 					// This list must match the weapons whose OnGUI branch fires with
-					// dispararSniper (1, 5, 6, 7, 8, 9). The rest fire with disparar.
+					// dispararSniper and the scope flash (1, 5, 6, 7, 8, 9). The rest fire with
+					// disparar and the plain flash.
 					if(armaNumero==1 || armaNumero==5 || armaNumero==6 || armaNumero==7 || armaNumero==8 || armaNumero==9)
+					{
+						destellador.destellarSniper=true;
 						disparadorJugador.dispararSniper=true;
+					}
 					else
+					{
+						destellador.destellar=true;
 						disparadorJugador.disparar=true;
+					}
 					manejadorSonidosCamara.huboDisparo=true;
 					StartCoroutine(habilitoDisparo());
 				}
