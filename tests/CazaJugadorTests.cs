@@ -505,6 +505,30 @@ public class CamaraLentaTests
 	}
 
 	[Fact]
+	public void LaBalaLentaQueNoAlcanzaSuPresaDevuelveElMovimientoYElCronometro()
+	{
+		Nivel n = new Nivel(slowmo: true, presas: 1);
+		GameObject presa = n.Presa(10);
+		GameObject auto = new GameObject("auto");
+		auto.AddComponent<CharacterController>();
+		auto.AddComponent<avanzaObjeto>().velocidad = 5;
+		Engine.RunFrame();
+		n.Apuntar();
+		Engine.RunSeconds(0.4f);
+		n.Disparar();
+		Object.Destroy(presa);
+		Engine.RunFrames(2);
+		Assert.True(bala.congelarPersonas);
+		Assert.True(Escena.Hasta(() => Time.timeScale == 1, 20));
+		Engine.RunFrame();
+		float z = auto.transform.position.z;
+		Engine.RunSeconds(1);
+		Assert.True(auto.transform.position.z < z - 1);
+		Assert.True(Nivel.Dibujado(vidasYpuntos.tiempoHastaPerder.ToString("f1")));
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void LaBalaLentaSegunLaDistanciaYSoloParaLaUltimaPresa()
 	{
 		foreach (var (distancia, presas, nombre) in new[] { (20f, 1, "balaSlowmoRapi"), (30f, 1, "balaSlowmoRapiLejos"), (10f, 2, "balaJugador") })

@@ -151,14 +151,16 @@ public class bala : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The argument arrives boxed and is unboxed as a float. After the wait, normal time and the
-	/// prey flags are restored and the bullet is removed.
+	/// The argument arrives boxed and is unboxed as a float. After the wait, normal time, the
+	/// people, the buttons, the timer and the prey flags are restored and the bullet is removed.
 	/// </summary>
 	public virtual IEnumerator destruir(object segundos)
 	{
 		yield return new WaitForSeconds((float) Boo.Lang.Runtime.RuntimeServices.UnboxSingle(segundos));
 		Time.timeScale = 1f;
+		congelarPersonas = false;
 		BOTONERACAMARA.ocultarBotonera = false;
+		vidasYpuntos.ocultarCronometro = false;
 		manejadorCiervo.huboDisparoSlow = false;
 		manejadorCiervoOrejon.huboDisparoSlow1 = false;
 		manejadorJabali.huboDisparoSlow2 = false;
