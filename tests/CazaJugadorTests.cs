@@ -714,8 +714,10 @@ public class SonidoTests
 		AudioSource a = son.AddComponent<AudioSource>();
 		manejadorSonidosCamara m = Arranque.Marcadores(son.AddComponent<manejadorSonidosCamara>());
 		m.audio1 = a;
+		a.Play();
 		Engine.RunFrame();
-		Assert.True(a.mute);
+		// Music off stops the source's own track but keeps it unmuted for the effects.
+		Assert.False(a.mute || a.isPlaying);
 		Assert.True(fondo.mute);
 		Assert.Equal("fondoLluvia", fondo.clip.name);
 
@@ -744,6 +746,23 @@ public class SonidoTests
 		indestructible.pongoSonidoBosque = true;
 		Engine.RunFrame();
 		Assert.Equal("fondoBosque", fondo.clip.name);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void EnElMenuElDinosaurioRugeCadaQuinceSegundos()
+	{
+		Escena.Nueva();
+		PlayerPrefs.SetString("fxSound", "SI");
+		GameObject son = new GameObject("sonidos");
+		AudioSource a = son.AddComponent<AudioSource>();
+		Arranque.Marcadores(son.AddComponent<manejadorSonidosCamara>()).estoyEnMenu1 = true;
+		Engine.RunSeconds(4.9f);
+		Assert.Empty(a.oneShots);
+		Engine.RunSeconds(0.2f);
+		Assert.Equal(new[] { "rugidoDino" }, a.oneShots.Select(c => c.name));
+		Engine.RunSeconds(15.1f);
+		Assert.Equal(new[] { "rugidoDino", "rugidoDino2" }, a.oneShots.Select(c => c.name));
 		Assert.Empty(Engine.errors);
 	}
 }

@@ -66,12 +66,12 @@ public class manejadorSonidosCamara : MonoBehaviour {
 		paso=indestructible.pasoGlobal;
 		
 		
-		// Only the background track on this AudioSource is muted. PlayOneShot effects are
-		// controlled by sonidosHabilitados.
+		// Only the background track on this AudioSource is stopped: muting the source would
+		// silence the PlayOneShot effects too, which are controlled by sonidosHabilitados.
 		if (PlayerPrefs.GetString ("musica") == "SI")
 						GetComponent<AudioSource>().mute = false;
 		if (PlayerPrefs.GetString ("musica") == "NO")
-						GetComponent<AudioSource>().mute = true;
+						GetComponent<AudioSource>().Stop();
 		
 		if (PlayerPrefs.GetString ("fxSound") == "SI")
 						sonidosHabilitados = true;
@@ -86,6 +86,7 @@ public class manejadorSonidosCamara : MonoBehaviour {
 		if (PlayerPrefs.GetString ("fxSound") == "NO")
 			sonidosHabilitados = false;
 		
+		contador+=Time.deltaTime;
 		if (estoyEnMenu1)
             if (contador>15)
                 {

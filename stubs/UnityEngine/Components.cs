@@ -87,6 +87,7 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public int plays { get; private set; }
         public void Play() { isPlaying = true; plays++; }
+        public void Stop() { isPlaying = false; }
         public void PlayOneShot(AudioClip c) { oneShots.Add(c); }
         public void PlayOneShot(AudioClip c, float volumeScale) { oneShots.Add(c); }
         internal override void ResetClone() { base.ResetClone(); Engine.CopyList(this, "oneShots"); }
