@@ -376,11 +376,14 @@ public class ArbitroNivelTests
 		Engine.RunFrame();
 		vidasYpuntos.cantPresasAtrapadas = 2;
 		Engine.RunSeconds(3.2f);
-		Assert.Equal(300, PlayerPrefs.GetInt("dinero"));
+		// A fantasy win neither pays the campaign reward nor advances the campaign level.
+		Assert.Equal(0, PlayerPrefs.GetInt("dinero"));
+		Assert.Equal(3, PlayerPrefs.GetInt("nivel"));
 		n.vidas.gano_y_toco_next();
 		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 1));
 		Assert.Equal(1, PlayerPrefs.GetInt("nivelFantasy"));
 		Assert.Equal(2, PlayerPrefs.GetInt("trofeosAcobrar"));
+		Assert.Equal(1, Llamadas("UnlockIncrementalAchievement", GPservicesManejador.IDachievTROFEOS));
 
 		n = new Nivel();
 		n.vidas.soyNivelPorDinero = true;

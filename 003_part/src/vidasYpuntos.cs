@@ -275,9 +275,10 @@ public class vidasYpuntos : MonoBehaviour
 				{
 					// Trophies are added from the stored "trofeosAdar" value but reported using
 					// the copy read in Start. The two match unless the pref changes during the
-					// level.
+					// level. A fantasy level reports them in salir instead.
 					PlayerPrefs.SetInt("trofeos", (PlayerPrefs.GetInt("trofeos") + PlayerPrefs.GetInt("trofeosAdar")));
-					GPservicesManejador.sumoTrofeos(trofeosAdarGanaMenu1);
+					if (!soyNivelFantasy)
+						GPservicesManejador.sumoTrofeos(trofeosAdarGanaMenu1);
 					PlayerPrefs.SetInt("mostrarTrofeo", 1);
 				}
 				if (PlayerPrefs.GetInt("diamantesAdar") > 0)
@@ -290,10 +291,11 @@ public class vidasYpuntos : MonoBehaviour
 				}
 				if (soyNivelPorDinero)
 					PlayerPrefs.SetInt("dinero", (PlayerPrefs.GetInt("dinero") + PlayerPrefs.GetInt("recompensaDeNivel")));
-				else
+				else if (!soyNivelFantasy)
 				{
 					// Normal levels pay recompensa + bonus and advance "nivel" here, before any
 					// scene change. A reload after a win therefore opens the next level's scene.
+					// A fantasy level advances "nivelFantasy" instead, in salir.
 					PlayerPrefs.SetInt("dinero", ((PlayerPrefs.GetInt("dinero") + recompensa) + bonus));
 					PlayerPrefs.SetInt("nivel", (PlayerPrefs.GetInt("nivel") + 1));
 					PlayerPrefs.SetInt("mostrarDinero", 1);
