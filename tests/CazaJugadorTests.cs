@@ -368,6 +368,20 @@ public class ArbitroNivelTests
 	}
 
 	[Fact]
+	public void ElTotalGanadoLlegaALaRecompensaAunqueElTiempoSeDetenga()
+	{
+		Nivel n = new Nivel();
+		PlayerPrefs.SetInt("recompensaDeNivel", 1500);
+		Engine.RunFrame();
+		vidasYpuntos.cantPresasAtrapadas = 2;
+		Assert.True(Escena.Hasta(() => vidasYpuntos.ganoNivel, 2.2f));
+		Engine.RunSeconds(3);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(1500, n.vidas.sumaFinal);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void LosNivelesFantasiaYPorDineroPaganComoEstaEscrito()
 	{
 		Nivel n = new Nivel();

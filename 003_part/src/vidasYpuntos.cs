@@ -415,16 +415,17 @@ public class vidasYpuntos : MonoBehaviour
 					if (bonusXTiroAl == indestructible.bonusSiDisparoAl)
 					{
 						// Counts up at 1000 per second and is clamped to the target. A reward of
-						// 1500 takes 1.5 s.
+						// 1500 takes 1.5 s. It counts in unscaled time, which goes on after time is
+						// frozen one second after the result.
 						if (!(sumaFinal >= (recompensa + bonus)))
-							sumaFinal = sumaFinal + (1000 * Time.deltaTime);
+							sumaFinal = sumaFinal + (1000 * Time.unscaledDeltaTime);
 						if (!(sumaFinal <= (recompensa + bonus)))
 							sumaFinal = (recompensa + bonus);
 					}
 					else
 					{
 						if (!(sumaFinal >= recompensa))
-							sumaFinal = sumaFinal + (1000 * Time.deltaTime);
+							sumaFinal = sumaFinal + (1000 * Time.unscaledDeltaTime);
 						if (!(sumaFinal <= recompensa))
 							sumaFinal = recompensa;
 					}
@@ -432,7 +433,7 @@ public class vidasYpuntos : MonoBehaviour
 				else
 				{
 					if (!(sumaFinal >= recompensa))
-						sumaFinal = sumaFinal + (1000 * Time.deltaTime);
+						sumaFinal = sumaFinal + (1000 * Time.unscaledDeltaTime);
 					if (!(sumaFinal <= recompensa))
 						sumaFinal = recompensa;
 				}
@@ -465,7 +466,7 @@ public class vidasYpuntos : MonoBehaviour
 			if (!(movimiento <= 934))
 			{
 				if (!(sumaFinal >= (recompensa + bonus)))
-					sumaFinal = sumaFinal + (1000 * Time.deltaTime);
+					sumaFinal = sumaFinal + (1000 * Time.unscaledDeltaTime);
 				if (!(sumaFinal <= (recompensa + bonus)))
 					sumaFinal = (recompensa + bonus);
 			}
