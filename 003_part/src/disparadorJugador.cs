@@ -174,8 +174,8 @@ public class disparadorJugador : MonoBehaviour
 
 		RaycastHit impactoPresa;
 		impactoPresa = default(RaycastHit);
-		// If the ray hits something on the prey layer that is not tagged "presa", both values keep
-		// their previous state.
+		// If the ray hits something on the prey layer that is not tagged "presa", no prey is
+		// detected and the distance keeps its previous value.
 		if (Physics.Raycast(transform.position, transform.forward, out impactoPresa, 200f, layerPresas))
 		{
 			if (impactoPresa.collider.gameObject.tag == "presa")
@@ -183,6 +183,8 @@ public class disparadorJugador : MonoBehaviour
 				presaDetectada = true;
 				distanciaPresa = impactoPresa.distance;
 			}
+			else
+				presaDetectada = false;
 		}
 		else
 		{

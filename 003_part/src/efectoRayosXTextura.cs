@@ -36,10 +36,16 @@ public class efectoRayosXTextura : MonoBehaviour
 		if (hacerTransparente)
 		{
 			StartCoroutine(hacerTranspaFalse());
-			base.GetComponent<Renderer>().material = ciervoTransparente;
-			// Assigning material.color works on this renderer's own material instance. The shared
-			// asset is not tinted.
-			base.GetComponent<Renderer>().material.color = new Color(0.3f, 0f, 0.7f, 0.4f);
+			// The tinted copy is made once and kept in ciervoTransparente, so the frames the flag
+			// stays set do not each make a new copy.
+			if (base.GetComponent<Renderer>().sharedMaterial != ciervoTransparente)
+			{
+				base.GetComponent<Renderer>().material = ciervoTransparente;
+				// Assigning material.color works on this renderer's own material instance. The shared
+				// asset is not tinted.
+				base.GetComponent<Renderer>().material.color = new Color(0.3f, 0f, 0.7f, 0.4f);
+				ciervoTransparente = base.GetComponent<Renderer>().sharedMaterial;
+			}
 		}
 		if (hacerComun)
 		{

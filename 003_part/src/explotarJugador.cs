@@ -60,13 +60,13 @@ public class explotarJugador : MonoBehaviour {
 		GameObject newExplo1 = (GameObject)Instantiate(humo, transform.position, transform.rotation);
 		newExplo1.name = "humo"; //para eliminarla desde script manejadorSonidosCamara (me da problemas con instanciar y con booleanos)
 
-		// The delays space out the glass and scream sounds after the explosion; these play
-		// whatever fxSound says.
+		// The delays space out the glass and scream sounds after the explosion; like it, they
+		// play only while fxSound is on.
 		yield return new WaitForSeconds(0.1f);
-		GetComponent<AudioSource>().PlayOneShot(sonidoVidrioRoto, 1.0f);
+		if(PlayerPrefs.GetString("fxSound") == "SI"){GetComponent<AudioSource>().PlayOneShot(sonidoVidrioRoto, 1.0f);}
 	
 
 		yield return new WaitForSeconds(0.5f);
-		GetComponent<AudioSource>().PlayOneShot(sonidoGenteGrita, 1.0f);
+		if(PlayerPrefs.GetString("fxSound") == "SI"){GetComponent<AudioSource>().PlayOneShot(sonidoGenteGrita, 1.0f);}
 	}
 }
