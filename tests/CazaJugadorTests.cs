@@ -319,10 +319,12 @@ public class DisparoTests
 		Assert.Equal(1, Balas("bala"));
 		Engine.RunSeconds(2);
 		Assert.Equal(1, disparadorJugador.ruidoDeDisparo);
-		// A second finger that lands on the fire corner shoots too.
+		// A second finger that lands on the fire corner shoots too, and the boar hears it.
+		manejadorJabali.huboDisparo2 = false;
 		Input.SetTouches(new Touch { phase = TouchPhase.Stationary, position = new Vector2(100, 400) },
 			new Touch { phase = TouchPhase.Began, position = new Vector2(1200, 100) });
 		Engine.RunFrame();
+		Assert.True(manejadorJabali.huboDisparo2);
 		Input.SetTouches();
 		Engine.RunFrame();
 		Assert.Equal(2, Balas("bala"));
@@ -366,6 +368,20 @@ public class ArbitroNivelTests
 	}
 
 	[Fact]
+	public void ElTotalGanadoLlegaALaRecompensaAunqueElTiempoSeDetenga()
+	{
+		Nivel n = new Nivel();
+		PlayerPrefs.SetInt("recompensaDeNivel", 1500);
+		Engine.RunFrame();
+		vidasYpuntos.cantPresasAtrapadas = 2;
+		Assert.True(Escena.Hasta(() => vidasYpuntos.ganoNivel, 2.2f));
+		Engine.RunSeconds(3);
+		Assert.Equal(0, Time.timeScale);
+		Assert.Equal(1500, n.vidas.sumaFinal);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
 	public void LosNivelesFantasiaYPorDineroPaganComoEstaEscrito()
 	{
 		Nivel n = new Nivel();
@@ -374,11 +390,14 @@ public class ArbitroNivelTests
 		Engine.RunFrame();
 		vidasYpuntos.cantPresasAtrapadas = 2;
 		Engine.RunSeconds(3.2f);
-		Assert.Equal(300, PlayerPrefs.GetInt("dinero"));
+		// A fantasy win neither pays the campaign reward nor advances the campaign level.
+		Assert.Equal(0, PlayerPrefs.GetInt("dinero"));
+		Assert.Equal(3, PlayerPrefs.GetInt("nivel"));
 		n.vidas.gano_y_toco_next();
 		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "muestraEscenario", 1));
 		Assert.Equal(1, PlayerPrefs.GetInt("nivelFantasy"));
 		Assert.Equal(2, PlayerPrefs.GetInt("trofeosAcobrar"));
+		Assert.Equal(1, Llamadas("UnlockIncrementalAchievement", GPservicesManejador.IDachievTROFEOS));
 
 		n = new Nivel();
 		n.vidas.soyNivelPorDinero = true;
@@ -499,6 +518,30 @@ public class CamaraLentaTests
 		Assert.False(BOTONERACAMARA.ocultarBotonera);
 		Assert.True(b == null);
 		Assert.Contains(GUI.drawn, d => d.kind == "Button");
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void LaBalaLentaQueNoAlcanzaSuPresaDevuelveElMovimientoYElCronometro()
+	{
+		Nivel n = new Nivel(slowmo: true, presas: 1);
+		GameObject presa = n.Presa(10);
+		GameObject auto = new GameObject("auto");
+		auto.AddComponent<CharacterController>();
+		auto.AddComponent<avanzaObjeto>().velocidad = 5;
+		Engine.RunFrame();
+		n.Apuntar();
+		Engine.RunSeconds(0.4f);
+		n.Disparar();
+		Object.Destroy(presa);
+		Engine.RunFrames(2);
+		Assert.True(bala.congelarPersonas);
+		Assert.True(Escena.Hasta(() => Time.timeScale == 1, 20));
+		Engine.RunFrame();
+		float z = auto.transform.position.z;
+		Engine.RunSeconds(1);
+		Assert.True(auto.transform.position.z < z - 1);
+		Assert.True(Nivel.Dibujado(vidasYpuntos.tiempoHastaPerder.ToString("f1")));
 		Assert.Empty(Engine.errors);
 	}
 
@@ -688,8 +731,10 @@ public class SonidoTests
 		AudioSource a = son.AddComponent<AudioSource>();
 		manejadorSonidosCamara m = Arranque.Marcadores(son.AddComponent<manejadorSonidosCamara>());
 		m.audio1 = a;
+		a.Play();
 		Engine.RunFrame();
-		Assert.True(a.mute);
+		// Music off stops the source's own track but keeps it unmuted for the effects.
+		Assert.False(a.mute || a.isPlaying);
 		Assert.True(fondo.mute);
 		Assert.Equal("fondoLluvia", fondo.clip.name);
 
@@ -718,6 +763,23 @@ public class SonidoTests
 		indestructible.pongoSonidoBosque = true;
 		Engine.RunFrame();
 		Assert.Equal("fondoBosque", fondo.clip.name);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Fact]
+	public void EnElMenuElDinosaurioRugeCadaQuinceSegundos()
+	{
+		Escena.Nueva();
+		PlayerPrefs.SetString("fxSound", "SI");
+		GameObject son = new GameObject("sonidos");
+		AudioSource a = son.AddComponent<AudioSource>();
+		Arranque.Marcadores(son.AddComponent<manejadorSonidosCamara>()).estoyEnMenu1 = true;
+		Engine.RunSeconds(4.9f);
+		Assert.Empty(a.oneShots);
+		Engine.RunSeconds(0.2f);
+		Assert.Equal(new[] { "rugidoDino" }, a.oneShots.Select(c => c.name));
+		Engine.RunSeconds(15.1f);
+		Assert.Equal(new[] { "rugidoDino", "rugidoDino2" }, a.oneShots.Select(c => c.name));
 		Assert.Empty(Engine.errors);
 	}
 }
