@@ -166,6 +166,26 @@ public class PresasTests
 		Assert.Empty(Engine.errors);
 	}
 
+	[Theory]
+	[InlineData(typeof(manejadorJabali), "forzarMorirJabali")]
+	[InlineData(typeof(allosaurio), "forzarMorirAllosaurus")]
+	[InlineData(typeof(apatosaurus), "forzarMorirApatosaurus")]
+	[InlineData(typeof(parasaurolophus), "forzarMorirparasaurolophus")]
+	public void MuertoAntesDelRelojEnCeroNoHuyeNiPierdeElNivel(Type tipo, string forzar)
+	{
+		Monte.Caza();
+		dynamic p = Monte.Con(tipo);
+		p.cantidadVidaInicial = 20;
+		Engine.RunFrame();
+		tipo.GetField(forzar).SetValue(null, true);
+		Engine.RunFrame();
+		vidasYpuntos.tiempoHastaPerder = 0;
+		Engine.RunSeconds(16);
+		Assert.Equal("MUERE", p.estado);
+		Assert.False(vidasYpuntos.perdioNivel);
+		Assert.Empty(Engine.errors);
+	}
+
 	[Fact]
 	public void ElJabaliMueveSuAnimadorPorLaVelocidadYLoDetieneLaBalaLenta()
 	{

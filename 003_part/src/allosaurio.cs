@@ -291,14 +291,14 @@ public class allosaurio : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unlike escapar, this does not check for MUERE, so a timeout can switch a dead prey to
-	/// ESCAPA.
+	/// Like escapar, a timeout does not switch a prey that died during the wait to ESCAPA.
 	/// </summary>
 	IEnumerator esperoYescapo() {
 		yield return new WaitForSeconds(0.7f);
-		estado = "ESCAPA";
-		manejadorSonidosCamara.huboEscape = true;  
-	
+		if (estado != "MUERE") {
+			estado = "ESCAPA";
+			manejadorSonidosCamara.huboEscape = true;  
+		}
 	}
 
 

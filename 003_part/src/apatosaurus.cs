@@ -132,8 +132,8 @@ public class apatosaurus : MonoBehaviour {
 				if(BOTONERACAMARA.ruidoHastaEscapar<=0)
 				StartCoroutine(escapar());
 			}
-			// Death takes priority in later checks but does not stop an escape coroutine already
-			// waiting.
+			// Death takes priority in later checks, and an escape coroutine already waiting leaves
+			// the dead prey dead.
 			if(cantVida<=0)
 				estado="MUERE";
 			
@@ -234,12 +234,14 @@ public class apatosaurus : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Unlike escapar this does not check for death, so a dead prey can switch to escaping.
+	/// Like escapar this does not override a death that happens in between.
 	/// </summary>
 	public IEnumerator esperoYescapo(){
 		yield return new WaitForSeconds (0.7f);
-		estado="ESCAPA";
-		manejadorSonidosCamara.huboEscape=true;
+		if(estado!="MUERE"){
+			estado="ESCAPA";
+			manejadorSonidosCamara.huboEscape=true;
+		}
 	}
 
 	

@@ -352,7 +352,7 @@ GetComponent<Animation>().Play("walk");
 		
 		
 			yield return new WaitForSeconds(0.5f);
-			estado="ESCAPA";
+			if (estado!="MUERE") estado="ESCAPA";
 		}
 		
 		

@@ -223,12 +223,14 @@ public class parasaurolophus : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Time-out escape does not check for death.
+	/// Time-out escape; a prey dead by then stays dead.
 	/// </summary>
 	public IEnumerator esperoYescapo(){
 		yield return new WaitForSeconds (0.7f);
-		estado="ESCAPA";
-		manejadorSonidosCamara.huboEscape=true;
+		if(estado!="MUERE"){
+			estado="ESCAPA";
+			manejadorSonidosCamara.huboEscape=true;
+		}
 	}
 
 	public void Move() {
