@@ -283,10 +283,12 @@ public class manejadorCiervo : MonoBehaviour {
 	}
 	IEnumerator esperoYescapo() {
 		yield return new WaitForSeconds(0.7f);
-		// Unlike escapar, this does not check for MUERE, so an escape order can override a death
-		// that happens during the 0.7 s delay.
-		estado = "ESCAPA";
-		manejadorSonidosCamara.huboEscape = true;
+		// Like escapar, an escape order does not override a death that happens during the 0.7 s
+		// delay.
+		if(estado != "MUERE") {
+			estado = "ESCAPA";
+			manejadorSonidosCamara.huboEscape = true;
+		}
 	}
 	void Move() {
 		GetComponent<Animation>().Play("walk");

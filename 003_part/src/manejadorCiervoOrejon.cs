@@ -354,9 +354,9 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 	IEnumerator escaparEnSeg() {
 		yield return new WaitForSeconds(0.5f);
 		
-				// Has no MUERE check, so a deer that dies within the 0.5 s delay is switched back
-				// to ESCAPA.
-				estado = "ESCAPA";
+				// A deer that dies within the 0.5 s delay stays dead.
+				if(estado != "MUERE")
+					estado = "ESCAPA";
 		
 	}
 	

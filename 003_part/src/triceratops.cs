@@ -295,8 +295,11 @@ public class triceratops : MonoBehaviour
 	public virtual IEnumerator esperoYescapo()
 	{
 		yield return new WaitForSeconds(0.7f);
-		estado = "ESCAPA";
-		manejadorSonidosCamara.huboEscape = true;
+		if (estado != "MUERE")
+		{
+			estado = "ESCAPA";
+			manejadorSonidosCamara.huboEscape = true;
+		}
 	}
 
 	public virtual void Move()
