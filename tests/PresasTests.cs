@@ -167,6 +167,35 @@ public class PresasTests
 	}
 
 	[Theory]
+	[InlineData(typeof(manejadorCiervo))]
+	[InlineData(typeof(manejadorCiervoOrejon))]
+	[InlineData(typeof(manejadorJabali))]
+	[InlineData(typeof(triceratops))]
+	[InlineData(typeof(allosaurio))]
+	[InlineData(typeof(apatosaurus))]
+	[InlineData(typeof(parasaurolophus))]
+	public void MuertoMientrasHuyeNoPierdeElNivelA15Segundos(Type tipo)
+	{
+		Monte.Caza();
+		PlayerPrefs.SetString("armaSeleccionada", "sniper");
+		PlayerPrefs.SetInt("valorBalaSniper", 20);
+		dynamic p = Monte.Con(tipo);
+		p.cantidadVidaInicial = 20;
+		Engine.RunSeconds(1);
+		vidasYpuntos.tiempoHastaPerder = 0;
+		manejadorCiervo.ordenoEscapar = true;
+		manejadorCiervoOrejon.ordenoEscapar1 = true;
+		Assert.True(Escena.Hasta(() => p.estado == "ESCAPA", 1));
+		Engine.RunSeconds(1);
+		Monte.Bala(p);
+		Assert.Equal("MUERE", p.estado);
+		Engine.RunSeconds(15);
+		Assert.Equal(1, vidasYpuntos.cantPresasAtrapadas);
+		Assert.False(vidasYpuntos.perdioNivel);
+		Assert.Empty(Engine.errors);
+	}
+
+	[Theory]
 	[InlineData(typeof(manejadorJabali), "forzarMorirJabali")]
 	[InlineData(typeof(allosaurio), "forzarMorirAllosaurus")]
 	[InlineData(typeof(apatosaurus), "forzarMorirApatosaurus")]

@@ -401,12 +401,12 @@ public class allosaurio : MonoBehaviour {
 
 
 	/// <summary>
-	/// If the prey has not reached the escape zone 15 s after fleeing, the level is lost anyway,
-	/// under the same conditions as the zone trigger.
+	/// If the prey is alive and has not reached the escape zone 15 s after fleeing, the level is
+	/// lost anyway, under the same conditions as the zone trigger.
 	/// </summary>
 	IEnumerator fuerzoMuerteEn(){
 		yield return new WaitForSeconds(15);
-		if (! vidasYpuntos.ganoNivel && ! huboDisparoSlow7) 
+		if (! vidasYpuntos.ganoNivel && ! huboDisparoSlow7 && estado != "MUERE") 
 			vidasYpuntos.perdioNivel = true; //un "aviso" que le indica a estaampa que perdio el nivel
 	}
 

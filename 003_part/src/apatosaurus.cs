@@ -325,12 +325,12 @@ public class apatosaurus : MonoBehaviour {
 
 	}
 	/// <summary>
-	/// An escaping prey loses the level 15 s later unless the level is won or the prey is paused by
-	/// then.
+	/// An escaping prey loses the level 15 s later unless the level is won or the prey is killed or
+	/// paused by then.
 	/// </summary>
 	public IEnumerator fuerzoMuerteEn () {
 		yield return new WaitForSeconds(15);
-		if(!vidasYpuntos.ganoNivel&&!huboDisparo4Slow4)
+		if(!vidasYpuntos.ganoNivel&&!huboDisparo4Slow4&&estado!="MUERE")
 			vidasYpuntos.perdioNivel=true;
 		
 	}

@@ -402,7 +402,7 @@ public class manejadorCiervo : MonoBehaviour {
 		yield return new WaitForSeconds(15);
 		// If the deer is still alive and not caught 15 s after starting to flee, the level is lost
 		// even if it never reaches zonaEscape.
-		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow == false)
+		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow == false && estado != "MUERE")
 			vidasYpuntos.perdioNivel = true;
 	}
 	

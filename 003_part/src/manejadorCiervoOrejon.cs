@@ -364,7 +364,7 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 		// Still fleeing 15 s after the escape started means the level is lost, unless it was
 		// already won or a slow-motion shot is in progress.
 		yield return new WaitForSeconds(15);
-		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow1 == false)
+		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow1 == false && estado != "MUERE")
 			vidasYpuntos.perdioNivel = true;
 	}
 }

@@ -364,7 +364,7 @@ GetComponent<Animation>().Play("walk");
 		IEnumerator forzarPerdioEn(){
 		
 		yield return new WaitForSeconds(15);
-		if (!vidasYpuntos.ganoNivel && huboDisparoSlow2==false) vidasYpuntos.perdioNivel=true;
+		if (!vidasYpuntos.ganoNivel && huboDisparoSlow2==false && estado!="MUERE") vidasYpuntos.perdioNivel=true;
 		
 		}
 }

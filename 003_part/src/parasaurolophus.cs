@@ -307,11 +307,11 @@ public class parasaurolophus : MonoBehaviour {
 		
 	}
 	/// <summary>
-	/// Escaping for 15 s without a win loses the level.
+	/// Escaping for 15 s without a kill or a win loses the level.
 	/// </summary>
 	public IEnumerator fuerzoMuerteEn () {
 		yield return new WaitForSeconds(15);
-		if(!vidasYpuntos.ganoNivel&&!huboDisparoSlow5)
+		if(!vidasYpuntos.ganoNivel&&!huboDisparoSlow5&&estado!="MUERE")
 			vidasYpuntos.perdioNivel=true;
 		
 	}

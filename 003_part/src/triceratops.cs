@@ -410,7 +410,7 @@ public class triceratops : MonoBehaviour
 	public virtual IEnumerator fuerzoMuerteEn()
 	{
 		yield return new WaitForSeconds(15f);
-		if (!vidasYpuntos.ganoNivel && !huboDisparo4Slow5)
+		if (!vidasYpuntos.ganoNivel && !huboDisparo4Slow5 && estado != "MUERE")
 		{
 			vidasYpuntos.perdioNivel = true;
 		}
