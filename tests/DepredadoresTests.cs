@@ -55,6 +55,26 @@ public class DepredadoresTests
 		Assert.Empty(Engine.errors);
 	}
 
+	[Theory]
+	[InlineData(typeof(manejadorOso))]
+	[InlineData(typeof(manejadorDinoRaptor))]
+	public void MuertoNoAtacaAlJugadorQueLoTocaNiPierdeElNivel(Type tipo)
+	{
+		Monte.Caza();
+		PlayerPrefs.SetString("armaSeleccionada", "sniper");
+		PlayerPrefs.SetInt("valorBalaSniper", 10);
+		dynamic d = Monte.Con(tipo);
+		d.cantidadVidaInicial = 10;
+		Engine.RunFrame();
+		Monte.Bala(d);
+		Assert.Equal("MUERE", d.estado);
+		Monte.Zona(d.jugador, d.transform.position, "jugador");
+		Engine.RunSeconds(3);
+		Assert.Equal("MUERE", d.estado);
+		Assert.False(vidasYpuntos.perdioNivel);
+		Assert.Empty(Engine.errors);
+	}
+
 	[Fact]
 	public void ElTiranosaurioCargaMuerdeAbreElCanvasDeMuerteYPierdeOMuereABalazos()
 	{
@@ -74,6 +94,11 @@ public class DepredadoresTests
 		Assert.Equal(1, vidasYpuntos.cantPresasAtrapadas);
 		Assert.Contains("die", t.GetComponent<Animation>().played);
 		Assert.All(t.GetComponentsInChildren<BoxCollider>(), c => Assert.False(c.enabled));
+		// The player touching the dead one neither opens the death canvas nor loses the level.
+		t.canvasMuereJugador.SetActive(false);
+		Monte.Zona(new GameObject("jugador"), t.transform.position, "jugador");
+		Engine.RunSeconds(2.5f);
+		Assert.False(t.canvasMuereJugador.activeSelf || vidasYpuntos.perdioNivel);
 
 		var rex = Monte.Con<tiranosaurus>();
 		rex.walkSpeed = 5; rex.cantVida = 30;

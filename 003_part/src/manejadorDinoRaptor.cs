@@ -213,7 +213,7 @@ public class manejadorDinoRaptor : MonoBehaviour
 		
  		// Touching the player starts the attack and loses the level two seconds later, leaving
  		// time for the attack animation.
- 		if (collisionInfo.gameObject.tag=="jugador") {
+ 		if (collisionInfo.gameObject.tag=="jugador" && estado!="MUERE") {
 		
 		
 			//perdí!!!!!!!

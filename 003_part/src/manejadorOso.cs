@@ -204,7 +204,7 @@ public class manejadorOso : MonoBehaviour {
 								cantVida-=PlayerPrefs.GetInt("valorBalaCarabina")*4;
 					}
 		
-		if ( collisionInfo.gameObject.tag == "jugador" ) {
+		if ( collisionInfo.gameObject.tag == "jugador" && estado!="MUERE" ) {
 
 		// Two blood effects are placed behind the bear, at z offsets of -0.3 and -0.6.
 		vectorPosicion=transform.position;

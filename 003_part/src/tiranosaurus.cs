@@ -183,12 +183,12 @@ public class tiranosaurus : MonoBehaviour
 	}
 
 	/// <summary>
-	/// The player touching the trigger puts this into the bite state; the death canvas appears
-	/// once, but a level-loss coroutine starts on every contact.
+	/// The player touching the trigger of a live T-rex puts it into the bite state; the death
+	/// canvas appears once, but a level-loss coroutine starts on every contact.
 	/// </summary>
 	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
-		if (collisionInfo.gameObject.tag == "jugador")
+		if (collisionInfo.gameObject.tag == "jugador" && estado != MUERE)
 		{
 			estado = MUERDE;
 			if (unaVez)
