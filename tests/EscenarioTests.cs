@@ -255,7 +255,7 @@ public class EscenarioTests
 
 		manejadorWaypoints.estadoDePresa = "escapando";
 		Engine.RunFrame();
-		Assert.Equal(new[] { false, false, false, false, false, false }, System.Array.ConvertAll(puntos, p => p.activeSelf));
+		Assert.Equal(new[] { true, true, true, false, false, false }, System.Array.ConvertAll(puntos, p => p.activeSelf));
 		Assert.Empty(Engine.errors);
 	}
 

@@ -35,9 +35,9 @@ public GameObject waypointEscape3;
 	}
 		
 		if (estadoDePresa == "escapando")
-		{	waypointEscape1.SetActiveRecursively(true);
-			waypointEscape2.SetActiveRecursively(true);
-			waypointEscape3.SetActiveRecursively(true);
+		{	waypointEspera1.SetActiveRecursively(true);
+			waypointEspera2.SetActiveRecursively(true);
+			waypointEspera3.SetActiveRecursively(true);
 			waypointEscape1.SetActiveRecursively(false);
 			waypointEscape2.SetActiveRecursively(false);
 			waypointEscape3.SetActiveRecursively(false);
