@@ -392,8 +392,8 @@ public class allosaurio : MonoBehaviour {
 				escapaHacia++;
 				detectar = false;
 				StartCoroutine (esperoYvolverAdetectar ());
+				StartCoroutine (esperar ());
 			}
-			StartCoroutine (esperar ());
 		}
 	}
 

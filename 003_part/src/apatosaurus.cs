@@ -309,17 +309,16 @@ public class apatosaurus : MonoBehaviour {
 				caminando=false;
 				}
 			}
-		// A 1 s lockout keeps one escape point from advancing escapaHacia twice. esperar also runs
-		// here, which advances haciaPunto.
+		// A 1 s lockout keeps one escape point from advancing escapaHacia twice.
 		if(collisionInfo.gameObject.tag == "puntoRotaEscape"){
 			if(estado=="ESCAPA"){
 				if(detectar){
 					escapaHacia++;
 					detectar=false;
 					StartCoroutine(esperoYvolverAdetectar());
+					StartCoroutine(esperar());
 				}
 			}
-			StartCoroutine(esperar());
 		}
 		
 

@@ -383,10 +383,9 @@ public class manejadorCiervo : MonoBehaviour {
 					detectar = false;
 					
 					StartCoroutine(esperoYvolverAdetectar());
+					StartCoroutine(esperar());
 				}
 			}
-			else
-				StartCoroutine(esperar());
 		}
 		
 	}

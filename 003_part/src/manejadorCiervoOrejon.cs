@@ -343,10 +343,9 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 					detectar = false;
 					
 					StartCoroutine(esperoYvolverAdetectar());
+					StartCoroutine(esperar());
 				}
 			}
-			else
-				StartCoroutine(esperar());
 		}
 		
 	}

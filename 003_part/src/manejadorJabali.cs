@@ -340,8 +340,8 @@ GetComponent<Animation>().Play("walk");
 		escapaHacia++;
 		detectar=false;
 		StartCoroutine(esperoYvolverAdetectar());
-		}
 		StartCoroutine(esperar());
+		}
 		}
 		
 		

@@ -299,9 +299,9 @@ public class parasaurolophus : MonoBehaviour {
 					escapaHacia++;
 					detectar=false;
 					StartCoroutine(esperoYvolverAdetectar());
+					StartCoroutine(esperar());
 				}
 			}
-			StartCoroutine(esperar());
 		}
 		
 		

@@ -390,8 +390,7 @@ public class triceratops : MonoBehaviour
 			StartCoroutine(esperar());
 			caminando = false;
 		}
-		// Each rotation point advances the escape route by one step, at most once per second; the
-		// esperar call also runs outside escape and advances the walking loop.
+		// Each rotation point advances the escape route by one step, at most once per second.
 		if (collisionInfo.gameObject.tag == "puntoRotaEscape")
 		{
 			if (estado == "ESCAPA" && detectar)
@@ -399,8 +398,8 @@ public class triceratops : MonoBehaviour
 				escapaHacia++;
 				detectar = false;
 				StartCoroutine(esperoYvolverAdetectar());
+				StartCoroutine(esperar());
 			}
-			StartCoroutine(esperar());
 		}
 	}
 
