@@ -198,7 +198,7 @@ public class EscenarioTests
 		aaaaaaaaaaaaa jabali = Con<aaaaaaaaaaaaa>("jabali", typeof(Animation));
 		Engine.RunFrames(2);
 		Assert.Equal("idle", orejon.GetComponent<Animation>().playing);
-		Assert.Equal(new[] { "walk", "idle1", "walk", "idle1" }, ciervo1.GetComponent<Animation>().played);
+		Assert.Equal(new[] { "walk", "walk" }, ciervo1.GetComponent<Animation>().played);
 		Assert.Equal("walkBoar", jabali.GetComponent<Animation>().playing);
 		Assert.Empty(Engine.errors);
 	}

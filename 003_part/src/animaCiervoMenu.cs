@@ -12,13 +12,11 @@ public class animaCiervoMenu : MonoBehaviour {
 	
 	// Update is called once per frame
 	void Update () {
-		// For a soyCiervo1 deer, the idle calls below run later in the same frame and replace
-		// walk.
+		// A soyCiervo1 deer walks; the others idle.
 		if (soyCiervo1){
 			GetComponent<Animation>().Play("walk");
 		}
-		
-		if (soyCiervoOrejon){
+		else if (soyCiervoOrejon){
 			GetComponent<Animation>().Play("idle");
 		}
 		else{
