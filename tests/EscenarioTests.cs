@@ -182,7 +182,7 @@ public class EscenarioTests
 		Material[] fijo = pintados[0].GetComponent<Renderer>().materials;
 		Assert.Equal(Color.green, fijo[1].color);
 		Assert.Equal(Color.white, fijo[0].color);
-		Assert.InRange(pintados[1].opcion, 0, 7);
+		Assert.InRange(pintados[1].opcion, 0, 8);
 		Assert.Equal(pintados[1].colorElegido, pintados[1].GetComponent<Renderer>().materials[1].color);
 		Assert.Empty(Engine.errors);
 	}

@@ -25,7 +25,7 @@ public class colorAleatorio : MonoBehaviour {
 	public virtual void Start ()
 	{ 
 		//25-06-2018 cambie por parseInt para que funcione en iOS
-		opcion = UnityScript.Lang.UnityBuiltins.parseInt( UnityEngine.Random.Range(0,8) );
+		opcion = UnityScript.Lang.UnityBuiltins.parseInt( UnityEngine.Random.Range(0,9) );
 
 		if(dejarUnColorFijo) //marco true para dejar un color fijo
 		 {
