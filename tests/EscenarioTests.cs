@@ -157,10 +157,10 @@ public class EscenarioTests
 		Escena.Nueva();
 		efectoAguaLOW agua = Con<efectoAguaLOW>("agua");
 		Engine.RunFrames(30);
-		// Over the first second: about 0.1 * 30 * (1 - cos 1) in x and 0.02 * 15 * (1 - cos 2) in z.
-		Assert.InRange(agua.transform.localScale.x, 2.40f, 2.44f);
+		// After one second: 1 + 0.1 * sin 1 in x and 1 + 0.02 * sin 2 in z.
+		Assert.InRange(agua.transform.localScale.x, 1.083f, 1.085f);
 		Assert.Equal(1, agua.transform.localScale.y);
-		Assert.InRange(agua.transform.localScale.z, 1.42f, 1.45f);
+		Assert.InRange(agua.transform.localScale.z, 1.017f, 1.019f);
 	}
 
 	[Fact]

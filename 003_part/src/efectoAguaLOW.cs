@@ -6,18 +6,21 @@ public class efectoAguaLOW : MonoBehaviour
 {
 	public float escala;
 
+	private Vector3 escalaInicial;
+
 	public efectoAguaLOW()
 	{
 	}
 
 	public virtual void Start()
 	{
+		escalaInicial = transform.localScale;
 	}
 
 	public virtual void Update()
 	{
 		escala = escala + Time.deltaTime;
-		// The offsets are added to the scale every frame rather than set, so they accumulate.
-		transform.localScale = transform.localScale + new Vector3(Mathf.Sin(escala) * 0.1f, 0f, Mathf.Sin(escala * 2) * 0.02f);
+		// The wave's offsets are added to the scale the water started with.
+		transform.localScale = escalaInicial + new Vector3(Mathf.Sin(escala) * 0.1f, 0f, Mathf.Sin(escala * 2) * 0.02f);
 	}
 }
