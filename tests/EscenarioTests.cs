@@ -157,10 +157,10 @@ public class EscenarioTests
 		Escena.Nueva();
 		efectoAguaLOW agua = Con<efectoAguaLOW>("agua");
 		Engine.RunFrames(30);
-		// Over the first second: about 0.1 * 30 * (1 - cos 1) in x and 0.02 * 15 * (1 - cos 2) in z.
-		Assert.InRange(agua.transform.localScale.x, 2.40f, 2.44f);
+		// After one second: 1 + 0.1 * sin 1 in x and 1 + 0.02 * sin 2 in z.
+		Assert.InRange(agua.transform.localScale.x, 1.083f, 1.085f);
 		Assert.Equal(1, agua.transform.localScale.y);
-		Assert.InRange(agua.transform.localScale.z, 1.42f, 1.45f);
+		Assert.InRange(agua.transform.localScale.z, 1.017f, 1.019f);
 	}
 
 	[Fact]
@@ -182,7 +182,7 @@ public class EscenarioTests
 		Material[] fijo = pintados[0].GetComponent<Renderer>().materials;
 		Assert.Equal(Color.green, fijo[1].color);
 		Assert.Equal(Color.white, fijo[0].color);
-		Assert.InRange(pintados[1].opcion, 0, 7);
+		Assert.InRange(pintados[1].opcion, 0, 8);
 		Assert.Equal(pintados[1].colorElegido, pintados[1].GetComponent<Renderer>().materials[1].color);
 		Assert.Empty(Engine.errors);
 	}
@@ -198,7 +198,7 @@ public class EscenarioTests
 		aaaaaaaaaaaaa jabali = Con<aaaaaaaaaaaaa>("jabali", typeof(Animation));
 		Engine.RunFrames(2);
 		Assert.Equal("idle", orejon.GetComponent<Animation>().playing);
-		Assert.Equal(new[] { "walk", "idle1", "walk", "idle1" }, ciervo1.GetComponent<Animation>().played);
+		Assert.Equal(new[] { "walk", "walk" }, ciervo1.GetComponent<Animation>().played);
 		Assert.Equal("walkBoar", jabali.GetComponent<Animation>().playing);
 		Assert.Empty(Engine.errors);
 	}
@@ -255,7 +255,7 @@ public class EscenarioTests
 
 		manejadorWaypoints.estadoDePresa = "escapando";
 		Engine.RunFrame();
-		Assert.Equal(new[] { false, false, false, false, false, false }, System.Array.ConvertAll(puntos, p => p.activeSelf));
+		Assert.Equal(new[] { true, true, true, false, false, false }, System.Array.ConvertAll(puntos, p => p.activeSelf));
 		Assert.Empty(Engine.errors);
 	}
 

@@ -291,14 +291,14 @@ public class allosaurio : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Unlike escapar, this does not check for MUERE, so a timeout can switch a dead prey to
-	/// ESCAPA.
+	/// Like escapar, a timeout does not switch a prey that died during the wait to ESCAPA.
 	/// </summary>
 	IEnumerator esperoYescapo() {
 		yield return new WaitForSeconds(0.7f);
-		estado = "ESCAPA";
-		manejadorSonidosCamara.huboEscape = true;  
-	
+		if (estado != "MUERE") {
+			estado = "ESCAPA";
+			manejadorSonidosCamara.huboEscape = true;  
+		}
 	}
 
 
@@ -392,8 +392,8 @@ public class allosaurio : MonoBehaviour {
 				escapaHacia++;
 				detectar = false;
 				StartCoroutine (esperoYvolverAdetectar ());
+				StartCoroutine (esperar ());
 			}
-			StartCoroutine (esperar ());
 		}
 	}
 
@@ -401,12 +401,12 @@ public class allosaurio : MonoBehaviour {
 
 
 	/// <summary>
-	/// If the prey has not reached the escape zone 15 s after fleeing, the level is lost anyway,
-	/// under the same conditions as the zone trigger.
+	/// If the prey is alive and has not reached the escape zone 15 s after fleeing, the level is
+	/// lost anyway, under the same conditions as the zone trigger.
 	/// </summary>
 	IEnumerator fuerzoMuerteEn(){
 		yield return new WaitForSeconds(15);
-		if (! vidasYpuntos.ganoNivel && ! huboDisparoSlow7) 
+		if (! vidasYpuntos.ganoNivel && ! huboDisparoSlow7 && estado != "MUERE") 
 			vidasYpuntos.perdioNivel = true; //un "aviso" que le indica a estaampa que perdio el nivel
 	}
 

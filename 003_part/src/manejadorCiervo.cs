@@ -283,10 +283,12 @@ public class manejadorCiervo : MonoBehaviour {
 	}
 	IEnumerator esperoYescapo() {
 		yield return new WaitForSeconds(0.7f);
-		// Unlike escapar, this does not check for MUERE, so an escape order can override a death
-		// that happens during the 0.7 s delay.
-		estado = "ESCAPA";
-		manejadorSonidosCamara.huboEscape = true;
+		// Like escapar, an escape order does not override a death that happens during the 0.7 s
+		// delay.
+		if(estado != "MUERE") {
+			estado = "ESCAPA";
+			manejadorSonidosCamara.huboEscape = true;
+		}
 	}
 	void Move() {
 		GetComponent<Animation>().Play("walk");
@@ -381,10 +383,9 @@ public class manejadorCiervo : MonoBehaviour {
 					detectar = false;
 					
 					StartCoroutine(esperoYvolverAdetectar());
+					StartCoroutine(esperar());
 				}
 			}
-			else
-				StartCoroutine(esperar());
 		}
 		
 	}
@@ -400,7 +401,7 @@ public class manejadorCiervo : MonoBehaviour {
 		yield return new WaitForSeconds(15);
 		// If the deer is still alive and not caught 15 s after starting to flee, the level is lost
 		// even if it never reaches zonaEscape.
-		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow == false)
+		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow == false && estado != "MUERE")
 			vidasYpuntos.perdioNivel = true;
 	}
 	

@@ -343,10 +343,9 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 					detectar = false;
 					
 					StartCoroutine(esperoYvolverAdetectar());
+					StartCoroutine(esperar());
 				}
 			}
-			else
-				StartCoroutine(esperar());
 		}
 		
 	}
@@ -354,9 +353,9 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 	IEnumerator escaparEnSeg() {
 		yield return new WaitForSeconds(0.5f);
 		
-				// Has no MUERE check, so a deer that dies within the 0.5 s delay is switched back
-				// to ESCAPA.
-				estado = "ESCAPA";
+				// A deer that dies within the 0.5 s delay stays dead.
+				if(estado != "MUERE")
+					estado = "ESCAPA";
 		
 	}
 	
@@ -364,7 +363,7 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 		// Still fleeing 15 s after the escape started means the level is lost, unless it was
 		// already won or a slow-motion shot is in progress.
 		yield return new WaitForSeconds(15);
-		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow1 == false)
+		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow1 == false && estado != "MUERE")
 			vidasYpuntos.perdioNivel = true;
 	}
 }

@@ -340,8 +340,8 @@ GetComponent<Animation>().Play("walk");
 		escapaHacia++;
 		detectar=false;
 		StartCoroutine(esperoYvolverAdetectar());
-		}
 		StartCoroutine(esperar());
+		}
 		}
 		
 		
@@ -352,7 +352,7 @@ GetComponent<Animation>().Play("walk");
 		
 		
 			yield return new WaitForSeconds(0.5f);
-			estado="ESCAPA";
+			if (estado!="MUERE") estado="ESCAPA";
 		}
 		
 		
@@ -364,7 +364,7 @@ GetComponent<Animation>().Play("walk");
 		IEnumerator forzarPerdioEn(){
 		
 		yield return new WaitForSeconds(15);
-		if (!vidasYpuntos.ganoNivel && huboDisparoSlow2==false) vidasYpuntos.perdioNivel=true;
+		if (!vidasYpuntos.ganoNivel && huboDisparoSlow2==false && estado!="MUERE") vidasYpuntos.perdioNivel=true;
 		
 		}
 }

@@ -223,12 +223,14 @@ public class parasaurolophus : MonoBehaviour {
 		}
 	}
 	/// <summary>
-	/// Time-out escape does not check for death.
+	/// Time-out escape; a prey dead by then stays dead.
 	/// </summary>
 	public IEnumerator esperoYescapo(){
 		yield return new WaitForSeconds (0.7f);
-		estado="ESCAPA";
-		manejadorSonidosCamara.huboEscape=true;
+		if(estado!="MUERE"){
+			estado="ESCAPA";
+			manejadorSonidosCamara.huboEscape=true;
+		}
 	}
 
 	public void Move() {
@@ -297,19 +299,19 @@ public class parasaurolophus : MonoBehaviour {
 					escapaHacia++;
 					detectar=false;
 					StartCoroutine(esperoYvolverAdetectar());
+					StartCoroutine(esperar());
 				}
 			}
-			StartCoroutine(esperar());
 		}
 		
 		
 	}
 	/// <summary>
-	/// Escaping for 15 s without a win loses the level.
+	/// Escaping for 15 s without a kill or a win loses the level.
 	/// </summary>
 	public IEnumerator fuerzoMuerteEn () {
 		yield return new WaitForSeconds(15);
-		if(!vidasYpuntos.ganoNivel&&!huboDisparoSlow5)
+		if(!vidasYpuntos.ganoNivel&&!huboDisparoSlow5&&estado!="MUERE")
 			vidasYpuntos.perdioNivel=true;
 		
 	}

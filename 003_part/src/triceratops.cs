@@ -295,8 +295,11 @@ public class triceratops : MonoBehaviour
 	public virtual IEnumerator esperoYescapo()
 	{
 		yield return new WaitForSeconds(0.7f);
-		estado = "ESCAPA";
-		manejadorSonidosCamara.huboEscape = true;
+		if (estado != "MUERE")
+		{
+			estado = "ESCAPA";
+			manejadorSonidosCamara.huboEscape = true;
+		}
 	}
 
 	public virtual void Move()
@@ -387,8 +390,7 @@ public class triceratops : MonoBehaviour
 			StartCoroutine(esperar());
 			caminando = false;
 		}
-		// Each rotation point advances the escape route by one step, at most once per second; the
-		// esperar call also runs outside escape and advances the walking loop.
+		// Each rotation point advances the escape route by one step, at most once per second.
 		if (collisionInfo.gameObject.tag == "puntoRotaEscape")
 		{
 			if (estado == "ESCAPA" && detectar)
@@ -396,8 +398,8 @@ public class triceratops : MonoBehaviour
 				escapaHacia++;
 				detectar = false;
 				StartCoroutine(esperoYvolverAdetectar());
+				StartCoroutine(esperar());
 			}
-			StartCoroutine(esperar());
 		}
 	}
 
@@ -407,7 +409,7 @@ public class triceratops : MonoBehaviour
 	public virtual IEnumerator fuerzoMuerteEn()
 	{
 		yield return new WaitForSeconds(15f);
-		if (!vidasYpuntos.ganoNivel && !huboDisparo4Slow5)
+		if (!vidasYpuntos.ganoNivel && !huboDisparo4Slow5 && estado != "MUERE")
 		{
 			vidasYpuntos.perdioNivel = true;
 		}
