@@ -383,9 +383,10 @@ public class manejadorCiervo : MonoBehaviour {
 					detectar = false;
 					
 					StartCoroutine(esperoYvolverAdetectar());
-					StartCoroutine(esperar());
 				}
 			}
+			else
+				StartCoroutine(esperar());
 		}
 		
 	}

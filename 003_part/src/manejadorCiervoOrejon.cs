@@ -343,9 +343,10 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 					detectar = false;
 					
 					StartCoroutine(esperoYvolverAdetectar());
-					StartCoroutine(esperar());
 				}
 			}
+			else
+				StartCoroutine(esperar());
 		}
 		
 	}
