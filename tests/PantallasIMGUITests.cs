@@ -42,6 +42,17 @@ public class PantallasIMGUITests
 	}
 
 	[Fact]
+	public void SelectorFantasyConProgreso5CargaElSextoNivel()
+	{
+		Escena.Nueva();
+		PlayerPrefs.SetInt("nivelFantasy", 5);
+		SelectorFantasy();
+
+		Escena.Pulsar("botonFantasy", 5);
+		Assert.True(Escena.Hasta(() => Application.loadedLevelName == "NIVELFANTASY6", 0.6f));
+	}
+
+	[Fact]
 	public void SelectorFantasyMuestraTotalesYVuelveConBackOEscape()
 	{
 		Escena.Nueva();

@@ -217,8 +217,6 @@ public class ONGUImenuNivelesFantasy : MonoBehaviour {
 			GUI.DrawTexture(new Rect(1020, 330, 250, 200), candadito);
 		}
 		
-		// At progress 5 the sixth slot loads the same level as progress 4, since opcion is 5 in
-		// both.
 		if(PlayerPrefs.GetInt("nivelFantasy") == 5){
 			GUI.color = Color.grey;
 			if(GUI.Button(new Rect(30, 300, 250, 250), botonFantasy)){
@@ -236,7 +234,7 @@ public class ONGUImenuNivelesFantasy : MonoBehaviour {
 			GUI.color = Color.white;
 			if(GUI.Button(new Rect(1030, 300, 250, 250), botonFantasy)){
 				StartCoroutine(FadeIn());
-				opcion=5;
+				opcion=6;
 				manejadorSonidosCamara.huboCargaArma = true;
 				StartCoroutine(salirHaciaNivelFantasy());
 			}
@@ -330,7 +328,7 @@ public class ONGUImenuNivelesFantasy : MonoBehaviour {
 		AlbeTix.IxviRo.IxviRo.GetInstance().EnterGame();
 		
 		yield return new WaitForSeconds(0.4f);
-		// An opcion outside 1 to 5 loads nothing.
+		// An opcion outside 1 to 6 loads nothing.
 		if(opcion==1){
 			Application.LoadLevel("NIVELFANTASY1");	
 		}
@@ -345,6 +343,9 @@ public class ONGUImenuNivelesFantasy : MonoBehaviour {
 		}
 		if(opcion==5){
 			Application.LoadLevel("NIVELFANTASY5");	
+		}
+		if(opcion==6){
+			Application.LoadLevel("NIVELFANTASY6");	
 		}
 	}
 	
