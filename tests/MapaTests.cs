@@ -78,14 +78,14 @@ public class MapaTests
 		Assert.Equal(new[] { "2", "3", "Mision 13", "20%" }, new[] { area.text, numero.text, nombreTexto.text, porcentaje.text });
 		Assert.False(nombre.candadito.activeSelf || nombre.tilde.activeSelf || nombre.diamante.activeSelf);
 
-		// A mission ahead is selected but locked; a won one can't be picked again.
-		siguiente.OnMouseDown();
-		GameObject efecto = GameObject.Find("efectoPresiono");
+		// A won mission is selected and shows its tick; one ahead, still locked, can't be picked.
 		ganada.OnMouseDown();
+		GameObject efecto = GameObject.Find("efectoPresiono");
+		siguiente.OnMouseDown();
 		Engine.RunFrames(2);
-		Assert.Equal(14, manejadorEscenarioNiveles.nivel_selec);
-		Assert.Equal(new[] { "2", "4", "_locked", "20%" }, new[] { area.text, numero.text, nombreTexto.text, porcentaje.text });
-		Assert.True(nombre.candadito.activeSelf);
+		Assert.Equal(12, manejadorEscenarioNiveles.nivel_selec);
+		Assert.Equal(new[] { "2", "2", "Mision 12", "20%" }, new[] { area.text, numero.text, nombreTexto.text, porcentaje.text });
+		Assert.True(nombre.tilde.activeSelf && !nombre.candadito.activeSelf);
 		Assert.True(efecto.transform.localScale.x < 1.5f);
 		Assert.True(Escena.Hasta(() => efecto == null, 0.6f));
 
@@ -110,12 +110,13 @@ public class MapaTests
 	{
 		Escena.Nueva();
 		Mapa(13);
-		ZonaMisionMANEJADOR siguiente = Marcador(14), plata = Marcador(5, true);
+		ZonaMisionMANEJADOR ganada = Marcador(12), plata = Marcador(5, true);
 		Engine.RunFrame();
 		Manager_botones ir = Object.FindObjectOfType<Manager_botones>();
 		GameObject cartel = Object.FindObjectOfType<manejadorEscenarioNiveles>().cartelFaltaDiamante;
 
-		siguiente.OnMouseDown();
+		// A won normal mission is not played again.
+		ganada.OnMouseDown();
 		ir.salirHaciaMuestraPresa();
 		Engine.RunSeconds(0.5f);
 		Assert.Equal("muestraEscenario", Application.loadedLevelName);

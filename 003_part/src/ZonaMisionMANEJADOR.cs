@@ -168,7 +168,7 @@ public class ZonaMisionMANEJADOR : MonoBehaviour
 			
 		}
 			//le puse else para que solo compare una vez
-		else if(manejadorEscenarioNiveles.nivelActualJugador<=soyMisionNum){
+		else if(manejadorEscenarioNiveles.nivelActualJugador>=soyMisionNum){
 			
 			
 			manejadorEscenarioNiveles.nivel_selec= soyMisionNum;
