@@ -78,6 +78,7 @@ public class textoMisiones : MonoBehaviour
 				MiTexto.text = textoMision;
 				candadito.SetActiveRecursively(true);
 				tilde.SetActiveRecursively(false);
+				diamante.SetActiveRecursively(false);
 			}
 		
 		if(soyPorcentajeArea){
