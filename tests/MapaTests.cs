@@ -202,10 +202,11 @@ public class MapaTests
 		camara.AddComponent<CharacterController>();
 		camara.AddComponent<movedorTouchMapa>();
 		barraPorcentajeCap barra = ConHijos<barraPorcentajeCap>("barraCap");
-		GameObject cam13 = Obj("Cam13");
 		caminoMapa camino = Arranque.Objeto<caminoMapa>("caminoMapa");
+		GameObject cam13 = Obj("Cam13", camino.gameObject, false);
 		camino.nivelActual = 13;
 		Engine.RunFrame();
+		Assert.True(cam13.activeSelf);
 		Assert.Equal(new Vector3(5, 0, 7), camara.transform.position);
 		Assert.Equal(0.3f, barra.barra.transform.localScale.x, 3);
 		Assert.Equal("Cam13", camino.camino);

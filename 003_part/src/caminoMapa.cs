@@ -28,9 +28,9 @@ public class caminoMapa : MonoBehaviour {
 	 public string camino;
 
 	void Start() {
-		// GameObject.Find sees only active objects, so "Cam" + level must already be active;
-		// otherwise it returns null and the next line throws.
-		caminoActual = GameObject.Find ("Cam" + nivelActual);
+		// The paths "Cam" + level are this object's children and start inactive; transform.Find
+		// sees inactive children, where GameObject.Find would not.
+		caminoActual = transform.Find ("Cam" + nivelActual).gameObject;
 		caminoActual.SetActive (true);
 		camino = "Cam" + nivelActual;
 	}
