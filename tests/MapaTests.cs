@@ -87,7 +87,10 @@ public class MapaTests
 		Assert.Equal(new[] { "2", "2", "Mision 12", "20%" }, new[] { area.text, numero.text, nombreTexto.text, porcentaje.text });
 		Assert.True(nombre.tilde.activeSelf && !nombre.candadito.activeSelf);
 		Assert.True(efecto.transform.localScale.x < 1.5f);
-		Assert.True(Escena.Hasta(() => efecto == null, 0.6f));
+		// The click effect shrinks over 4 s, then goes 0.5 s later.
+		Engine.RunSeconds(2);
+		Assert.InRange(efecto.transform.localScale.x, 0.75f, 0.9f);
+		Assert.True(Escena.Hasta(() => efecto == null, 2.6f));
 
 		// A special mission already reached: its area is done, and the gem shows.
 		plataAbierta.OnMouseDown();

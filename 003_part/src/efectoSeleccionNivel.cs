@@ -21,11 +21,13 @@ public class efectoSeleccionNivel : MonoBehaviour
 	}
 
 	/// <summary>
-	/// New coroutines start every frame; each shares the time field, so shrinking speeds up, and
-	/// the object is destroyed 0.5 s after the first frame, before the shrink finishes.
+	/// Once Start's shrink is over, the object is destroyed 0.5 s later; Update then stops, so
+	/// these coroutines start only once.
 	/// </summary>
 	public virtual void Update()
 	{
+		if (time > 0f) return;
+		enabled = false;
 		StartCoroutine(achicar());
 		StartCoroutine(destruirEn(0.5f));
 	}
