@@ -66,6 +66,17 @@ public class MuestraPresaTests
 	}
 
 	[Fact]
+	public void ElNivel33MuestraSoloSuEscenaYSusTrofeos()
+	{
+		menuMuestraPresa briefing = Briefing(33);
+		Engine.RunFrame();
+		Assert.Equal(new[] { "escena4_4" }, Activos(briefing, "escena"));
+		briefing.presionoGoHunt();
+		Assert.Equal(6, PlayerPrefs.GetInt("trofeosAdar"));
+		Assert.Equal(0, PlayerPrefs.GetInt("diamantesAdar"));
+	}
+
+	[Fact]
 	public void UnaMisionEspecialTomaSuAreaMuestraTodoElDialogoYVaASuEscenaSniperContraSniper()
 	{
 		menuMuestraPresa briefing = Briefing(25);

@@ -900,8 +900,9 @@ if( MANAGER_DATOS.Mision_selec_EsEspecial==false) {
 		reward 				=       1190;
 
 							}
-
-		if(PlayerPrefs.GetInt("nivel")==33) {
+		// A second copy of level 33: the block above takes the level, so this one no longer
+		// shows its scene too or overwrites the trophies.
+		else if(PlayerPrefs.GetInt("nivel")==33) {
 		trofeosAdar 		= 3;
 		diamantesAdar		= 1;
 		escena4_5. 			SetActive(true);
