@@ -340,6 +340,14 @@ public class MenuUGUITests
 		Assert.Single(Llamadas("UnlockIncrementalAchievement"));
 		Assert.Equal(2, Llamadas("ShowRewardedAd").Length);
 
+		// A skipped video pays no diamond and counts none for the achievement.
+		com.bridadex.IxviRo.rewardedWatchedToEnd = false;
+		oferta.gameObject.SetActive(true);
+		oferta.apretoVideoXdiamante();
+		Engine.RunFrame();
+		Assert.Equal(1, PlayerPrefs.GetInt("diamantes"));
+		Assert.Single(Llamadas("UnlockIncrementalAchievement"));
+
 		oferta.gameObject.SetActive(true);
 		oferta.apretaronXbutton();
 		Assert.False(oferta.gameObject.activeSelf);

@@ -81,6 +81,7 @@ public class pritezoAdListener:IBXListener
 			{
 				int diams = IxviRo.GetInstance().GetIntProperty("rewarded_ad_diamonds", 1);
 				PlayerPrefs.SetInt("diamantes", PlayerPrefs.GetInt("diamantes")+diams);
+				GPservicesManejador.sumoUnDiamante(diams);
 				pagoDiamante = true;
 				break;
 			}

@@ -1217,9 +1217,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 280), ((float) 280), ((float) 250), ((float) 250)), this.diamanteGrande);
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 200), ((float) 160), ((float) 400), ((float) 550)), string.Empty))
 			{
-				// The achievement counter is called on tap, before the video is watched or
-				// finishes.
-				global::GPservicesManejador.sumoUnDiamante(1);
+				// The ad listener pays the diamond and counts it for the achievement once the
+				// video is watched to the end.
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.Debug.Log("toque VIDEO X DIAMANTE IxviRo.GetInstance().ShowRewardedAd() (linea555 menu1) ");
 				UnityEngine.PlayerPrefs.SetInt("tipoDeReward", 0);

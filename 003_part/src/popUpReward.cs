@@ -53,9 +53,8 @@ public class popUpReward : MonoBehaviour {
 
 
 	public void apretoVideoXdiamante () {
-		// The diamond is added here, before the video is shown.
-		GPservicesManejador.sumoUnDiamante(1);
-
+		// The diamond and its achievement count are paid by the ad listener once the video is
+		// watched to the end.
 		manejadorSonidosCamara.huboCargaArma = true;
 		Debug.Log("toque VIDEO X DIAMANTE IxviRo.GetInstance().ShowRewardedAd() (linea555 menu1) ");
 		PlayerPrefs.SetInt("tipoDeReward",0);//tipo 0 es diamante tipo 1 es plata
