@@ -468,7 +468,7 @@ public class MenuUGUITests
 		Assert.True(grupo.alpha <= 0 && !grupo.blocksRaycasts);
 		fundido.FadeMeOut();
 		Assert.True(Escena.Hasta(() => grupo.interactable, 1));
-		Assert.True(grupo.alpha >= 1);
+		Assert.True(grupo.alpha >= 1 && grupo.blocksRaycasts);
 
 		menu0.contador = 12;
 		Engine.RunFrame();

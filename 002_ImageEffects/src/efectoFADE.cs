@@ -42,7 +42,7 @@ public class efectoFADE : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Raises alpha back to 1 at the same rate, then restores interactable.
+	/// Raises alpha back to 1 at the same rate, then takes clicks again.
 	/// </summary>
 	IEnumerator DoFadeOut()
 	{
@@ -55,6 +55,7 @@ public class efectoFADE : MonoBehaviour
 		}
 		
 		canvasGroup.interactable = true;
+		canvasGroup.blocksRaycasts = true;
 		
 		yield return null;
 	}
