@@ -1,3 +1,4 @@
+using System.Globalization;
 using System.Linq;
 using UnityEngine;
 using Xunit;
@@ -35,5 +36,32 @@ public class PantallaDeCargaTests
 		Engine.RunFrame();
 
 		Assert.Equal("es", com.bridadex.IxviRo.Calls("Setapplicationlanguage").Single().args[0]);
+	}
+
+	[Fact]
+	public void LaFechaDelUltimoAccesoSeLeeTrasCambiarElIdiomaDelDispositivo()
+	{
+		Escena.Nueva();
+		CultureInfo antes = CultureInfo.CurrentCulture;
+		try
+		{
+			// Saved on a Persian device, read the same day after switching it to English.
+			CultureInfo.CurrentCulture = new CultureInfo("fa-IR");
+			Arranque.Objeto<MANAGER_DATOS>("MANAGER_DATOS");
+			Engine.RunFrame();
+			CultureInfo.CurrentCulture = new CultureInfo("en-US");
+			Arranque.Objeto<MANAGER_DATOS>("MANAGER_DATOS");
+			Engine.RunFrame();
+		}
+		finally { CultureInfo.CurrentCulture = antes; }
+		Assert.Empty(Engine.errors);
+		Assert.False(MANAGER_DATOS.pagar_Recompensa_diria);
+
+		// A date saved earlier in the device's own format still reads: two days ago pays.
+		PlayerPrefs.SetString("FechaUltimoAcceso", System.Convert.ToString(System.DateTime.Now.AddDays(-2)));
+		Arranque.Objeto<MANAGER_DATOS>("MANAGER_DATOS");
+		Engine.RunFrame();
+		Assert.True(MANAGER_DATOS.pagar_Recompensa_diria);
+		Assert.Empty(Engine.errors);
 	}
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using UnityEngine;
 
 
@@ -61,14 +62,14 @@ public class MANAGER_DATOS : MonoBehaviour {
 	
 		// First run: stores now, so the daily reward is not paid on the very first launch.
 		if (PlayerPrefs.GetString("FechaUltimoAcceso")==string.Empty) {                       
-			PlayerPrefs.SetString("FechaUltimoAcceso", Convert.ToString(DateTime.Now));
+			PlayerPrefs.SetString("FechaUltimoAcceso", DateTime.Now.ToString("o"));
 		}
 		
 		fechaUltIng = PlayerPrefs.GetString("FechaUltimoAcceso");
 		
-		// The date is written and read back with the current culture's format; a culture change
-		// between runs can make this parse throw.
-		fechaULting = Convert.ToDateTime(fechaUltIng);
+		// The date is written and read back in the round-trip format, the same in every culture; a
+		// date saved before in the device's own format still reads while that format is unchanged.
+		fechaULting = DateTime.Parse(fechaUltIng, CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind);
 		
 		
 		fechaActual = DateTime.Now;
@@ -78,7 +79,7 @@ public class MANAGER_DATOS : MonoBehaviour {
 		// stamp only moves when a reward is due.
 		if (fechaActual.Subtract(fechaULting).Days >= 1) {
 			pagar_Recompensa_diria=true;
-			PlayerPrefs.SetString("FechaUltimoAcceso", Convert.ToString(DateTime.Now));
+			PlayerPrefs.SetString("FechaUltimoAcceso", DateTime.Now.ToString("o"));
 			
 			
 			
