@@ -1,6 +1,7 @@
 using UnityEngine;
 using System.Collections;
 using System;
+using System.Globalization;
 
 /// <summary>
 /// Daily gifts unlock 0, 24, 48 and 120 hours after first access, each only after the previous one
@@ -96,20 +97,20 @@ public class maneja_RegalosDiarios : MonoBehaviour {
 		if(PlayerPrefs.GetString("FechaPrimerAcceso2") == string.Empty){
 			Debug.Log(">>>>>>>>>> SETEO FECHAS REGALOS DIARIOS - UNICA VEZ <<<<<<<<<<<<<<< maneja_RegalosDiarios.js ");
 			Debug.Log(">>>>>>>>>> fechas de regalos1 2 3 4 ");
-			// Dates are stored in the current culture's default string format and read back with
-			// Convert.ToDateTime, so both sides need the same culture to parse.
-			PlayerPrefs.SetString("FechaPrimerAcceso2",System.Convert.ToString(System.DateTime.Now));
+			// Dates are stored and read back in the round-trip format, the same in every culture; a
+			// date stored before in the device's own format still reads while that format is unchanged.
+			PlayerPrefs.SetString("FechaPrimerAcceso2",System.DateTime.Now.ToString("o"));
 			System.DateTime fechaActual= System.DateTime.Now;
 			System.DateTime resultadoFecha = fechaActual.AddHours(24);
-			string fechaString = System.Convert.ToString(resultadoFecha);
+			string fechaString = resultadoFecha.ToString("o");
 			PlayerPrefs.SetString("regalo2fecha",fechaString);
 			
 			System.DateTime resultadoFecha2 = fechaActual.AddHours(48);
-			string fecha3String = System.Convert.ToString(resultadoFecha2);
+			string fecha3String = resultadoFecha2.ToString("o");
 			PlayerPrefs.SetString("regalo3fecha",fecha3String);
 			
 			System.DateTime resultadoFecha3 = fechaActual.AddHours(120);
-			string fechaString3 = System.Convert.ToString(resultadoFecha3);
+			string fechaString3 = resultadoFecha3.ToString("o");
 			PlayerPrefs.SetString("regalo4fecha",fechaString3);
 			 
 		}
@@ -125,7 +126,7 @@ public class maneja_RegalosDiarios : MonoBehaviour {
 		}
 		
 		// A negative or zero remaining time means the unlock date has passed.
-		TimeSpan portcentajeDiferencia = (Convert.ToDateTime(PlayerPrefs.GetString("regalo2fecha"))).Subtract( System.DateTime.Now );
+		TimeSpan portcentajeDiferencia = (System.DateTime.Parse(PlayerPrefs.GetString("regalo2fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
 		Debug.Log("diferencia"+ portcentajeDiferencia.ToString() );
 		// Conditions are checked in order and estado is overwritten. Since each gift needs the
 		// previous one claimed, at most one normally matches per call.
@@ -133,13 +134,13 @@ public class maneja_RegalosDiarios : MonoBehaviour {
 			estado = 1;
 			StartCoroutine(mostrarPopUp());
 		}
-		TimeSpan portcentajeDiferencia2=   (Convert.ToDateTime(PlayerPrefs.GetString("regalo3fecha"))).Subtract( System.DateTime.Now );
+		TimeSpan portcentajeDiferencia2=   (System.DateTime.Parse(PlayerPrefs.GetString("regalo3fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
 		Debug.Log("diferencia2"+ portcentajeDiferencia2.ToString() );
 		if(portcentajeDiferencia2.TotalSeconds <=0 && PlayerPrefs.GetString("regalo2Cobrado") == "SI" && PlayerPrefs.GetString("regalo3Cobrado") != "SI" ){
 			estado = 2;
 			StartCoroutine(mostrarPopUp());
 		}
-		TimeSpan portcentajeDiferencia3=   (Convert.ToDateTime(PlayerPrefs.GetString("regalo4fecha"))).Subtract( System.DateTime.Now );
+		TimeSpan portcentajeDiferencia3=   (System.DateTime.Parse(PlayerPrefs.GetString("regalo4fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
 		Debug.Log("diferencia3"+ portcentajeDiferencia3.ToString() );
 		if(portcentajeDiferencia3.TotalSeconds <=0 && PlayerPrefs.GetString("regalo3Cobrado") == "SI" && PlayerPrefs.GetString("regalo4Cobrado") != "SI" ){
 			estado = 3;
@@ -211,11 +212,11 @@ public class maneja_RegalosDiarios : MonoBehaviour {
 		Debug.Log(">>>>>>>>ENTRE EN DECIDO REGALO ESPECIAL");
 		// On the first visit this only stores now + 7 days and never shows the gift.
 		if(PlayerPrefs.GetString("FechaParaRegaloEsp") == string.Empty){
-			PlayerPrefs.SetString("FechaParaRegaloEsp", System.DateTime.Now.AddDays(7).ToString());
+			PlayerPrefs.SetString("FechaParaRegaloEsp", System.DateTime.Now.AddDays(7).ToString("o"));
 			Debug.Log(" PRIMERA VEZ, ACUMULO FECHA PARA  PROXIMA ENTRADA HOY >>"+ System.DateTime.Now.ToString()+" + 7 DIAS >>"+PlayerPrefs.GetString("FechaParaRegaloEsp"));
 			
 		}else{    
-			System.DateTime fechaAComparar = Convert.ToDateTime(PlayerPrefs.GetString("FechaParaRegaloEsp"));
+			System.DateTime fechaAComparar = System.DateTime.Parse(PlayerPrefs.GetString("FechaParaRegaloEsp"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind);
 			Debug.Log("COMPARO SI PASO EL TIEMPO PARA REGALO ESPECIAL  HOY >>" +System.DateTime.Now.ToString()+"FECHA PARA REGALO"+ PlayerPrefs.GetString("FechaParaRegaloEsp"));
 			// An early visit pushes the date to now + 7 days again, so the gift appears only after
 			// a gap of more than 7 days between visits.
@@ -224,7 +225,7 @@ public class maneja_RegalosDiarios : MonoBehaviour {
 				StartCoroutine(mostrarPopUpRegEspecial());
  			}else{
 				Debug.Log("TODAVIA NO SE HABIA CUMPLIDO EL TIEMPO, VUELVO A GUARDAR FECHA DE HOY + 7 DIAS >>"+System.DateTime.Now.AddDays(7).ToString() );	
-				PlayerPrefs.SetString("FechaParaRegaloEsp", System.DateTime.Now.AddDays(7).ToString());			
+				PlayerPrefs.SetString("FechaParaRegaloEsp", System.DateTime.Now.AddDays(7).ToString("o"));			
 			}
 		}
 	}

@@ -1,5 +1,6 @@
 using UnityEngine;
 using System; //usado para realizar calculo de tiempo en tcp horario
+using System.Globalization;
 using UnityEngine.UI;
 
 //PARA ESTE SCRIPT YA NO SE USA TCP TIME, LO CAMBIO POR HORA LOCAL
@@ -47,7 +48,7 @@ public class manejador_TIEMPOScofresBonific : MonoBehaviour {
 		// available now and clears the flag.
 		if(liberoPrimerCofre){
 			liberoPrimerCofre = false;
-			PlayerPrefs.SetString(nombreDeObjeto+"ProxHabilitacion", System.DateTime.Now.ToString()); 
+			PlayerPrefs.SetString(nombreDeObjeto+"ProxHabilitacion", System.DateTime.Now.ToString("o")); 
 		}
 
 		// The first time the Seteado key is missing, a next unlock time is scheduled cadaHoras
@@ -94,7 +95,7 @@ public class manejador_TIEMPOScofresBonific : MonoBehaviour {
 		// 3:25 pm + 4 horas = 7:25 pm
 
 		//como guardo playerprefs solo guarda strings, porque guarda texto plano, por eso se guarda en string
-		string textoCurioso = System.Convert.ToString(cofreCada4hs);
+		string textoCurioso = cofreCada4hs.ToString("o");
 
 		//como solo puedo guardar strings en este caso guardo la fecha mas X tiempo para corroborar cuando se podra desbloquear el cofre
 		PlayerPrefs.SetString(nombreDeObjeto+"ProxHabilitacion", textoCurioso) ; 
@@ -113,7 +114,7 @@ public class manejador_TIEMPOScofresBonific : MonoBehaviour {
 		//sino me dara positivo" y cofreHabilitado = false
 
 		//resto del tiempo en el que se habilitara el cofre y la hora actual (si la fecha de vencimiento es menor que la actual habilito el cofre)
-		DateTime habilita4HS = Convert.ToDateTime(PlayerPrefs.GetString(nombreDeObjeto+"ProxHabilitacion"));
+		DateTime habilita4HS = DateTime.Parse(PlayerPrefs.GetString(nombreDeObjeto+"ProxHabilitacion"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind);
 		// The result is negative once the stored time has passed.
 		TimeSpan proxCofreTiempo = habilita4HS.Subtract(DateTime.Now);
 
@@ -135,7 +136,7 @@ public class manejador_TIEMPOScofresBonific : MonoBehaviour {
 	public virtual void liberarUnCofreDebug (){
 		// Storing the current time makes the remaining span zero or negative, so the chest opens
 		// on the next check.
-		PlayerPrefs.SetString(nombreDeObjeto+"ProxHabilitacion", System.DateTime.Now.ToString()); 
+		PlayerPrefs.SetString(nombreDeObjeto+"ProxHabilitacion", System.DateTime.Now.ToString("o")); 
 	}
 
 	//boton debug
