@@ -122,7 +122,7 @@ public class manejador_TIEMPOScofresBonific : MonoBehaviour {
 		
 		//muestro tiempo restante
 		
-		regresivaTiempo.text = proxCofreTiempo.Hours.ToString()+":"+proxCofreTiempo.Minutes.ToString()+":"+proxCofreTiempo.Seconds.ToString();
+		regresivaTiempo.text = ((int)proxCofreTiempo.TotalHours).ToString()+":"+proxCofreTiempo.Minutes.ToString()+":"+proxCofreTiempo.Seconds.ToString();
 
 		//si la fecha de vencimiento de prox cofre es menor que la de ahora habilitado = true (no sabia que este if iba despues, por eso no funcionaba)
 		if (proxCofreTiempo < (System.DateTime.Now.Subtract(System.DateTime.Now))){
