@@ -1650,8 +1650,10 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			this.invitarAvotar = global::AlbeTix.IxviRo.IxviRo.GetInstance().IsRateAvailable();
 			UnityEngine.PlayerPrefs.SetInt("trofeos", UnityEngine.PlayerPrefs.GetInt("trofeos") + UnityEngine.PlayerPrefs.GetInt("trofeosAcobrar"));
 			UnityEngine.PlayerPrefs.SetInt("dinero", UnityEngine.PlayerPrefs.GetInt("dinero") + UnityEngine.PlayerPrefs.GetInt("dineroAcobrar"));
-			// Every win pays one diamond on top, whatever the ganoDiamantes flag says.
-			UnityEngine.PlayerPrefs.SetInt("diamantes", UnityEngine.PlayerPrefs.GetInt("diamantes") + 1);
+			// A win pays one diamond on top only when the ganoDiamantes flag is set, as the reward
+			// steps show it only then.
+			if (UnityEngine.PlayerPrefs.GetString("ganoDiamantes") == "SI")
+				UnityEngine.PlayerPrefs.SetInt("diamantes", UnityEngine.PlayerPrefs.GetInt("diamantes") + 1);
 			UnityEngine.GameObject a = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
 			a.name = "boom";
 			this.cartelNuevoNivel = true;
