@@ -559,7 +559,7 @@ public class menuArmeria : MonoBehaviour
 					// name. It is created at this object's position.
 					GameObject boom = (GameObject)Instantiate (explosion, transform.position, transform.rotation);
 					boom.name = "boom";
-					PlayerPrefs.SetInt("dinero", PlayerPrefs.GetInt("dinero")-450) ;
+					PlayerPrefs.SetInt("dinero", PlayerPrefs.GetInt("dinero")-670) ;
 					PlayerPrefs.SetInt("nivelArmaSniper", PlayerPrefs.GetInt("nivelArmaSniper")+1) ;
 				}
 			}
