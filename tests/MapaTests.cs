@@ -207,7 +207,6 @@ public class MapaTests
 		barraPorcentajeCap barra = ConHijos<barraPorcentajeCap>("barraCap");
 		caminoMapa camino = Arranque.Objeto<caminoMapa>("caminoMapa");
 		GameObject cam13 = Obj("Cam13", camino.gameObject, false);
-		camino.nivelActual = 13;
 		Engine.RunFrame();
 		Assert.True(cam13.activeSelf);
 		Assert.Equal(new Vector3(5, 0, 7), camara.transform.position);

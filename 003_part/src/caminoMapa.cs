@@ -28,6 +28,7 @@ public class caminoMapa : MonoBehaviour {
 	 public string camino;
 
 	void Start() {
+		nivelActual = PlayerPrefs.GetInt("nivel");
 		// The paths "Cam" + level are this object's children and start inactive; transform.Find
 		// sees inactive children, where GameObject.Find would not.
 		caminoActual = transform.Find ("Cam" + nivelActual).gameObject;
@@ -36,8 +37,8 @@ public class caminoMapa : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Runs every frame, so nivelActual follows the player's level only after Start has already
-	/// used the Inspector value.
+	/// Keeps nivelActual on the player's level as the map manager holds it; Start has already read
+	/// the saved level itself.
 	/// </summary>
 	void Update() {
 		nivelActual = manejadorEscenarioNiveles.nivelActualJugador;
