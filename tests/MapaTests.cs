@@ -78,16 +78,19 @@ public class MapaTests
 		Assert.Equal(new[] { "2", "3", "Mision 13", "20%" }, new[] { area.text, numero.text, nombreTexto.text, porcentaje.text });
 		Assert.False(nombre.candadito.activeSelf || nombre.tilde.activeSelf || nombre.diamante.activeSelf);
 
-		// A mission ahead is selected but locked; a won one can't be picked again.
-		siguiente.OnMouseDown();
-		GameObject efecto = GameObject.Find("efectoPresiono");
+		// A won mission is selected and shows its tick; one ahead, still locked, can't be picked.
 		ganada.OnMouseDown();
+		GameObject efecto = GameObject.Find("efectoPresiono");
+		siguiente.OnMouseDown();
 		Engine.RunFrames(2);
-		Assert.Equal(14, manejadorEscenarioNiveles.nivel_selec);
-		Assert.Equal(new[] { "2", "4", "_locked", "20%" }, new[] { area.text, numero.text, nombreTexto.text, porcentaje.text });
-		Assert.True(nombre.candadito.activeSelf);
+		Assert.Equal(12, manejadorEscenarioNiveles.nivel_selec);
+		Assert.Equal(new[] { "2", "2", "Mision 12", "20%" }, new[] { area.text, numero.text, nombreTexto.text, porcentaje.text });
+		Assert.True(nombre.tilde.activeSelf && !nombre.candadito.activeSelf);
 		Assert.True(efecto.transform.localScale.x < 1.5f);
-		Assert.True(Escena.Hasta(() => efecto == null, 0.6f));
+		// The click effect shrinks over 4 s, then goes 0.5 s later.
+		Engine.RunSeconds(2);
+		Assert.InRange(efecto.transform.localScale.x, 0.75f, 0.9f);
+		Assert.True(Escena.Hasta(() => efecto == null, 2.6f));
 
 		// A special mission already reached: its area is done, and the gem shows.
 		plataAbierta.OnMouseDown();
@@ -110,12 +113,13 @@ public class MapaTests
 	{
 		Escena.Nueva();
 		Mapa(13);
-		ZonaMisionMANEJADOR siguiente = Marcador(14), plata = Marcador(5, true);
+		ZonaMisionMANEJADOR ganada = Marcador(12), plata = Marcador(5, true);
 		Engine.RunFrame();
 		Manager_botones ir = Object.FindObjectOfType<Manager_botones>();
 		GameObject cartel = Object.FindObjectOfType<manejadorEscenarioNiveles>().cartelFaltaDiamante;
 
-		siguiente.OnMouseDown();
+		// A won normal mission is not played again.
+		ganada.OnMouseDown();
 		ir.salirHaciaMuestraPresa();
 		Engine.RunSeconds(0.5f);
 		Assert.Equal("muestraEscenario", Application.loadedLevelName);
@@ -201,10 +205,10 @@ public class MapaTests
 		camara.AddComponent<CharacterController>();
 		camara.AddComponent<movedorTouchMapa>();
 		barraPorcentajeCap barra = ConHijos<barraPorcentajeCap>("barraCap");
-		GameObject cam13 = Obj("Cam13");
 		caminoMapa camino = Arranque.Objeto<caminoMapa>("caminoMapa");
-		camino.nivelActual = 13;
+		GameObject cam13 = Obj("Cam13", camino.gameObject, false);
 		Engine.RunFrame();
+		Assert.True(cam13.activeSelf);
 		Assert.Equal(new Vector3(5, 0, 7), camara.transform.position);
 		Assert.Equal(0.3f, barra.barra.transform.localScale.x, 3);
 		Assert.Equal("Cam13", camino.camino);

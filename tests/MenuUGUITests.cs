@@ -340,6 +340,14 @@ public class MenuUGUITests
 		Assert.Single(Llamadas("UnlockIncrementalAchievement"));
 		Assert.Equal(2, Llamadas("ShowRewardedAd").Length);
 
+		// A skipped video pays no diamond and counts none for the achievement.
+		com.bridadex.IxviRo.rewardedWatchedToEnd = false;
+		oferta.gameObject.SetActive(true);
+		oferta.apretoVideoXdiamante();
+		Engine.RunFrame();
+		Assert.Equal(1, PlayerPrefs.GetInt("diamantes"));
+		Assert.Single(Llamadas("UnlockIncrementalAchievement"));
+
 		oferta.gameObject.SetActive(true);
 		oferta.apretaronXbutton();
 		Assert.False(oferta.gameObject.activeSelf);
@@ -460,7 +468,7 @@ public class MenuUGUITests
 		Assert.True(grupo.alpha <= 0 && !grupo.blocksRaycasts);
 		fundido.FadeMeOut();
 		Assert.True(Escena.Hasta(() => grupo.interactable, 1));
-		Assert.True(grupo.alpha >= 1);
+		Assert.True(grupo.alpha >= 1 && grupo.blocksRaycasts);
 
 		menu0.contador = 12;
 		Engine.RunFrame();

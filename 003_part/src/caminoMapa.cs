@@ -28,16 +28,17 @@ public class caminoMapa : MonoBehaviour {
 	 public string camino;
 
 	void Start() {
-		// GameObject.Find sees only active objects, so "Cam" + level must already be active;
-		// otherwise it returns null and the next line throws.
-		caminoActual = GameObject.Find ("Cam" + nivelActual);
+		nivelActual = PlayerPrefs.GetInt("nivel");
+		// The paths "Cam" + level are this object's children and start inactive; transform.Find
+		// sees inactive children, where GameObject.Find would not.
+		caminoActual = transform.Find ("Cam" + nivelActual).gameObject;
 		caminoActual.SetActive (true);
 		camino = "Cam" + nivelActual;
 	}
 
 	/// <summary>
-	/// Runs every frame, so nivelActual follows the player's level only after Start has already
-	/// used the Inspector value.
+	/// Keeps nivelActual on the player's level as the map manager holds it; Start has already read
+	/// the saved level itself.
 	/// </summary>
 	void Update() {
 		nivelActual = manejadorEscenarioNiveles.nivelActualJugador;

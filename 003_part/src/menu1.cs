@@ -1217,9 +1217,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 280), ((float) 280), ((float) 250), ((float) 250)), this.diamanteGrande);
 			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 200), ((float) 160), ((float) 400), ((float) 550)), string.Empty))
 			{
-				// The achievement counter is called on tap, before the video is watched or
-				// finishes.
-				global::GPservicesManejador.sumoUnDiamante(1);
+				// The ad listener pays the diamond and counts it for the achievement once the
+				// video is watched to the end.
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.Debug.Log("toque VIDEO X DIAMANTE IxviRo.GetInstance().ShowRewardedAd() (linea555 menu1) ");
 				UnityEngine.PlayerPrefs.SetInt("tipoDeReward", 0);
@@ -1651,8 +1650,10 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			this.invitarAvotar = global::AlbeTix.IxviRo.IxviRo.GetInstance().IsRateAvailable();
 			UnityEngine.PlayerPrefs.SetInt("trofeos", UnityEngine.PlayerPrefs.GetInt("trofeos") + UnityEngine.PlayerPrefs.GetInt("trofeosAcobrar"));
 			UnityEngine.PlayerPrefs.SetInt("dinero", UnityEngine.PlayerPrefs.GetInt("dinero") + UnityEngine.PlayerPrefs.GetInt("dineroAcobrar"));
-			// Every win pays one diamond on top, whatever the ganoDiamantes flag says.
-			UnityEngine.PlayerPrefs.SetInt("diamantes", UnityEngine.PlayerPrefs.GetInt("diamantes") + 1);
+			// A win pays one diamond on top only when the ganoDiamantes flag is set, as the reward
+			// steps show it only then.
+			if (UnityEngine.PlayerPrefs.GetString("ganoDiamantes") == "SI")
+				UnityEngine.PlayerPrefs.SetInt("diamantes", UnityEngine.PlayerPrefs.GetInt("diamantes") + 1);
 			UnityEngine.GameObject a = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
 			a.name = "boom";
 			this.cartelNuevoNivel = true;
