@@ -8,7 +8,8 @@ public class popUpReward : MonoBehaviour {
 
 	public bool cobroDiamante;
 	public bool cobroDinero;
-	void Start () {
+	// OnEnable, not Start, so the flag is raised each time the closed popup is shown again.
+	void OnEnable () {
 		manejadorEscenarioNiveles.hayUnPopUp = true;
 
 	}
