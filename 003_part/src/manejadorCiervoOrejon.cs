@@ -361,8 +361,8 @@ public class manejadorCiervoOrejon : MonoBehaviour {
 	}
 	
 	IEnumerator fuerzoMuerteEn(){
-		// Still fleeing 15 s after the escape started means the level is lost, unless it was
-		// already won or a slow-motion shot is in progress.
+		// Still fleeing 15 s after the escape started means the level is lost, unless the deer
+		// died, the level was already won or a slow-motion shot is in progress.
 		yield return new WaitForSeconds(15);
 		if(vidasYpuntos.ganoNivel == false && huboDisparoSlow1 == false && estado != "MUERE")
 			vidasYpuntos.perdioNivel = true;
