@@ -148,47 +148,35 @@ public class PresasTests
 	[InlineData(typeof(allosaurio))]
 	[InlineData(typeof(apatosaurus))]
 	[InlineData(typeof(parasaurolophus))]
-	public void ConElRelojEnCeroHuyeYA15SegundosPierdeElNivel(Type tipo)
+	public void ConElRelojEnCeroHuyeYA15SegundosPierdeElNivelSiSigueVivo(Type tipo)
 	{
-		Monte.Caza();
-		dynamic p = Monte.Con(tipo);
-		p.cantidadVidaInicial = 20;
-		Engine.RunSeconds(1);
-		Assert.Equal("ESPERA", p.estado);
-		// What vidasYpuntos does when its clock reaches zero.
-		vidasYpuntos.tiempoHastaPerder = 0;
-		manejadorCiervo.ordenoEscapar = true;
-		manejadorCiervoOrejon.ordenoEscapar1 = true;
-		Assert.True(Escena.Hasta(() => p.estado == "ESCAPA", 1));
+		dynamic Huye()
+		{
+			Monte.Caza();
+			PlayerPrefs.SetString("armaSeleccionada", "sniper");
+			PlayerPrefs.SetInt("valorBalaSniper", 20);
+			dynamic p = Monte.Con(tipo);
+			p.cantidadVidaInicial = 20;
+			Engine.RunSeconds(1);
+			Assert.Equal("ESPERA", p.estado);
+			// What vidasYpuntos does when its clock reaches zero.
+			vidasYpuntos.tiempoHastaPerder = 0;
+			manejadorCiervo.ordenoEscapar = true;
+			manejadorCiervoOrejon.ordenoEscapar1 = true;
+			Assert.True(Escena.Hasta(() => p.estado == "ESCAPA", 1));
+			return p;
+		}
+		Huye();
 		Engine.RunSeconds(14);
 		Assert.False(vidasYpuntos.perdioNivel);
 		Assert.True(Escena.Hasta(() => vidasYpuntos.perdioNivel, 1.5f));
 		Assert.Empty(Engine.errors);
-	}
 
-	[Theory]
-	[InlineData(typeof(manejadorCiervo))]
-	[InlineData(typeof(manejadorCiervoOrejon))]
-	[InlineData(typeof(manejadorJabali))]
-	[InlineData(typeof(triceratops))]
-	[InlineData(typeof(allosaurio))]
-	[InlineData(typeof(apatosaurus))]
-	[InlineData(typeof(parasaurolophus))]
-	public void MuertoMientrasHuyeNoPierdeElNivelA15Segundos(Type tipo)
-	{
-		Monte.Caza();
-		PlayerPrefs.SetString("armaSeleccionada", "sniper");
-		PlayerPrefs.SetInt("valorBalaSniper", 20);
-		dynamic p = Monte.Con(tipo);
-		p.cantidadVidaInicial = 20;
+		// One shot dead while it flees does not lose the level 15 s later.
+		dynamic q = Huye();
 		Engine.RunSeconds(1);
-		vidasYpuntos.tiempoHastaPerder = 0;
-		manejadorCiervo.ordenoEscapar = true;
-		manejadorCiervoOrejon.ordenoEscapar1 = true;
-		Assert.True(Escena.Hasta(() => p.estado == "ESCAPA", 1));
-		Engine.RunSeconds(1);
-		Monte.Bala(p);
-		Assert.Equal("MUERE", p.estado);
+		Monte.Bala(q);
+		Assert.Equal("MUERE", q.estado);
 		Engine.RunSeconds(15);
 		Assert.Equal(1, vidasYpuntos.cantPresasAtrapadas);
 		Assert.False(vidasYpuntos.perdioNivel);
