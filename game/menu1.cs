@@ -305,11 +305,11 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		
 		float posicionY = (((float) UnityEngine.Screen.height) * 0) - (factory * 0.05f);
 		
-		UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect((float) posicionX, (float) posicionY, this.areaWidth, this.areaHeight));
+		UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(posicionX, posicionY, this.areaWidth, this.areaHeight));
 		
 		// The debug panel is reachable only when modoDebugActivado is set on the component; the
 		// button is drawn before any other panel so it stays clickable over the menu.
-		if (this.modoDebugActivado && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 0), ((float) 100), ((float) 80), ((float) 80)), "DEB"))
+		if (this.modoDebugActivado && UnityEngine.GUI.Button(new UnityEngine.Rect(0, 100, 80, 80), "DEB"))
 		{
 			this.debug = true;
 			manejadorSonidosCamara.huboCargaArma = true;
@@ -319,18 +319,18 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		{
 			// The same background is drawn three times so that a semi-transparent texture builds
 			// up into a more opaque cover over the menu.
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 5), ((float) 1280), ((float) 800)), this.fondoDatos);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 5), ((float) 1280), ((float) 800)), this.fondoDatos);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 5), ((float) 1280), ((float) 800)), this.fondoDatos);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 5, 1280, 800), this.fondoDatos);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 5, 1280, 800), this.fondoDatos);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 5, 1280, 800), this.fondoDatos);
 			UnityEngine.GUI.color = UnityEngine.Color.green;
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 100), ((float) 300), ((float) 80)), " +plata"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 100, 300, 80), " +plata"))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				// Debug buttons write straight to PlayerPrefs, the same keys the real game reads,
 				// so their effects persist across sessions.
 				UnityEngine.PlayerPrefs.SetInt("dinero", UnityEngine.PlayerPrefs.GetInt("dinero") + 500);
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 310), ((float) 300), ((float) 80)), "Volver nivel 1"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 310, 300, 80), "Volver nivel 1"))
 			{
 				UnityEngine.PlayerPrefs.SetInt("nivelFantasy", 0);
 				UnityEngine.PlayerPrefs.SetInt("trofeos", 0);
@@ -339,17 +339,17 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				UnityEngine.PlayerPrefs.SetString("area", "CALIFORNIA");
 				UnityEngine.PlayerPrefs.SetString("habilitoBotonNivXMoney", "NO");
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 170), ((float) 300), ((float) 80)), " 0 plata"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 170, 300, 80), " 0 plata"))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetInt("dinero", 0);
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 240), ((float) 300), ((float) 80)), " +diamantes"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 240, 300, 80), " +diamantes"))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetInt("diamantes", UnityEngine.PlayerPrefs.GetInt("diamantes") + 1);
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 380), ((float) 300), ((float) 80)), " 0 armas"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 380, 300, 80), " 0 armas"))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetString("armaSeleccionada", string.Empty);
@@ -370,29 +370,29 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				UnityEngine.PlayerPrefs.SetString("rifleComprado", "no");
 				UnityEngine.PlayerPrefs.SetString("sniperComprado", "no");
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 150), ((float) 450), ((float) 400), ((float) 80)), "activo caceria por dinero"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(150, 450, 400, 80), "activo caceria por dinero"))
 			{
 				UnityEngine.PlayerPrefs.SetString("habilitoBotonNivXMoney", "SI");
 				manejadorSonidosCamara.huboCargaArma = true;
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 550), ((float) 520), ((float) 300), ((float) 80)), "aumentoNivel"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(550, 520, 300, 80), "aumentoNivel"))
 			{
 				// There is no clamp here; pressing "bajo nivel" at level 1 stores 0, which Start
 				// later resets to 1 on the next load.
 				UnityEngine.PlayerPrefs.SetInt("nivel", UnityEngine.PlayerPrefs.GetInt("nivel") + 1);
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 0), ((float) 520), ((float) 300), ((float) 80)), "bajo nivel"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 520, 300, 80), "bajo nivel"))
 			{
 				UnityEngine.PlayerPrefs.SetInt("nivel", UnityEngine.PlayerPrefs.GetInt("nivel") - 1);
 			}
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 0), ((float) 590), ((float) 100), ((float) 60)), "mas trofeos"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 590, 100, 60), "mas trofeos"))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetInt("trofeos", UnityEngine.PlayerPrefs.GetInt("trofeos") + 5);
 			}
 			UnityEngine.GUI.skin = this.menuSkin;
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 500), ((float) 600), ((float) 200), ((float) 80)), "VOLVER"))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(500, 600, 200, 80), "VOLVER"))
 			{
 				this.debug = false;
 				manejadorSonidosCamara.huboCargaArma = true;
@@ -403,15 +403,15 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		// screen or debug panel is covering them.
 		if ((!this.cartelNuevoNivel && !this.menuSettings) && !this.debug)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 800)), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1280, 800), this.fondoBlanco);
 			if (this.estado == "MENUvisible" || this.estado == "SALIENDO")
 			{
-				UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 900)));
+				UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0, 0, 1280, 900));
 				// Area indices run from 1 to 4; the arrows are hidden at each end so the index
 				// never leaves that range.
 				if (this.area > 1)
 				{
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 5), ((float) 550), ((float) 80), ((float) 80)), this.flechitaIzq))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(5, 550, 80, 80), this.flechitaIzq))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						this.area--;
@@ -423,7 +423,7 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				}
 				if (this.area < 4)
 				{
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1200), ((float) 550), ((float) 80), ((float) 80)), this.flechita))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(1200, 550, 80, 80), this.flechita))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						this.area++;
@@ -433,7 +433,7 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				}
 				UnityEngine.GUILayout.EndArea();
 			}
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(((float) 0), ((float) (- 50)), ((float) 1280), ((float) 900)));
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0, -50, 1280, 900));
 			if (this.area == 1)
 			{
 				// An area is playable only when it matches the saved "area" key, which always
@@ -441,15 +441,15 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				// tick.
 				if (UnityEngine.PlayerPrefs.GetString("area") == "CALIFORNIA")
 				{
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZona1);
-					UnityEngine.GUI.color = new UnityEngine.Color(((float) 1), ((float) 1), ((float) 1), this.alphaEfectoBoton);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZona1);
+					UnityEngine.GUI.color = new UnityEngine.Color(1, 1, 1, this.alphaEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 100), ((float) 700), ((float) 1000), ((float) 250)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  I : CALIFORNIA"));
+					UnityEngine.GUI.Label(new UnityEngine.Rect(100, 700, 1000, 250), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  I : CALIFORNIA"));
 					// The popup checks are repeated after the Button call, so a click is ignored
 					// when an exit question or resource popup is open, either before or during the
 					// call.
-					if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
+					if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 					{
 						// A hunt needs a selected weapon; with an empty selection, tiempoCartel =
 						// 1 shows the "go to armory" notice for about one second instead of
@@ -472,27 +472,27 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 							manejadorSonidosCamara.bloqueado = true;
 						}
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 980), ((float) 460), ((float) 300), ((float) 150)), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(980, 460, 300, 150), this.luz);
 					// The level counter is always shown out of 10, since Start moves on to the
 					// next area once "nivel" reaches 11.
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 1090), ((float) 505), ((float) 90), ((float) 80)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
+					UnityEngine.GUI.Label(new UnityEngine.Rect(1090, 505, 90, 80), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
 				}
 				else
 				{
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZona1);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZona1);
 					// Any later area being saved means this one is finished, so it gets a tick;
 					// otherwise it is still locked.
 					if (UnityEngine.PlayerPrefs.GetString("area") == "TERRANOVA" || UnityEngine.PlayerPrefs.GetString("area") == "ALASKA" || UnityEngine.PlayerPrefs.GetString("area") == "CANADA")
 					{
 						UnityEngine.GUI.color = UnityEngine.Color.white;
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.tilde);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.tilde);
 					}
 					else
 					{
 						UnityEngine.GUI.color = UnityEngine.Color.white;
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
 					UnityEngine.GUI.color = UnityEngine.Color.white;
@@ -502,11 +502,11 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			{
 				if (UnityEngine.PlayerPrefs.GetString("area") == "CANADA")
 				{
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZonaCanada);
-					UnityEngine.GUI.color = new UnityEngine.Color(((float) 1), ((float) 1), ((float) 1), this.alphaEfectoBoton);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZonaCanada);
+					UnityEngine.GUI.color = new UnityEngine.Color(1, 1, 1, this.alphaEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
+					if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 					{
 						if (UnityEngine.PlayerPrefs.GetString("armaSeleccionada") != string.Empty)
 						{
@@ -523,38 +523,38 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 							manejadorSonidosCamara.bloqueado = true;
 						}
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 980), ((float) 460), ((float) 300), ((float) 150)), this.luz);
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 1090), ((float) 505), ((float) 90), ((float) 80)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(980, 460, 300, 150), this.luz);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(1090, 505, 90, 80), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
 				}
 				else
 				{
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZonaCanada);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZonaCanada);
 					if (UnityEngine.PlayerPrefs.GetString("area") == "TERRANOVA" || UnityEngine.PlayerPrefs.GetString("area") == "ALASKA" || UnityEngine.PlayerPrefs.GetString("area") == "CANADA")
 					{
 						UnityEngine.GUI.color = UnityEngine.Color.white;
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.tilde);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.tilde);
 					}
 					else
 					{
 						UnityEngine.GUI.color = UnityEngine.Color.white;
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
 					UnityEngine.GUI.color = UnityEngine.Color.white;
 				}
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 100), ((float) 700), ((float) 1000), ((float) 250)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  II : CANADA"));
+				UnityEngine.GUI.Label(new UnityEngine.Rect(100, 700, 1000, 250), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  II : CANADA"));
 			}
 			if (this.area == 3)
 			{
 				if (UnityEngine.PlayerPrefs.GetString("area") == "ALASKA")
 				{
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZonaAlasca);
-					UnityEngine.GUI.color = new UnityEngine.Color(((float) 1), ((float) 1), ((float) 1), this.alphaEfectoBoton);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZonaAlasca);
+					UnityEngine.GUI.color = new UnityEngine.Color(1, 1, 1, this.alphaEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
+					if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 					{
 						if (UnityEngine.PlayerPrefs.GetString("armaSeleccionada") != string.Empty)
 						{
@@ -571,38 +571,38 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 							manejadorSonidosCamara.bloqueado = true;
 						}
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 980), ((float) 460), ((float) 300), ((float) 150)), this.luz);
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 1090), ((float) 505), ((float) 90), ((float) 80)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(980, 460, 300, 150), this.luz);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(1090, 505, 90, 80), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
 				}
 				else
 				{
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZonaAlasca);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZonaAlasca);
 					// Alaska counts as finished only when Terranova has been reached, since
 					// Terranova is the only area after it.
 					if (UnityEngine.PlayerPrefs.GetString("area") == "TERRANOVA")
 					{
 						UnityEngine.GUI.color = UnityEngine.Color.white;
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.tilde);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.tilde);
 					}
 					else
 					{
 						UnityEngine.GUI.color = UnityEngine.Color.white;
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
 					UnityEngine.GUI.color = UnityEngine.Color.white;
 				}
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 100), ((float) 700), ((float) 1000), ((float) 250)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  III : ALASKA"));
+				UnityEngine.GUI.Label(new UnityEngine.Rect(100, 700, 1000, 250), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  III : ALASKA"));
 			}
 			if (this.area == 4)
 			{
 				if (UnityEngine.PlayerPrefs.GetString("area") == "TERRANOVA")
 				{
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZonaTerranova);
-					UnityEngine.GUI.color = new UnityEngine.Color(((float) 1), ((float) 1), ((float) 1), this.alphaEfectoBoton);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZonaTerranova);
+					UnityEngine.GUI.color = new UnityEngine.Color(1, 1, 1, this.alphaEfectoBoton);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.LuzEfectoBoton);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
 					if ((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 					{
@@ -610,7 +610,7 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 						// replaced by the end-of-content labels.
 						if (!this.ganoElJuego)
 						{
-							if (((UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), string.Empty) && !this.cartelPreguntaSalir) && !this.cartelFaltaRecurso))
+							if (((UnityEngine.GUI.Button(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), string.Empty) && !this.cartelPreguntaSalir) && !this.cartelFaltaRecurso))
 							{
 								if (UnityEngine.PlayerPrefs.GetString("armaSeleccionada") != string.Empty)
 								{
@@ -631,29 +631,29 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 						}
 						else
 						{
-							UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 600), ((float) 660), ((float) 1000), ((float) 250)), "BEST HUNT LEVEL OBTAINED!");
-							UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 600), ((float) 710), ((float) 1000), ((float) 250)), "COMING SOON NEW AREAS!!");
+							UnityEngine.GUI.Label(new UnityEngine.Rect(600, 660, 1000, 250), "BEST HUNT LEVEL OBTAINED!");
+							UnityEngine.GUI.Label(new UnityEngine.Rect(600, 710, 1000, 250), "COMING SOON NEW AREAS!!");
 						}
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 980), ((float) 460), ((float) 300), ((float) 150)), this.luz);
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 1090), ((float) 505), ((float) 90), ((float) 80)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(980, 460, 300, 150), this.luz);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(1090, 505, 90, 80), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(UnityEngine.PlayerPrefs.GetInt("nivel"), "/10"));
 				}
 				else
 				{
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 500), this.anchoBoton, this.altoBoton), this.botonZonaTerranova);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 500, this.anchoBoton, this.altoBoton), this.botonZonaTerranova);
 					// This check always holds inside the else branch, so a locked Terranova always
 					// shows the padlock and never a tick.
 					if (UnityEngine.PlayerPrefs.GetString("area") != "TERRANOVA")
 					{
 						UnityEngine.GUI.color = UnityEngine.Color.white;
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 520), ((float) 540), ((float) 250), ((float) 200)), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(520, 540, 250, 200), this.candadito);
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
 					UnityEngine.GUI.color = UnityEngine.Color.white;
 				}
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 100), ((float) 700), ((float) 1000), ((float) 250)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  IV : TERRANOVA"));
+				UnityEngine.GUI.Label(new UnityEngine.Rect(100, 700, 1000, 250), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this.hunt, "  IV : TERRANOVA"));
 			}
 			UnityEngine.GUI.color = UnityEngine.Color.white;
 			UnityEngine.GUI.color = UnityEngine.Color.white;
@@ -662,12 +662,12 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			// interrupted.
 			if (UnityEngine.PlayerPrefs.GetInt("diamantes") > 0 && UnityEngine.PlayerPrefs.GetInt("nivelFantasy") != 6)
 			{
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 285), ((float) 540), ((float) 200)), this.botonFantasy);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 285, 540, 200), this.botonFantasy);
 				// The fantasy and money glows use 1 - alpha, so they pulse in opposite phase to
 				// the area button's glow.
-				UnityEngine.GUI.color = new UnityEngine.Color(((float) 1), ((float) 1), ((float) 1), (1 - this.alphaEfectoBoton));
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 285), ((float) 540), ((float) 200)), this.LuzEfectoBoton);
-				if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 285), ((float) 540), ((float) 200)), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
+				UnityEngine.GUI.color = new UnityEngine.Color(1, 1, 1, (1 - this.alphaEfectoBoton));
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 285, 540, 200), this.LuzEfectoBoton);
+				if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(90, 285, 540, 200), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 				{
 					UnityEngine.PlayerPrefs.SetInt("diamantes", UnityEngine.PlayerPrefs.GetInt("diamantes") - 1);
 					manejadorSonidosCamara.huboCargaArma = true;
@@ -680,7 +680,7 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				UnityEngine.GUI.color = UnityEngine.Color.grey;
 				// A locked fantasy button still takes clicks; when a rewarded video is available
 				// it opens the resource popup with the missing-diamond message.
-				if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 285), ((float) 540), ((float) 200)), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
+				if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(90, 285, 540, 200), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 				{
 					UnityEngine.Debug.Log("SI IxviRo.IsRewardedAdAvailableToShow()==true ENTONCES muestro cartel para recursos por video (linea314 menu1)");
 					if (verdadero == global::AlbeTix.IxviRo.IxviRo.GetInstance().IsRewardedAdAvailableToShow())
@@ -696,35 +696,35 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 					}
 					manejadorSonidosCamara.bloqueado = true;
 				}
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 285), ((float) 540), ((float) 200)), this.botonFantasy);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 285, 540, 200), this.botonFantasy);
 				UnityEngine.GUI.color = UnityEngine.Color.white;
 				if (UnityEngine.PlayerPrefs.GetInt("nivelFantasy") != 6)
 				{
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 95), ((float) 300), ((float) 120), ((float) 80)), this.candadito);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 95), ((float) 300), ((float) 120), ((float) 80)), this.candadito);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(95, 300, 120, 80), this.candadito);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(95, 300, 120, 80), this.candadito);
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
 				}
 				else
 				{
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 95), ((float) 300), ((float) 120), ((float) 80)), this.tilde);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 95), ((float) 300), ((float) 120), ((float) 80)), this.tilde);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(95, 300, 120, 80), this.tilde);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(95, 300, 120, 80), this.tilde);
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
 				}
 			}
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 100), ((float) 430), ((float) 540), ((float) 200)), this.fantasy_hunt);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(100, 430, 540, 200), this.fantasy_hunt);
 			// Money hunt unlocks through the "habilitoBotonNivXMoney" key, which Start sets at
 			// California level 4.
 			if (UnityEngine.PlayerPrefs.GetString("habilitoBotonNivXMoney") == "SI")
 			{
 				UnityEngine.GUI.color = UnityEngine.Color.white;
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 650), ((float) 285), ((float) 540), ((float) 200)), this.botonCaceriaDinero);
-				UnityEngine.GUI.color = new UnityEngine.Color(((float) 1), ((float) 1), ((float) 1), (1 - this.alphaEfectoBoton));
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 650), ((float) 285), ((float) 540), ((float) 200)), this.LuzEfectoBoton);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(650, 285, 540, 200), this.botonCaceriaDinero);
+				UnityEngine.GUI.color = new UnityEngine.Color(1, 1, 1, (1 - this.alphaEfectoBoton));
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(650, 285, 540, 200), this.LuzEfectoBoton);
 				UnityEngine.GUI.color = UnityEngine.Color.white;
-				if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 650), ((float) 285), ((float) 540), ((float) 200)), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
+				if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(650, 285, 540, 200), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					this.StartCoroutine(this.FadeIn());
@@ -735,22 +735,22 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			else
 			{
 				UnityEngine.GUI.color = UnityEngine.Color.grey;
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 650), ((float) 285), ((float) 540), ((float) 200)), this.botonCaceriaDinero);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(650, 285, 540, 200), this.botonCaceriaDinero);
 				UnityEngine.GUI.color = UnityEngine.Color.white;
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 655), ((float) 300), ((float) 120), ((float) 80)), this.candadito);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 655), ((float) 300), ((float) 120), ((float) 80)), this.candadito);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(655, 300, 120, 80), this.candadito);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(655, 300, 120, 80), this.candadito);
 			}
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 660), ((float) 430), ((float) 540), ((float) 200)), this.money_hunt);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 183), ((float) 1100), ((float) 90)), this.botonArmory);
-			if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 183), ((float) 1100), ((float) 90)), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
+			UnityEngine.GUI.Label(new UnityEngine.Rect(660, 430, 540, 200), this.money_hunt);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 183, 1100, 90), this.botonArmory);
+			if (((!this.cartelPreguntaSalir && !this.cartelFaltaRecurso) && UnityEngine.GUI.Button(new UnityEngine.Rect(90, 183, 1100, 90), string.Empty)) && (!this.cartelPreguntaSalir && !this.cartelFaltaRecurso))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				this.StartCoroutine(this.FadeIn());
 				this.StartCoroutine(this.salirHaciaArmeria());
 			}
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 100), ((float) 225), ((float) 500), ((float) 150)), this.armory);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(100, 225, 500, 150), this.armory);
 			UnityEngine.GUI.color = UnityEngine.Color.grey;
 			UnityEngine.GUI.color = UnityEngine.Color.white;
 			UnityEngine.GUILayout.EndArea();
@@ -760,45 +760,45 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		// open.
 		if (this.menuSettings && !this.cartelPreguntaSalir)
 		{
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(((float) 0), ((float) (- 80)), ((float) 1280), ((float) 900)));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 2000), ((float) 1000)), this.fondoBlanco);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 2000), ((float) 1000)), this.fondoBlanco);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 2000), ((float) 1000)), this.fondoBlanco);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 150), ((float) 1280), ((float) 60)), this.fondoDatos);
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0, -80, 1280, 900));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 2000, 1000), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 2000, 1000), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 2000, 1000), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 150, 1280, 60), this.fondoDatos);
 			// The "-." and ".-" markers are decoration added around the localized title.
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 470), ((float) 155), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("-.", this._settings), ".-"));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 350), ((float) 1280), ((float) 60)), this.fondoDatos);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 200), ((float) 355), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this._music, ":"));
+			UnityEngine.GUI.Label(new UnityEngine.Rect(470, 155, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("-.", this._settings), ".-"));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 350, 1280, 60), this.fondoDatos);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(200, 355, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this._music, ":"));
 			// Each setting draws one of two buttons at the same spot. Since the second test runs
 			// after the first may have flipped the key, a click can change the label within the
 			// same pass.
-			if (UnityEngine.PlayerPrefs.GetString("musica") == "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 700), ((float) 355), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.yes), "  |")))
+			if (UnityEngine.PlayerPrefs.GetString("musica") == "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(700, 355, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.yes), "  |")))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetString("musica", "NO");
 			}
-			if (UnityEngine.PlayerPrefs.GetString("musica") != "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 700), ((float) 355), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.no), "   |")))
+			if (UnityEngine.PlayerPrefs.GetString("musica") != "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(700, 355, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.no), "   |")))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetString("musica", "SI");
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 450), ((float) 1280), ((float) 60)), this.fondoDatos);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 200), ((float) 455), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this._sound, ":"));
-			if (UnityEngine.PlayerPrefs.GetString("fxSound") == "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 700), ((float) 455), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|  ", this.yes), "   |")))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 450, 1280, 60), this.fondoDatos);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(200, 455, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this._sound, ":"));
+			if (UnityEngine.PlayerPrefs.GetString("fxSound") == "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(700, 455, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|  ", this.yes), "   |")))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetString("fxSound", "NO");
 			}
-			if (UnityEngine.PlayerPrefs.GetString("fxSound") != "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 700), ((float) 455), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.no), "   |")))
+			if (UnityEngine.PlayerPrefs.GetString("fxSound") != "SI" && UnityEngine.GUI.Button(new UnityEngine.Rect(700, 455, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.no), "   |")))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.PlayerPrefs.SetString("fxSound", "SI");
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 550), ((float) 1280), ((float) 60)), this.fondoDatos);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 200), ((float) 555), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this._languague, ":"));
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 600), ((float) 555), ((float) 600), ((float) 60)), this.idiomaActual);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 970), ((float) 550), ((float) 60), ((float) 60)), this.banderin);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 970), ((float) 545), ((float) 70), ((float) 70)), string.Empty))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 550, 1280, 60), this.fondoDatos);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(200, 555, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(this._languague, ":"));
+			UnityEngine.GUI.Label(new UnityEngine.Rect(600, 555, 600, 60), this.idiomaActual);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(970, 550, 60, 60), this.banderin);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(970, 545, 70, 70), string.Empty))
 			{
 				this.cambioIdioma = true;
 				manejadorSonidosCamara.huboCargaArma = true;
@@ -847,25 +847,25 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			}
 			if (this.mostrarSetResolucion)
 			{
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 650), ((float) 1280), ((float) 60)), this.fondoDatos);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 200), ((float) 655), ((float) 600), ((float) 60)), this.graphic_quality);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 650, 1280, 60), this.fondoDatos);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(200, 655, 600, 60), this.graphic_quality);
 				// Graphics quality is stored as errorDePixel, either 100 (shown with the "low"
 				// label) or 1 (shown with the "high" label). Any other value shows no button.
-				if (redimAutoResolTerreno.errorDePixel == 100 && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 700), ((float) 655), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|  ", this.low), "   |")))
+				if (redimAutoResolTerreno.errorDePixel == 100 && UnityEngine.GUI.Button(new UnityEngine.Rect(700, 655, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|  ", this.low), "   |")))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					redimAutoResolTerreno.errorDePixel = 1;
 					redimAutoResolTerreno.redimensionarTerreno();
 				}
-				if (redimAutoResolTerreno.errorDePixel == 1 && UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 700), ((float) 655), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.higth), "   |")))
+				if (redimAutoResolTerreno.errorDePixel == 1 && UnityEngine.GUI.Button(new UnityEngine.Rect(700, 655, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.higth), "   |")))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					redimAutoResolTerreno.errorDePixel = 100;
 					redimAutoResolTerreno.redimensionarTerreno();
 				}
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 750), ((float) 1280), ((float) 60)), this.fondoDatos);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 0), ((float) 750), ((float) 1280), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.ok), "  |")))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 750, 1280, 60), this.fondoDatos);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(0, 750, 1280, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|   ", this.ok), "  |")))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				this.menuSettings = false;
@@ -879,35 +879,35 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		if (this.cartelNuevoNivel)
 		{
 			UnityEngine.GUI.skin = this.skinGANONIVEL;
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 900)));
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0, 0, 1280, 900));
 			// At step 6 the whole screen is covered; earlier steps cover only the top and bottom
 			// bands so the light effect shows in between.
 			if (this.instanciaCartel == 6)
 			{
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1982), ((float) 810)), this.fondoBlanco);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1982), ((float) 810)), this.fondoBlanco);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1982), ((float) 810)), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1982, 810), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1982, 810), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1982, 810), this.fondoBlanco);
 			}
 			else
 			{
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 150)), this.fondoBlanco);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 615), ((float) 1280), ((float) 400)), this.fondoBlanco);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 150)), this.fondoBlanco);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 615), ((float) 1280), ((float) 400)), this.fondoBlanco);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 150)), this.fondoBlanco);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 615), ((float) 1280), ((float) 400)), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1280, 150), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 615, 1280, 400), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1280, 150), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 615, 1280, 400), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1280, 150), this.fondoBlanco);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 615, 1280, 400), this.fondoBlanco);
 				// The light grows and re-centres as efectoLuz cycles from 0 to 150. Example: at
 				// 150 the rect is (60, -150, 1150, 1150).
 				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(150 - this.efectoLuz * 0.6f, 10 - this.efectoLuz * 0.4f - 100, 1000 + this.efectoLuz, 1000 + this.efectoLuz), this.luz);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 150), ((float) 1280), ((float) 60)), this.fondoDatos);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 360), ((float) 141), ((float) 600), ((float) 80)), this.reward_titulo);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 150, 1280, 60), this.fondoDatos);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(360, 141, 600, 80), this.reward_titulo);
 			}
 			if (this.instanciaCartel == 1)
 			{
 				// The star button's size follows efectoAgrandador, which Update grows to 500, so
 				// the button is 0 wide right after a step change and can't be tapped until it
 				// grows.
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 480), ((float) 210), this.efectoAgrandador * 0.7f, this.efectoAgrandador * 0.7f), this.estrella))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(480, 210, this.efectoAgrandador * 0.7f, this.efectoAgrandador * 0.7f), this.estrella))
 				{
 					UnityEngine.GameObject r = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
 					r.name = "boom";
@@ -915,12 +915,12 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 					manejadorSonidosCamara.ganoNivel = true;
 					this.instanciaCartel++;
 				}
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 555), ((float) 1280), ((float) 60)), this.fondoDatos);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 250), ((float) 435), ((float) 800), ((float) 300)), this.new_level);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 555, 1280, 60), this.fondoDatos);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(250, 435, 800, 300), this.new_level);
 			}
 			if (this.instanciaCartel == 2)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 150), ((float) 500), ((float) 500)), string.Empty))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 150, 500, 500), string.Empty))
 				{
 					UnityEngine.GameObject s = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
 					s.name = "boom";
@@ -928,15 +928,15 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 					this.efectoAgrandador = 0;
 					manejadorSonidosCamara.ganoNivel = true;
 				}
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 500), ((float) 270), 10 + (this.efectoAgrandador * 0.5f), 10 + (this.efectoAgrandador * 0.5f)), this.plata);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 555), ((float) 1280), ((float) 60)), this.fondoDatos);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 270, 10 + (this.efectoAgrandador * 0.5f), 10 + (this.efectoAgrandador * 0.5f)), this.plata);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 555, 1280, 60), this.fondoDatos);
 				// The amounts shown are the ones Start has already added to the balances; these
 				// screens only display them.
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 20), ((float) 435), ((float) 1200), ((float) 300)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("     $ ", UnityEngine.PlayerPrefs.GetInt("dineroAcobrar").ToString()), " "), this.claim_now), " ! "));
+				UnityEngine.GUI.Label(new UnityEngine.Rect(20, 435, 1200, 300), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("     $ ", UnityEngine.PlayerPrefs.GetInt("dineroAcobrar").ToString()), " "), this.claim_now), " ! "));
 			}
 			if (this.instanciaCartel == 3)
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 150), ((float) 500), ((float) 500)), string.Empty))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 150, 500, 500), string.Empty))
 				{
 					UnityEngine.GameObject w = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
 					w.name = "boom";
@@ -944,13 +944,13 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 					manejadorSonidosCamara.ganoNivel = true;
 					this.efectoAgrandador = 0;
 				}
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 500), ((float) 270), 10 + (this.efectoAgrandador * 0.6f), 10 + (this.efectoAgrandador * 0.5f)), this.trofeos);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 555), ((float) 1280), ((float) 60)), this.fondoDatos);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 150), ((float) 435), ((float) 1000), ((float) 300)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("x ", UnityEngine.PlayerPrefs.GetInt("trofeosAcobrar").ToString()), " "), this.claim_now));
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 270, 10 + (this.efectoAgrandador * 0.6f), 10 + (this.efectoAgrandador * 0.5f)), this.trofeos);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 555, 1280, 60), this.fondoDatos);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(150, 435, 1000, 300), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("x ", UnityEngine.PlayerPrefs.GetInt("trofeosAcobrar").ToString()), " "), this.claim_now));
 			}
 			if ((this.instanciaCartel == 4 && UnityEngine.PlayerPrefs.GetString("ganoDiamantes") == "SI"))
 			{
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 400), ((float) 150), ((float) 500), ((float) 500)), string.Empty))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 150, 500, 500), string.Empty))
 				{
 					this.instanciaCartel++;
 					// The flag is cleared when the diamond is claimed so the diamond step is not
@@ -961,9 +961,9 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 					manejadorSonidosCamara.ganoNivel = true;
 					this.efectoAgrandador = 0;
 				}
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 500), ((float) 270), 10 + (this.efectoAgrandador * 0.6f), 10 + (this.efectoAgrandador * 0.5f)), this.diamanteGrande);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 555), ((float) 1280), ((float) 60)), this.fondoDatos);
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 110), ((float) 435), ((float) 1200), ((float) 300)), this.diamond_To_fantasy);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 270, 10 + (this.efectoAgrandador * 0.6f), 10 + (this.efectoAgrandador * 0.5f)), this.diamanteGrande);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 555, 1280, 60), this.fondoDatos);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(110, 435, 1200, 300), this.diamond_To_fantasy);
 			}
 			// Optional steps are skipped within the same OnGUI pass when their flag is not set,
 			// which is why these checks follow the step they skip.
@@ -974,10 +974,10 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			}
 			if ((this.instanciaCartel == 5 && UnityEngine.PlayerPrefs.GetString("pasoDeZona") == "SI"))
 			{
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 555), ((float) 1280), ((float) 60)), this.fondoDatos);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 555, 1280, 60), this.fondoDatos);
 				UnityEngine.GUI.color = UnityEngine.Color.green;
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 100), ((float) 435), ((float) 1100), ((float) 300)), this.new_area);
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 480), ((float) 220), this.efectoAgrandador * 0.7f, this.efectoAgrandador * 0.7f), this.estrella))
+				UnityEngine.GUI.Label(new UnityEngine.Rect(100, 435, 1100, 300), this.new_area);
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(480, 220, this.efectoAgrandador * 0.7f, this.efectoAgrandador * 0.7f), this.estrella))
 				{
 					UnityEngine.GameObject y = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
 					y.name = "boom";
@@ -999,45 +999,45 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				if (((!this.cartel_rate_us_google && !this.cartel_mandar_feedback) && !this.cartel_mandar_agradece_feedback))
 				{
 					UnityEngine.GUI.skin = this.menuSkin;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 300), ((float) 150), ((float) 700), ((float) 500)), this.marcoPopUp);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(300, 150, 700, 500), this.marcoPopUp);
 					UnityEngine.GUI.color = UnityEngine.Color.yellow;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 390), ((float) 210), ((float) 550), ((float) 300)), this.how_rate_us);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(390, 210, 550, 300), this.how_rate_us);
 					UnityEngine.GUI.color = UnityEngine.Color.grey;
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 390), ((float) 320), ((float) 100), ((float) 100)), this.estrella))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(390, 320, 100, 100), this.estrella))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						this.valoracionEstrellas = 1;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 490), ((float) 320), ((float) 100), ((float) 100)), this.estrella))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(490, 320, 100, 100), this.estrella))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						this.valoracionEstrellas = 2;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 590), ((float) 320), ((float) 100), ((float) 100)), this.estrella))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(590, 320, 100, 100), this.estrella))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						this.valoracionEstrellas = 3;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 690), ((float) 320), ((float) 100), ((float) 100)), this.estrella))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(690, 320, 100, 100), this.estrella))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						this.valoracionEstrellas = 4;
 					}
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 790), ((float) 320), ((float) 100), ((float) 100)), this.estrella))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(790, 320, 100, 100), this.estrella))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						this.valoracionEstrellas = 5;
 					}
 					UnityEngine.GUI.skin = this.menuSkinLetraChica;
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 370), ((float) 440), ((float) 550), ((float) 300)), this.tap_number_of_stars);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(370, 440, 550, 300), this.tap_number_of_stars);
 					UnityEngine.GUI.skin = this.menuSkin;
 					UnityEngine.GUI.color = UnityEngine.Color.black;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 448), ((float) 518), ((float) 154), ((float) 74)), this.botonMetal);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(448, 518, 154, 74), this.botonMetal);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 450), ((float) 520), ((float) 400), ((float) 70)), this.botonMetal);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(450, 520, 400, 70), this.botonMetal);
 					UnityEngine.GUI.color = UnityEngine.Color.black;
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 450), ((float) 520), ((float) 400), ((float) 70)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", this.accept), " ")))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(450, 520, 400, 70), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(" ", this.accept), " ")))
 					{
 						manejadorSonidosCamara.huboCargaArma = true;
 						// Four or five stars lead to the store rating prompt, one to three lead to
@@ -1056,52 +1056,52 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 					// show the chosen rating.
 					if (this.valoracionEstrellas >= 1)
 					{
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 390), ((float) 320), ((float) 100), ((float) 100)), this.estrella);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(390, 320, 100, 100), this.estrella);
 					}
 					if (this.valoracionEstrellas >= 2)
 					{
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 490), ((float) 320), ((float) 100), ((float) 100)), this.estrella);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(490, 320, 100, 100), this.estrella);
 					}
 					if (this.valoracionEstrellas >= 3)
 					{
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 590), ((float) 320), ((float) 100), ((float) 100)), this.estrella);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(590, 320, 100, 100), this.estrella);
 					}
 					if (this.valoracionEstrellas >= 4)
 					{
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 690), ((float) 320), ((float) 100), ((float) 100)), this.estrella);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(690, 320, 100, 100), this.estrella);
 					}
 					if (this.valoracionEstrellas >= 5)
 					{
-						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 790), ((float) 320), ((float) 100), ((float) 100)), this.estrella);
+						UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(790, 320, 100, 100), this.estrella);
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), this.xButton);
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), string.Empty))
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(1000, 100, 100, 100), this.xButton);
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(1000, 100, 100, 100), string.Empty))
 					{
 						this.instanciaCartel++;
 						manejadorSonidosCamara.huboCargaArma = true;
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) - 10), ((float) 290), ((float) 500), ((float) 500)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 50), ((float) 270), ((float) 700), ((float) 700)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 85), ((float) 350), ((float) 400), ((float) 450)), this.ciervoCartel);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(-10, 290, 500, 500), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 270, 700, 700), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(85, 350, 400, 450), this.ciervoCartel);
 				}
 				if (this.cartel_rate_us_google)
 				{
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 300), ((float) 120), ((float) 700), ((float) 600)), this.marcoPopUp);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), this.xButton);
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), string.Empty))
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(300, 120, 700, 600), this.marcoPopUp);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(1000, 100, 100, 100), this.xButton);
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(1000, 100, 100, 100), string.Empty))
 					{
 						this.instanciaCartel++;
 						manejadorSonidosCamara.huboCargaArma = true;
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.yellow;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 390), ((float) 85), ((float) 550), ((float) 300)), this.rate_huntIt);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(390, 85, 550, 300), this.rate_huntIt);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
 					UnityEngine.GUI.skin = this.menuSkinLetraChica;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 370), ((float) 300), ((float) 550), ((float) 300)), this.if_you_like_rate_googleplay);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 450), ((float) 460), ((float) 400), ((float) 70)), this.botonMetal);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(370, 300, 550, 300), this.if_you_like_rate_googleplay);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(450, 460, 400, 70), this.botonMetal);
 					UnityEngine.GUI.skin = this.menuSkin;
 					UnityEngine.GUI.color = UnityEngine.Color.black;
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 450), ((float) 460), ((float) 400), ((float) 70)), this.rate_now))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(450, 460, 400, 70), this.rate_now))
 					{
 						// The rating is recorded before the store opens so the library can stop
 						// offering the prompt.
@@ -1111,34 +1111,34 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 						global::AlbeTix.IxviRo.IxviRo.GetInstance().Rate(this.URLmarket);
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 450), ((float) 560), ((float) 400), ((float) 70)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(" | ", this.remind_me_later), " | ")))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(450, 560, 400, 70), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition(" | ", this.remind_me_later), " | ")))
 					{
 						this.instanciaCartel++;
 						manejadorSonidosCamara.huboCargaArma = true;
 					}
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) - 10), ((float) 290), ((float) 500), ((float) 500)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 50), ((float) 270), ((float) 700), ((float) 700)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 85), ((float) 350), ((float) 400), ((float) 450)), this.ciervoCartel);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 85), ((float) 350), ((float) 400), ((float) 450)), this.ciervoCartel);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(-10, 290, 500, 500), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 270, 700, 700), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(85, 350, 400, 450), this.ciervoCartel);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(85, 350, 400, 450), this.ciervoCartel);
 				}
 				if (this.cartel_mandar_feedback)
 				{
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 300), ((float) 120), ((float) 700), ((float) 450)), this.marcoPopUp);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), this.xButton);
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), string.Empty))
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(300, 120, 700, 450), this.marcoPopUp);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(1000, 100, 100, 100), this.xButton);
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(1000, 100, 100, 100), string.Empty))
 					{
 						this.instanciaCartel++;
 						manejadorSonidosCamara.huboCargaArma = true;
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.yellow;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 380), ((float) 85), ((float) 550), ((float) 300)), this.send_feedback);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(380, 85, 550, 300), this.send_feedback);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
 					UnityEngine.GUI.skin = this.menuSkinLetraChica;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 370), ((float) 300), ((float) 550), ((float) 300)), this.how_can_we_improve);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 450), ((float) 400), ((float) 400), ((float) 70)), this.botonMetal);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(370, 300, 550, 300), this.how_can_we_improve);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(450, 400, 400, 70), this.botonMetal);
 					UnityEngine.GUI.skin = this.menuSkin;
 					UnityEngine.GUI.color = UnityEngine.Color.black;
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 450), ((float) 400), ((float) 400), ((float) 70)), this.send))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(450, 400, 400, 70), this.send))
 					{
 						global::AlbeTix.IxviRo.IxviRo.GetInstance().SendFeedback();
 						this.cartel_mandar_feedback = false;
@@ -1146,34 +1146,34 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 						manejadorSonidosCamara.huboCargaArma = true;
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) - 10), ((float) 290), ((float) 500), ((float) 500)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 50), ((float) 270), ((float) 700), ((float) 700)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 85), ((float) 350), ((float) 400), ((float) 450)), this.ciervoCartel);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(-10, 290, 500, 500), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 270, 700, 700), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(85, 350, 400, 450), this.ciervoCartel);
 				}
 				if (this.cartel_mandar_agradece_feedback)
 				{
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 300), ((float) 120), ((float) 700), ((float) 450)), this.marcoPopUp);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), this.xButton);
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1000), ((float) 100), ((float) 100), ((float) 100)), string.Empty))
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(300, 120, 700, 450), this.marcoPopUp);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(1000, 100, 100, 100), this.xButton);
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(1000, 100, 100, 100), string.Empty))
 					{
 						this.instanciaCartel++;
 						manejadorSonidosCamara.huboCargaArma = true;
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.yellow;
-					UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 380), ((float) 120), ((float) 550), ((float) 300)), this.tanks_feedback);
+					UnityEngine.GUI.Label(new UnityEngine.Rect(380, 120, 550, 300), this.tanks_feedback);
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 450), ((float) 410), ((float) 400), ((float) 70)), this.botonMetal);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(450, 410, 400, 70), this.botonMetal);
 					UnityEngine.GUI.skin = this.menuSkin;
 					UnityEngine.GUI.color = UnityEngine.Color.black;
-					if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 450), ((float) 410), ((float) 400), ((float) 70)), this.ok))
+					if (UnityEngine.GUI.Button(new UnityEngine.Rect(450, 410, 400, 70), this.ok))
 					{
 						this.instanciaCartel++;
 						manejadorSonidosCamara.huboCargaArma = true;
 					}
 					UnityEngine.GUI.color = UnityEngine.Color.white;
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) - 10), ((float) 290), ((float) 500), ((float) 500)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 50), ((float) 270), ((float) 700), ((float) 700)), this.luz);
-					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 85), ((float) 350), ((float) 400), ((float) 450)), this.ciervoCartel);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(-10, 290, 500, 500), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(50, 270, 700, 700), this.luz);
+					UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(85, 350, 400, 450), this.ciervoCartel);
 				}
 			}
 			UnityEngine.GUI.color = UnityEngine.Color.white;
@@ -1195,10 +1195,10 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		
 		if (this.mostrarCartel)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 420), ((float) 300), ((float) 510), ((float) 200)), this.marcoPopUp);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 420), ((float) 300), ((float) 510), ((float) 200)), this.marcoPopUp);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 420), ((float) 300), ((float) 510), ((float) 200)), this.marcoPopUp);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 520), ((float) 330), ((float) 350), ((float) 150)), this.needs_go_armory);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(420, 300, 510, 200), this.marcoPopUp);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(420, 300, 510, 200), this.marcoPopUp);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(420, 300, 510, 200), this.marcoPopUp);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(520, 330, 350, 150), this.needs_go_armory);
 			UnityEngine.GUI.color = UnityEngine.Color.white;
 		}
 		
@@ -1207,15 +1207,15 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		// through pritezoAdListener flags read in Update.
 		if (this.cartelFaltaRecurso && !this.cartelPreguntaSalir)
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 3000), ((float) 800)), this.fondoBlanco);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 3000), ((float) 800)), this.fondoBlanco);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 3000), ((float) 800)), this.fondoBlanco);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 300), ((float) 120), ((float) 700), ((float) 200)), this.mensajeCartelRecursos);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 200), ((float) 160), ((float) 400), ((float) 550)), this.marcoPopUp);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 70), ((float) 10), ((float) 700), ((float) 700)), this.luz);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 40), ((float) 45), ((float) 700), ((float) 700)), this.luz);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 280), ((float) 280), ((float) 250), ((float) 250)), this.diamanteGrande);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 200), ((float) 160), ((float) 400), ((float) 550)), string.Empty))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 3000, 800), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 3000, 800), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 3000, 800), this.fondoBlanco);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(300, 120, 700, 200), this.mensajeCartelRecursos);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(200, 160, 400, 550), this.marcoPopUp);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(70, 10, 700, 700), this.luz);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(40, 45, 700, 700), this.luz);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(280, 280, 250, 250), this.diamanteGrande);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(200, 160, 400, 550), string.Empty))
 			{
 				// The ad listener pays the diamond and counts it for the achievement once the
 				// video is watched to the end.
@@ -1226,18 +1226,18 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				this.cartelFaltaRecurso = false;
 			}
 			UnityEngine.GUI.skin = this.menuSkinLetraChica;
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 180), ((float) 200), ((float) 440), ((float) 200)), this.videoXdiamante);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 350), ((float) 555), ((float) 85), ((float) 80)), this.movie);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 630), ((float) 160), ((float) 400), ((float) 550)), this.marcoPopUp);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 500), ((float) 10), ((float) 700), ((float) 700)), this.luz);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 500), ((float) 50), ((float) 700), ((float) 700)), this.luz);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 695), ((float) 300), ((float) 150), ((float) 150)), this.plata);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 805), ((float) 310), ((float) 150), ((float) 150)), this.plata);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 745), ((float) 400), ((float) 150), ((float) 150)), this.plata);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 610), ((float) 200), ((float) 440), ((float) 200)), this.videoXdinero);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 780), ((float) 555), ((float) 85), ((float) 80)), this.movie);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(180, 200, 440, 200), this.videoXdiamante);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(350, 555, 85, 80), this.movie);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(630, 160, 400, 550), this.marcoPopUp);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 10, 700, 700), this.luz);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 50, 700, 700), this.luz);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(695, 300, 150, 150), this.plata);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(805, 310, 150, 150), this.plata);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(745, 400, 150, 150), this.plata);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(610, 200, 440, 200), this.videoXdinero);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(780, 555, 85, 80), this.movie);
 			UnityEngine.GUI.skin = this.menuSkin;
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 630), ((float) 160), ((float) 400), ((float) 550)), string.Empty))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(630, 160, 400, 550), string.Empty))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				UnityEngine.Debug.Log("toque VIDEO X PLATA IxviRo.GetInstance().ShowRewardedAd() (linea555 menu1) ");
@@ -1245,8 +1245,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				global::AlbeTix.IxviRo.IxviRo.GetInstance().ShowRewardedAd();
 				this.cartelFaltaRecurso = false;
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1080), ((float) 80), ((float) 100), ((float) 100)), this.xButton);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1080), ((float) 80), ((float) 100), ((float) 100)), string.Empty))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(1080, 80, 100, 100), this.xButton);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(1080, 80, 100, 100), string.Empty))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				this.cartelFaltaRecurso = false;
@@ -1257,11 +1257,11 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		if (this.cartelPreguntaSalir)
 		{
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 800)), this.fondoBlanco);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 800)), this.fondoBlanco);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 400), ((float) 300), ((float) 480), ((float) 300)), this.marcoPopUp);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 470), ((float) 350), ((float) 440), ((float) 200)), this.exit_game);
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 430), ((float) 460), ((float) 150), ((float) 100)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|  ", this.yes), "  |")))
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1280, 800), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 1280, 800), this.fondoBlanco);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(400, 300, 480, 300), this.marcoPopUp);
+			UnityEngine.GUI.Label(new UnityEngine.Rect(470, 350, 440, 200), this.exit_game);
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(430, 460, 150, 100), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("|  ", this.yes), "  |")))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				this.cartelPreguntaSalir = false;
@@ -1271,11 +1271,11 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				global::AlbeTix.IxviRo.IxviRo.GetInstance().OnApplicationExit();
 			}
 			UnityEngine.GUI.color = UnityEngine.Color.black;
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 678), ((float) 478), ((float) 154), ((float) 64)), this.botonMetal);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(678, 478, 154, 64), this.botonMetal);
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 680), ((float) 480), ((float) 150), ((float) 60)), this.botonMetal);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(680, 480, 150, 60), this.botonMetal);
 			UnityEngine.GUI.color = UnityEngine.Color.black;
-			if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 680), ((float) 460), ((float) 150), ((float) 100)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("   ", this.no), "   ")))
+			if (UnityEngine.GUI.Button(new UnityEngine.Rect(680, 460, 150, 100), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("   ", this.no), "   ")))
 			{
 				manejadorSonidosCamara.huboCargaArma = true;
 				this.cartelPreguntaSalir = false;
@@ -1286,22 +1286,22 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		// every state except the reward sequence and settings.
 		if (!this.cartelNuevoNivel && !this.menuSettings)
 		{
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 1280), ((float) 900)));
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(0, 0, 1280, 900));
 			UnityEngine.GUI.skin = this.menuSkinLetraChica;
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 5), ((float) 1280), ((float) 60)), this.fondoDatos);
-			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(((float) - 150), ((float) 0), ((float) 1280), ((float) 900)));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 880 + this.movNivTrofDiam), ((float) 12), ((float) 50), ((float) 45)), this.trofeos);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 830 + this.movNivTrofDiam), ((float) 15), ((float) 50), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("trofeos")));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1000 + this.movNivTrofDiam), ((float) 11), ((float) 50), ((float) 40)), this.cristal);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 950 + this.movNivTrofDiam), ((float) 15), ((float) 50), ((float) 40)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("diamantes")));
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1198 + this.movDinerAddBut), ((float) 14), ((float) 50), ((float) 40)), this.plata);
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 1105 + this.movDinerAddBut), ((float) 15), ((float) 90), ((float) 40)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("dinero")));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 5, 1280, 60), this.fondoDatos);
+			UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(-150, 0, 1280, 900));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((880 + this.movNivTrofDiam), 12, 50, 45), this.trofeos);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((830 + this.movNivTrofDiam), 15, 50, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("trofeos")));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((1000 + this.movNivTrofDiam), 11, 50, 40), this.cristal);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((950 + this.movNivTrofDiam), 15, 50, 40), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("diamantes")));
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((1198 + this.movDinerAddBut), 14, 50, 40), this.plata);
+			UnityEngine.GUI.Label(new UnityEngine.Rect((1105 + this.movDinerAddBut), 15, 90, 40), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, UnityEngine.PlayerPrefs.GetInt("dinero")));
 			UnityEngine.GUILayout.EndArea();
 			if (!this.cartelPreguntaSalir)
 			{
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1200), ((float) 3), ((float) 70), ((float) 60)), this.settings);
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1200), ((float) 0), ((float) 70), ((float) 60)), string.Empty))
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(1200, 3, 70, 60), this.settings);
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(1200, 0, 70, 60), string.Empty))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					this.menuSettings = true;
@@ -1309,8 +1309,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			}
 			if (!this.cartelPreguntaSalir)
 			{
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 1100 + this.movDinerAddBut), ((float) 10), ((float) 55), ((float) 50)), this.addButton);
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 1100 + this.movDinerAddBut), ((float) 10), ((float) 55), ((float) 50)), string.Empty))
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((1100 + this.movDinerAddBut), 10, 55, 50), this.addButton);
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect((1100 + this.movDinerAddBut), 10, 55, 50), string.Empty))
 				{
 					// The leading spaces shift the localized text to the right inside the popup
 					// label.
@@ -1322,28 +1322,28 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 						this.cartelFaltaRecurso = true;
 					}
 				}
-				UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect(((float) 100 + this.moverBotonesGoogle), ((float) 0), ((float) 1280), ((float) 900)));
+				UnityEngine.GUILayout.BeginArea(new UnityEngine.Rect((100 + this.moverBotonesGoogle), 0, 1280, 900));
 				UnityEngine.GUI.skin = this.menuSkin;
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 90), ((float) 6), ((float) 55), ((float) 55)), this.leaderBoardsButton);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 170), ((float) 6), ((float) 55), ((float) 55)), this.achievementsButton);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 250), ((float) 6), ((float) 55), ((float) 55)), this.rateButton);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 330), ((float) 6), ((float) 55), ((float) 55)), this.shareButton);
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 90), ((float) 6), ((float) 55), ((float) 55)), string.Empty))
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(90, 6, 55, 55), this.leaderBoardsButton);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(170, 6, 55, 55), this.achievementsButton);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(250, 6, 55, 55), this.rateButton);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(330, 6, 55, 55), this.shareButton);
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(90, 6, 55, 55), string.Empty))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					global::AlbeTix.IxviRo.IxviRo.GetInstance().GPGShowLeaderboards();
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 170), ((float) 6), ((float) 55), ((float) 55)), string.Empty))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(170, 6, 55, 55), string.Empty))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					global::AlbeTix.IxviRo.IxviRo.GetInstance().GPShowAchievements();
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 250), ((float) 6), ((float) 55), ((float) 55)), string.Empty))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(250, 6, 55, 55), string.Empty))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					global::AlbeTix.IxviRo.IxviRo.GetInstance().Rate(this.URLmarket);
 				}
-				if (UnityEngine.GUI.Button(new UnityEngine.Rect(((float) 330), ((float) 6), ((float) 55), ((float) 55)), string.Empty))
+				if (UnityEngine.GUI.Button(new UnityEngine.Rect(330, 6, 55, 55), string.Empty))
 				{
 					manejadorSonidosCamara.huboCargaArma = true;
 					global::AlbeTix.IxviRo.IxviRo.GetInstance().Share(this.subj_OnShare, this.msj_OnShare);
@@ -1351,11 +1351,11 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				UnityEngine.GUI.skin = this.menuSkinLetraChica;
 				UnityEngine.GUILayout.EndArea();
 			}
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 530 + this.movNivTrofDiam), ((float) 12), ((float) 40), ((float) 40)), this.estrellaPlata);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect((530 + this.movNivTrofDiam), 12, 40, 40), this.estrellaPlata);
 			UnityEngine.GUI.color = UnityEngine.Color.white;
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 310 + this.movNivTrofDiam), ((float) 6), ((float) 600), ((float) 60)), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("  ", this._level), " "));
+			UnityEngine.GUI.Label(new UnityEngine.Rect((310 + this.movNivTrofDiam), 6, 600, 60), global::Boo.Lang.Runtime.RuntimeServices.op_Addition(global::Boo.Lang.Runtime.RuntimeServices.op_Addition("  ", this._level), " "));
 			UnityEngine.GUI.color = UnityEngine.Color.yellow;
-			UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 310 + this.movNivTrofDiam), ((float) 27), ((float) 600), ((float) 60)), UnityEngine.PlayerPrefs.GetString("nivelHunter"));
+			UnityEngine.GUI.Label(new UnityEngine.Rect((310 + this.movNivTrofDiam), 27, 600, 60), UnityEngine.PlayerPrefs.GetString("nivelHunter"));
 			UnityEngine.GUI.color = UnityEngine.Color.white;
 			UnityEngine.GUI.color = UnityEngine.Color.white;
 			UnityEngine.GUI.skin = this.menuSkin;
@@ -1366,30 +1366,30 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 		// second after Update sets it to 1. It is static, so it is shared by all instances.
 		if (!(tiempoCartelRecompensa < 0))
 		{
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 400), ((float) 150), ((float) 500), ((float) 500)), this.marcoPopUp);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 400), ((float) 150), ((float) 500), ((float) 500)), this.marcoPopUp);
-			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 400), ((float) 150), ((float) 500), ((float) 500)), this.marcoPopUp);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(400, 150, 500, 500), this.marcoPopUp);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(400, 150, 500, 500), this.marcoPopUp);
+			UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(400, 150, 500, 500), this.marcoPopUp);
 			if (this.cobroDiamante)
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 500), ((float) 200), ((float) 400), ((float) 200)), this.enjoy_reward);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 100), ((float) - 80), ((float) 1000), ((float) 1000)), this.luz);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 500), ((float) 270), ((float) 300), ((float) 300)), this.diamanteGrande);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 650), ((float) 380), ((float) 200), ((float) 200)), this.tilde);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(500, 200, 400, 200), this.enjoy_reward);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(100, -80, 1000, 1000), this.luz);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(500, 270, 300, 300), this.diamanteGrande);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(650, 380, 200, 200), this.tilde);
 			}
 			if (this.cobroDinero)
 			{
-				UnityEngine.GUI.Label(new UnityEngine.Rect(((float) 500), ((float) 200), ((float) 400), ((float) 200)), this.enjoy_reward);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 100), ((float) - 80), ((float) 1000), ((float) 1000)), this.luz);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 630), ((float) 320), ((float) 200), ((float) 200)), this.plata);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 490), ((float) 300), ((float) 200), ((float) 200)), this.plata);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 530), ((float) 380), ((float) 200), ((float) 200)), this.plata);
-				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 650), ((float) 380), ((float) 200), ((float) 200)), this.tilde);
+				UnityEngine.GUI.Label(new UnityEngine.Rect(500, 200, 400, 200), this.enjoy_reward);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(100, -80, 1000, 1000), this.luz);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(630, 320, 200, 200), this.plata);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(490, 300, 200, 200), this.plata);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(530, 380, 200, 200), this.plata);
+				UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(650, 380, 200, 200), this.tilde);
 			}
 		}
 		// The black overlay is drawn last so it covers everything; alpha is driven by FadeIn and
 		// FadeOut.
-		UnityEngine.GUI.color = new UnityEngine.Color(((float) 1), ((float) 1), ((float) 1), this.alpha);
-		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(((float) 0), ((float) 0), ((float) 2000), ((float) 1000)), this.negro);
+		UnityEngine.GUI.color = new UnityEngine.Color(1, 1, 1, this.alpha);
+		UnityEngine.GUI.DrawTexture(new UnityEngine.Rect(0, 0, 2000, 1000), this.negro);
 		UnityEngine.GUILayout.EndArea();
 	}
 	
@@ -1907,7 +1907,7 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 	/// </summary>
 	public virtual global::System.Collections.IEnumerator apagarFlechita()
 	{
-		yield return new UnityEngine.WaitForSeconds(((float) 2));
+		yield return new UnityEngine.WaitForSeconds(2);
 	}
 	
 	/// <summary>
