@@ -139,12 +139,8 @@ namespace AlbeTix.IxviRo
 		}
 
 		public bool IsBannerShowing () {
-			bool returnValue = false;
-
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue=pluginClass.CallStatic<bool>("IsBannerShowing");
-
-			return returnValue;
+			return pluginClass.CallStatic<bool>("IsBannerShowing");
 		}
 
 		public void SetBannerPosition(int position) {
@@ -181,7 +177,7 @@ namespace AlbeTix.IxviRo
 			Debug.Log ("IxviRo.OnLose()");
 			AndroidJavaClass ajc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject curAct = ajc.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaObject pkgMgr = curAct.Call<AndroidJavaObject>("getApplicationContext");
+			AndroidJavaObject appContext = curAct.Call<AndroidJavaObject>("getApplicationContext");
 
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
 			pluginClass.CallStatic("OnDie", 1, 1,onInGameExit);
@@ -217,18 +213,14 @@ namespace AlbeTix.IxviRo
 
 		public bool IsAdsEnabled()
 		{
-			bool returnValue = true;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue=pluginClass.CallStatic<bool>("IsAdsEnabled");
-			return (returnValue);
+			return pluginClass.CallStatic<bool>("IsAdsEnabled");
 		}
 
 		public bool IsGetCoinsAvailable()
 		{
-			bool returnValue = false;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue=pluginClass.CallStatic<bool>("IsGetCoinsAvailable");
-			return (returnValue);
+			return pluginClass.CallStatic<bool>("IsGetCoinsAvailable");
 		}
 
 		/// <summary>
@@ -260,10 +252,8 @@ namespace AlbeTix.IxviRo
 
 		public bool IsRewardedAdAvailableToShow()
 		{
-			bool returnValue = false;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue=pluginClass.CallStatic<bool>("IsRewardedAdAvailableToShow");
-			return (returnValue);
+			return pluginClass.CallStatic<bool>("IsRewardedAdAvailableToShow");
 		}
 
 		public void ShowRewardedAd()
@@ -274,21 +264,14 @@ namespace AlbeTix.IxviRo
 
 		public bool IsAdRewardAvailable()
 		{
-			bool returnValue = false;
-				AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-				returnValue=pluginClass.CallStatic<bool>("IsAdRewardAvailable");
-			return (returnValue);
+			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
+			return pluginClass.CallStatic<bool>("IsAdRewardAvailable");
 		}
 
 		public int GetAdReward()
 		{
-			// The -1 is overwritten by the plugin's result, so the caller only sees it if the
-			// plugin returns it.
-			int returnValue = -1;
-				AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-				returnValue=pluginClass.CallStatic<int>("GetAdReward");
-			
-			return (returnValue);
+			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
+			return pluginClass.CallStatic<int>("GetAdReward");
 		}
 
 		public void SaveScreen(string aScreen) {
@@ -316,10 +299,8 @@ namespace AlbeTix.IxviRo
 		}
 
 		public int IsRateAvailable() {
-			int returnValue = 0;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue=pluginClass.CallStatic<int>("IsRateAvailable");
-			return returnValue;
+			return pluginClass.CallStatic<int>("IsRateAvailable");
 		}
 
 		public void HasRated() {
@@ -332,10 +313,7 @@ namespace AlbeTix.IxviRo
 		/// </summary>
 		public bool ShowRate()
 		{
-			bool returnValue = false;
-
-			returnValue = true;
-			return (returnValue);
+			return true;
 		}
 
 		public void SendFeedback()
@@ -370,10 +348,8 @@ namespace AlbeTix.IxviRo
 		
 		public bool IsGPGAuthenticated()
 		{
-			bool returnValue = false;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue=pluginClass.CallStatic<bool>("IsGooglePlayServicesConnected");
-			return returnValue;
+			return pluginClass.CallStatic<bool>("IsGooglePlayServicesConnected");
 		}
 		
 		public void GPGLogout() {
@@ -388,9 +364,8 @@ namespace AlbeTix.IxviRo
 		/// </summary>
 		private void InitCrossPromotion() {			
 			if (!_crossPromotionInitialized) {
-				string crossPromotionAds = string.Empty;
 				AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-				crossPromotionAds = pluginClass.CallStatic<string> ("GetCrossPromotionAds");
+				string crossPromotionAds = pluginClass.CallStatic<string> ("GetCrossPromotionAds");
 					
 				if (crossPromotionAds != string.Empty) {
 					Debug.Log ("IxviRo - Setting crossPromotionAds with line: "+ crossPromotionAds);
@@ -432,38 +407,28 @@ namespace AlbeTix.IxviRo
 		}
 
 		public bool IsDailyRewardAvailable() {
-			bool returnValue = false;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue = pluginClass.CallStatic<bool>("IsDailyRewardAvailable");
-			return returnValue;
+			return pluginClass.CallStatic<bool>("IsDailyRewardAvailable");
 		}
 
 		public string GetDailyRewardId() {
-			string returnValue = string.Empty;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue = pluginClass.CallStatic<string>("GetDailyRewardId");
-			return returnValue;
+			return pluginClass.CallStatic<string>("GetDailyRewardId");
 		}
 
 		public int GetDailyRewardValue() {
-			int returnValue = -1;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue = pluginClass.CallStatic<int>("GetDailyRewardValue");
-			return returnValue;
+			return pluginClass.CallStatic<int>("GetDailyRewardValue");
 		}
 
 		public string GetDailyRewardTitle() {
-			string returnValue = string.Empty;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue = pluginClass.CallStatic<string>("GetDailyRewardTitle");
-			return returnValue;
+			return pluginClass.CallStatic<string>("GetDailyRewardTitle");
 		}
 
 		public string GetDailyRewardDescription() {
-			string returnValue = string.Empty;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue = pluginClass.CallStatic<string>("GetDailyRewardDescription");
-			return returnValue;
+			return pluginClass.CallStatic<string>("GetDailyRewardDescription");
 		}
 
 		/// <summary>
@@ -473,7 +438,7 @@ namespace AlbeTix.IxviRo
 		public void ShowCustomAd() {
 			AndroidJavaClass ajc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject curAct = ajc.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaObject pkgMgr = curAct.Call<AndroidJavaObject>("getApplicationContext");
+			AndroidJavaObject appContext = curAct.Call<AndroidJavaObject>("getApplicationContext");
 
 			AndroidJavaObject pluginClass = new AndroidJavaClass ("com.bridadex.IxviRo");
 			pluginClass.CallStatic("showCustomAd", 0);
@@ -484,7 +449,7 @@ namespace AlbeTix.IxviRo
 
 			AndroidJavaClass ajc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject curAct = ajc.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaObject pkgMgr = curAct.Call<AndroidJavaObject>("getApplicationContext");
+			AndroidJavaObject appContext = curAct.Call<AndroidJavaObject>("getApplicationContext");
 
 			AndroidJavaObject pluginClass = new AndroidJavaClass ("com.bridadex.IxviRo");
 			returnValue = pluginClass.CallStatic<bool>("isCustomAdAvailable");
@@ -497,7 +462,7 @@ namespace AlbeTix.IxviRo
 		public void HideCustomAd(){
 			AndroidJavaClass ajc = new AndroidJavaClass("com.unity3d.player.UnityPlayer");
 			AndroidJavaObject curAct = ajc.GetStatic<AndroidJavaObject>("currentActivity");
-			AndroidJavaObject pkgMgr = curAct.Call<AndroidJavaObject>("getApplicationContext");
+			AndroidJavaObject appContext = curAct.Call<AndroidJavaObject>("getApplicationContext");
 
 			AndroidJavaObject pluginClass = new AndroidJavaClass ("com.bridadex.IxviRo");
 			pluginClass.CallStatic("hideNativeAd");
@@ -512,22 +477,15 @@ namespace AlbeTix.IxviRo
 		}
 
 		public string GetLanguageValue(string property) {
-			string returnValue= string.Empty;
-
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
 			// The "-" is passed to the plugin as its second argument.
-			returnValue = pluginClass.CallStatic<string>("getBXvalues", property,"-");
-
-			return returnValue;		
+			return pluginClass.CallStatic<string>("getBXvalues", property,"-");
 		}
 
 		public string GetApplicationLanguage()
 		{
-			string returnValue = string.Empty;
-
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue = pluginClass.CallStatic<string>("Getapplicationlanguage");
-			return (returnValue);
+			return pluginClass.CallStatic<string>("Getapplicationlanguage");
 		}
 
 		public void SetApplicationLanguage(string aLanguage)
@@ -579,23 +537,18 @@ namespace AlbeTix.IxviRo
 		}
 
 		/// <summary>
-		/// defaultValue is handed to the plugin; the local initial value is overwritten by the
-		/// call.
+		/// defaultValue is handed to the plugin.
 		/// </summary>
 		public string GetStringProperty(string property,string defaultValue)
 		{
-			string returnValue = defaultValue;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue = pluginClass.CallStatic<string>("GetStringProperty", property, defaultValue);
-			return returnValue;
+			return pluginClass.CallStatic<string>("GetStringProperty", property, defaultValue);
 		}
 
 		public int GetIntProperty(string property,int defaultValue)
 		{
-			int returnValue = defaultValue;
 			AndroidJavaObject pluginClass = new AndroidJavaClass("com.bridadex.IxviRo");
-			returnValue=pluginClass.CallStatic<int>("GetIntProperty", property, defaultValue);
-			return returnValue;
+			return pluginClass.CallStatic<int>("GetIntProperty", property, defaultValue);
 		}
 
 		/// <summary>
