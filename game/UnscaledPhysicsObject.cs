@@ -73,12 +73,12 @@ public class UnscaledPhysicsObject : MonoBehaviour {
 	void OnDrawGizmos() {
 		if(GetComponent<Collider>()) {
 			if(GetComponent<Collider>() is SphereCollider) {
-				SphereCollider tempCollider = (GetComponent<Collider>() as SphereCollider);
+				SphereCollider sphereCollider = (GetComponent<Collider>() as SphereCollider);
 				// Only the x scale is used, so the radius matches the collider only under uniform
 				// scaling.
-				float radius = tempCollider.radius*transform.lossyScale.x;
+				float radius = sphereCollider.radius*transform.lossyScale.x;
 				
-				Gizmos.DrawWireSphere(tempCollider.transform.TransformPoint(tempCollider.center), radius);
+				Gizmos.DrawWireSphere(sphereCollider.transform.TransformPoint(sphereCollider.center), radius);
 			}
 		}
 	}
@@ -112,15 +112,15 @@ public class UnscaledPhysicsObject : MonoBehaviour {
 	public List<UnscaledCollision> CheckCollision3D(List<UnscaledPhysicsObject> allPhysicsObjects) {
 		List<UnscaledCollision> collisions = new List<UnscaledCollision>();
 		if(GetComponent<Collider>() is SphereCollider && !isKinematic) {
-			SphereCollider tempCollider = (GetComponent<Collider>() as SphereCollider);
-			Vector3 correctedCenter = tempCollider.transform.TransformPoint(tempCollider.center);
-			float radius = tempCollider.radius*transform.lossyScale.x;
+			SphereCollider sphereCollider = (GetComponent<Collider>() as SphereCollider);
+			Vector3 correctedCenter = sphereCollider.transform.TransformPoint(sphereCollider.center);
+			float radius = sphereCollider.radius*transform.lossyScale.x;
 			
 			foreach (UnscaledPhysicsObject physicsObject in allPhysicsObjects) {
 				Collider physicsCollider = physicsObject.GetComponent<Collider>();
 				
 				if(physicsCollider != GetComponent<Collider>()) {					
-					if(tempCollider.bounds.Intersects(physicsCollider.bounds)) {
+					if(sphereCollider.bounds.Intersects(physicsCollider.bounds)) {
 						UnscaledPhysicsObject secondUnscaledPhysicsObject = physicsCollider.GetComponent<UnscaledPhysicsObject>();
 						// Only colliders on objects that also carry this component are reported.
 						if(secondUnscaledPhysicsObject) {
@@ -177,15 +177,15 @@ public class UnscaledPhysicsObject : MonoBehaviour {
 		List<UnscaledCollision> collisions = new List<UnscaledCollision>();
 		if(GetComponent<Collider2D>() is CircleCollider2D && !isKinematic) {
 			
-			CircleCollider2D tempCollider = (GetComponent<Collider2D>() as CircleCollider2D);
-			Vector3 correctedCenter = tempCollider.transform.TransformPoint(tempCollider.offset);
-			float radius = tempCollider.radius*transform.lossyScale.x;
+			CircleCollider2D circleCollider = (GetComponent<Collider2D>() as CircleCollider2D);
+			Vector3 correctedCenter = circleCollider.transform.TransformPoint(circleCollider.offset);
+			float radius = circleCollider.radius*transform.lossyScale.x;
 			
 			foreach (UnscaledPhysicsObject physicsObject in allPhysicsObjects) {
 				Collider2D physicsCollider = physicsObject.GetComponent<Collider2D>();
 				
 				if(physicsCollider != GetComponent<Collider2D>()) {					
-					if(tempCollider.bounds.Intersects(physicsCollider.bounds) || Object.Equals(physicsCollider.bounds.Contains(tempCollider.transform.position), true)) {
+					if(circleCollider.bounds.Intersects(physicsCollider.bounds) || Object.Equals(physicsCollider.bounds.Contains(circleCollider.transform.position), true)) {
 					
 						UnscaledPhysicsObject secondUnscaledPhysicsObject = physicsCollider.GetComponent<UnscaledPhysicsObject>();
 						if(secondUnscaledPhysicsObject) {
