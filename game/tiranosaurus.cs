@@ -107,9 +107,9 @@ public class tiranosaurus : MonoBehaviour
 			manejadorSonidosCamara.huboEscape = true;
 		}
 		CharacterController characterController = (CharacterController)GetComponent(typeof(CharacterController));
-		Vector3 vector = transform.TransformDirection(Vector3.forward);
-		Vector3 vector2 = transform.TransformDirection(Vector3.right);
-		Vector3 vector3 = transform.TransformDirection(Vector3.up);
+		Vector3 forward = transform.TransformDirection(Vector3.forward);
+		Vector3 right = transform.TransformDirection(Vector3.right);
+		Vector3 up = transform.TransformDirection(Vector3.up);
 		// Health is checked before dispatch, so a kill overrides whatever state was set this
 		// frame, including bite.
 		if (cantVida <= 0)
@@ -144,8 +144,8 @@ public class tiranosaurus : MonoBehaviour
 			GetComponent<Animation>().Play("walk");
 			// Gravity and forward motion are applied as two separate Move calls, so the sideways
 			// and vertical results are independent.
-			characterController.Move(vector3 * (0f - gravity) * Time.deltaTime);
-			characterController.Move(1f * vector * walkSpeed * Time.deltaTime);
+			characterController.Move(up * (-gravity) * Time.deltaTime);
+			characterController.Move(forward * walkSpeed * Time.deltaTime);
 		}
 		else if (estadoActual == MUERDE)
 		{

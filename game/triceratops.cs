@@ -165,9 +165,9 @@ public class triceratops : MonoBehaviour
 		Debug.DrawLine(punto1Escape.transform.position, punto2Escape.transform.position, Color.blue);
 		Debug.DrawLine(punto2Escape.transform.position, zonaEscape.transform.position, Color.blue);
 		CharacterController characterController = (CharacterController)GetComponent(typeof(CharacterController));
-		Vector3 vector = transform.TransformDirection(Vector3.forward);
-		Vector3 vector2 = transform.TransformDirection(Vector3.right);
-		Vector3 vector3 = transform.TransformDirection(Vector3.up);
+		Vector3 forward = transform.TransformDirection(Vector3.forward);
+		Vector3 right = transform.TransformDirection(Vector3.right);
+		Vector3 up = transform.TransformDirection(Vector3.up);
 		// The shot flag is cleared 0.2 s later by esperarrr, but a new coroutine starts on every
 		// frame until then, and likewise for escapar while the noise budget is at or below zero.
 		if (huboDisparo5)
@@ -205,8 +205,8 @@ public class triceratops : MonoBehaviour
 					haciaPunto = 1;
 				}
 				GetComponent<Animation>().Play("Walk");
-				characterController.Move(vector3 * (0f - gravity) * Time.deltaTime);
-				characterController.Move(1f * vector * walkSpeed * Time.deltaTime);
+				characterController.Move(up * (-gravity) * Time.deltaTime);
+				characterController.Move(forward * walkSpeed * Time.deltaTime);
 			}
 			else
 			{
@@ -237,8 +237,8 @@ public class triceratops : MonoBehaviour
 			{
 				transform.rotation = Quaternion.Slerp(transform.rotation, Quaternion.LookRotation(zonaEscape.transform.position - transform.position), Time.deltaTime);
 			}
-			characterController.Move(vector3 * (0f - gravity) * Time.deltaTime);
-			characterController.Move(4f * vector * walkSpeed * Time.deltaTime);
+			characterController.Move(up * (-gravity) * Time.deltaTime);
+			characterController.Move(4f * forward * walkSpeed * Time.deltaTime);
 			GetComponent<Animation>().Play("Run");
 		}
 		// Death handling runs once, guarded by unaVez; it disables only child colliders, then
