@@ -139,9 +139,9 @@ public class allosaurio : MonoBehaviour {
 
 			CharacterController controller = (CharacterController)GetComponent (typeof(CharacterController)); 
 
-			Vector3 forwardo = transform.TransformDirection (Vector3.forward);
-			Vector3 rightto = transform.TransformDirection (Vector3.right);
-			Vector3 upto = transform.TransformDirection (Vector3.up);
+			Vector3 forward = transform.TransformDirection (Vector3.forward);
+			Vector3 right = transform.TransformDirection (Vector3.right);
+			Vector3 up = transform.TransformDirection (Vector3.up);
 
 
 
@@ -183,8 +183,8 @@ public class allosaurio : MonoBehaviour {
 						
 					miAllosaurio.GetComponent<Animation> ().Play ("Allosaurus_Walk");
 					// Gravity and walking are applied as two separate moves in each frame.
-					controller.Move (upto * -gravity * Time.deltaTime);
-					controller.Move (0.6f*forwardo * walkSpeed * Time.deltaTime);
+					controller.Move (up * -gravity * Time.deltaTime);
+					controller.Move (0.6f*forward * walkSpeed * Time.deltaTime);
 				}
 				else
 					miAllosaurio.GetComponent<Animation> ().Play ("Allosaurus_Idle");
@@ -214,9 +214,9 @@ public class allosaurio : MonoBehaviour {
 				if (escapaHacia == 3)
 					transform.rotation = Quaternion.Slerp (transform.rotation, Quaternion.LookRotation (zonaEscape.transform.position - transform.position), Time.deltaTime);
 
-				controller.Move (upto * -gravity * Time.deltaTime);
+				controller.Move (up * -gravity * Time.deltaTime);
 				// Runs at 4 times walkSpeed, against 0.6 times when walking.
-				controller.Move (4 * forwardo * walkSpeed * Time.deltaTime);
+				controller.Move (4 * forward * walkSpeed * Time.deltaTime);
 
 				miAllosaurio.GetComponent<Animation> ().Play ("Allosaurus_Run");
 

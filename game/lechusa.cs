@@ -29,17 +29,17 @@ public class lechusa : MonoBehaviour
 	 void Update()
 	{
 		// Requires both a CharacterController and an Animation with the named clip on this object.
-		CharacterController component = base.GetComponent<CharacterController>();
-		Vector3 vector = base.transform.TransformDirection(Vector3.forward);
+		CharacterController controller = base.GetComponent<CharacterController>();
+		Vector3 forward = base.transform.TransformDirection(Vector3.forward);
 		if (soyBuhoEscenario)
 		{
 			base.GetComponent<Animation>().Play("Owl_Flying_Wing_Beat_Slow");
-			component.Move(4f * vector * velocidadVuelo * Time.deltaTime);
+			controller.Move(4f * forward * velocidadVuelo * Time.deltaTime);
 		}
 		if (soyBuhoPresa)
 		{
 			base.GetComponent<Animation>().Play("Owl_Flying_Wing_Beat_Slow");
-			component.Move(4f * vector * velocidadVuelo * Time.deltaTime);
+			controller.Move(4f * forward * velocidadVuelo * Time.deltaTime);
 		}
 	}
 }
