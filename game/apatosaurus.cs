@@ -51,7 +51,7 @@ public class apatosaurus : MonoBehaviour {
 
 	private Transform ddd;
 	private GameObject ccc;
-	private Transform lala;
+	private Transform cuartoHijo;
 
 	
 	public void Start () 
@@ -194,7 +194,7 @@ public class apatosaurus : MonoBehaviour {
 			// unaVez limits death handling to one frame, so the caught count rises by exactly one.
 			if(estado=="MUERE"&&unaVez){
 				// Requires at least four children, otherwise GetChild throws.
-				lala=gameObject.transform.GetChild(3);
+				cuartoHijo=gameObject.transform.GetChild(3);
 				
 				ColChildren = GetComponentsInChildren<Collider>();
 				foreach (Collider col in ColChildren ) {

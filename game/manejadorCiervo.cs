@@ -26,7 +26,7 @@ public class manejadorCiervo : MonoBehaviour {
 	public static bool ordenoEscapar = false;
 	
 	private GameObject ccc;
-	private Transform lala;
+	private Transform cuartoHijo;
 	
 	public WaypointMover waypointMover;
 	
@@ -237,7 +237,7 @@ public class manejadorCiervo : MonoBehaviour {
 			// stays MUERE on every later frame.
 			if(estado == "MUERE" && unaVez == true) {
 				
-				lala = gameObject.transform.GetChild(3);
+				cuartoHijo = gameObject.transform.GetChild(3);
 				
 				ColChildren = GetComponentsInChildren(typeof(Collider));
 				

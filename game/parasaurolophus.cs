@@ -52,7 +52,7 @@ public class parasaurolophus : MonoBehaviour {
 	
 	private Transform ddd;
 	private GameObject ccc;
-	private Transform lala;
+	private Transform cuartoHijo;
 
 	public float contadorTiempo;
 	public float aVerTiempoHasta;	
@@ -186,7 +186,7 @@ public class parasaurolophus : MonoBehaviour {
 			
 			// Handled once; needs a fourth child at index 3.
 			if(estado=="MUERE"&&unaVez){
-				lala=gameObject.transform.GetChild(3);
+				cuartoHijo=gameObject.transform.GetChild(3);
 				
 				ColChildren = GetComponentsInChildren<Collider>();
 				foreach (Collider col in ColChildren ) {
