@@ -173,10 +173,9 @@ public class manejadorDinoRaptor : MonoBehaviour
 
 	   void OnTriggerEnter( Collider collisionInfo  ){
 	 
-        bool comparacion2 = true;
 		// A bullet only counts while detection is open and the raptor is not already attacking;
 		// detection then closes for half a second so one shot cannot hit twice.
-		if(collisionInfo.gameObject.tag=="balaJugador" && habilitoDeteccion==comparacion2 && estado!="ATACANDO") {
+		if(collisionInfo.gameObject.tag=="balaJugador" && habilitoDeteccion==true && estado!="ATACANDO") {
 		
 		habilitoDeteccion=false;
 		StartCoroutine(vuelvoDetecBalaEn());

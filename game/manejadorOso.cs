@@ -41,7 +41,6 @@ public class manejadorOso : MonoBehaviour {
 	public bool sonidoHabilitado=false;
 	
 	public void Start(){
-		bool si=true;	
 		
 		// A sound setting of "NO" for "musica" wins over "fxSound" = "SI", because it is checked
 		// last.
@@ -59,7 +58,7 @@ public class manejadorOso : MonoBehaviour {
 		habilitoDeteccion=true;
 		unaVez1=true;
 		
-		if (sonidoHabilitado == si)
+		if (sonidoHabilitado == true)
 			GetComponent<AudioSource>().PlayOneShot(rujido,1);
 		
 		// Health is reset from the inspector value on every Start.
