@@ -19,11 +19,9 @@ public class efectoArmaaMira : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool verdadero;
-		verdadero = true;
 		// Plays once per cambiaron signal. The weapon dips 0.2 at about 0.22 s, is back at rest at
 		// 0.45 s and rises almost 0.2 by 0.7 s.
-		if (cambiaron == verdadero)
+		if (cambiaron == true)
 		{
 			paraSen = paraSen + Time.deltaTime;
 			transform.localPosition = new Vector3(-0.2f, -0.266f + 0.2f * -Mathf.Sin(7 * paraSen), 0.77f);

@@ -36,14 +36,13 @@ public class manejadorAutoObjetivo : MonoBehaviour {
 	
 	// Update is called once per frame 
 	public void  Update () {
-		var cierto = true;
 		// Once set, escapar is never cleared, so the car keeps fleeing.
 		if(disparadorJugador.ruidoDeDisparo >0){ escapar = true; }
 		CharacterController controller = (CharacterController) GetComponent( typeof(CharacterController) );
 		Vector3 forward = transform.TransformDirection(Vector3.forward);
 		Vector3 right = transform.TransformDirection(Vector3.right);
 		Vector3 up = transform.TransformDirection(Vector3.up);
-		if(detenerAuto != cierto ){
+		if(detenerAuto != true ){
 			if(escapar == true){
 				// Escape redirects only from the second waypoint. If the car is still heading to
 				// the first, it flees toward that.
