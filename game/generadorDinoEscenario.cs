@@ -56,8 +56,8 @@ public class generadorDinoEscenario : MonoBehaviour
 			}
 			generarDinoEscape = false;
 			// The spawned object is renamed so other scripts can find it by name.
-			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(allosaurio, objetoGenerador.transform.position, objetoGenerador.transform.rotation);
-			gameObject.name = "prisionero Escapando";
+			GameObject newAllosaurio = (GameObject)UnityEngine.Object.Instantiate(allosaurio, objetoGenerador.transform.position, objetoGenerador.transform.rotation);
+			newAllosaurio.name = "prisionero Escapando";
 		}
 	}
 

@@ -38,9 +38,9 @@ public class generadorObjectos : MonoBehaviour
 		}
 		if (arranque && !(segundos < generarObjectosCada))
 		{
-			GameObject gameObject = (GameObject) UnityEngine.Object.Instantiate(objetoGenerado, base.transform.position, base.transform.rotation);
+			GameObject newObjeto = (GameObject) UnityEngine.Object.Instantiate(objetoGenerado, base.transform.position, base.transform.rotation);
 			// Every spawned copy gets the same fixed name.
-			gameObject.name = "objetoGenerado";
+			newObjeto.name = "objetoGenerado";
 			segundos = 0f;
 		}
 	}
