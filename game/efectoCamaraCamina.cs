@@ -26,7 +26,7 @@ public class efectoCamaraCamina : MonoBehaviour
 		{
 			// x and z both follow sin(viento), so the camera moves along a diagonal of ±0.1 at
 			// height 1. viento grows 2 per second, so one cycle takes π seconds.
-			transform.localPosition = new Vector3(0.1f * Mathf.Sin(viento), (float) 1, 0.1f * Mathf.Sin(viento));
+			transform.localPosition = new Vector3(0.1f * Mathf.Sin(viento), 1, 0.1f * Mathf.Sin(viento));
 		}
 	}
 }
