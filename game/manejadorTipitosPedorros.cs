@@ -18,20 +18,20 @@ public class manejadorTipitosPedorros : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
-        int state_0 = this.estado;
-        if (state_0 == 1)
+        int estadoActual = this.estado;
+        if (estadoActual == 1)
         {
             ((UnityEngine.Animation)this.GetComponent(typeof(UnityEngine.Animation))).Play("idle");
         }
         else
         {
-            if (state_0 == 2)
+            if (estadoActual == 2)
             {
                 ((UnityEngine.Animation)this.GetComponent(typeof(UnityEngine.Animation))).Play("applause");
             }
             else
             {
-                if (state_0 == 3)
+                if (estadoActual == 3)
                 {
                     ((UnityEngine.Animation)this.GetComponent(typeof(UnityEngine.Animation))).Play("celebration");
                 }
