@@ -24,14 +24,14 @@ public class sangradorBalaSlow : MonoBehaviour
 		if(destruirYsangrar){
 			destruirYsangrar = false;
 			
-			var SangreObjetoJugador = (GameObject)Instantiate(colisionadorBalaJug,transform.position,transform.rotation);
-			SangreObjetoJugador.name = "colisionadorBalaJug";
+			var colisionadorBala = (GameObject)Instantiate(colisionadorBalaJug,transform.position,transform.rotation);
+			colisionadorBala.name = "colisionadorBalaJug";
 			
 			var sangreBalaSlowMotion = (GameObject)Instantiate(sangreBala,transform.position,transform.rotation);
 			sangreBalaSlowMotion.name = "chispazoSlow";
 			
-			var sangreTemp4 = (GameObject)Instantiate(manchaSangre,transform.position,transform.rotation);
-			sangreTemp4.name = "manche";
+			var mancha = (GameObject)Instantiate(manchaSangre,transform.position,transform.rotation);
+			mancha.name = "manche";
 		
 		
 			// The short delay lets the spawned effects appear before the bullet is removed.
@@ -45,14 +45,14 @@ public class sangradorBalaSlow : MonoBehaviour
 		// Touching any object tagged "presa" has the same effect as the static flag.
 		if(collisionInfo.gameObject.tag =="presa") {
 		
-			var SangreObjetoJugador = (GameObject)Instantiate(colisionadorBalaJug,transform.position,transform.rotation);
-			SangreObjetoJugador.name = "colisionadorBalaJug";
+			var colisionadorBala = (GameObject)Instantiate(colisionadorBalaJug,transform.position,transform.rotation);
+			colisionadorBala.name = "colisionadorBalaJug";
 			
 			var sangreBalaSlowMotion = (GameObject)Instantiate(sangreBala,transform.position,transform.rotation);
 			sangreBalaSlowMotion.name = "chispazoSlow";
 			
-			var sangreTemp4 = (GameObject)Instantiate(manchaSangre,transform.position,transform.rotation);
-			sangreTemp4.name = "manche";
+			var mancha = (GameObject)Instantiate(manchaSangre,transform.position,transform.rotation);
+			mancha.name = "manche";
 			
 		
 		
