@@ -156,7 +156,7 @@ public class bala : MonoBehaviour
 	/// </summary>
 	public virtual IEnumerator destruir(object segundos)
 	{
-		yield return new WaitForSeconds((float) Boo.Lang.Runtime.RuntimeServices.UnboxSingle(segundos));
+		yield return new WaitForSeconds(Boo.Lang.Runtime.RuntimeServices.UnboxSingle(segundos));
 		Time.timeScale = 1f;
 		congelarPersonas = false;
 		BOTONERACAMARA.ocultarBotonera = false;
@@ -174,8 +174,8 @@ public class bala : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
-		bool sonidoImpacto;
-		sonidoImpacto = true;
+		bool verdadero;
+		verdadero = true;
 		// Only the slow bullet reacts to prey here.
 		if (collisionInfo.gameObject.tag == "presa" && soyBalaSlow)
 		{
@@ -196,7 +196,7 @@ public class bala : MonoBehaviour
 			triceratops.forzarMorirTriceratops = true;
 			allosaurio.forzarMorirAllosaurus = true;
 			manejador_persona.pausarPersonaje = false;
-			if (sonidoHabilitado == sonidoImpacto)
+			if (sonidoHabilitado == verdadero)
 			{
 				GetComponent<AudioSource>().PlayOneShot(ruidoImpacto, 1f);
 			}
