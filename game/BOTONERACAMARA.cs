@@ -1699,13 +1699,13 @@ public class BOTONERACAMARA: MonoBehaviour{
 		if (Input.touchCount > 1)
 		{
 			
-			Vector2 touchZeroPrevPos;
+			Vector2 deltaPosition;
 			
 			// Only touch index 1 is checked, so a tap fires only while another finger is already
 			// down, such as one holding a walk button.
 			if (Input.GetTouch(1).phase==TouchPhase.Began)
 			{
-				touchZeroPrevPos = Input.GetTouch(1).deltaPosition;
+				deltaPosition = Input.GetTouch(1).deltaPosition;
 				Vector2 posDedit= Input.GetTouch(1).position;
 				// Touch positions count from the bottom-left corner. This test accepts a new
 				// second finger in the right quarter and the bottom 26% of the screen. That is
@@ -1763,7 +1763,7 @@ public class BOTONERACAMARA: MonoBehaviour{
 		// tiempoEntreDisparos. habilitoDisparo unlocks firing after the same interval.
 		if(!botonDispHabilitado)
 		{
-			barraFloat+=1*Time.deltaTime;
+			barraFloat+=Time.deltaTime;
 			
 			if(barraFloat>tiempoEntreDisparos)
 				barraFloat=0;
