@@ -231,15 +231,15 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         {
             this.estado = this.activo;
         }
-        int state_0 = this.estado;
-        if (state_0 == this.pausado)
+        int estadoActual = this.estado;
+        if (estadoActual == this.pausado)
         {
             this.anim.enabled = false;
             this.walkSpeed = 0;
         }
         else
         {
-            if (state_0 == this.activo)
+            if (estadoActual == this.activo)
             {
                 // When the level timer runs out, the person starts escaping, once only.
                 // anularVidasYpuntos skips this check.
@@ -251,8 +251,8 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                     this.habilitoDeteccion = true;
                 }
                 this.anim.enabled = true;
-                int state_1 = this.sub_estado;
-                if (state_1 == this.camina)
+                int subEstadoActual = this.sub_estado;
+                if (subEstadoActual == this.camina)
                 {
                     // Walking speed is fixed at 1 here, whatever value walkSpeed had before.
                     this.walkSpeed = 1f;
@@ -262,7 +262,7 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    if (state_1 == this.escapa)
+                    if (subEstadoActual == this.escapa)
                     {
                         if (this.unaVez == true)
                         {
@@ -271,19 +271,19 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                             // escape points.
                             this.proximoPunto = this.puntoEscape1;
                         }
-                        int state_2 = this.tipo_escape;
-                        if (state_2 == this.corriendo)
+                        int tipoEscapeActual = this.tipo_escape;
+                        if (tipoEscapeActual == this.corriendo)
                         {
                             this.walkSpeed = 2;
                             // Running turns twice as fast as walking. It also moves at forward * 2
                             // * walkSpeed, which is 2 * 2 = 4 units per second.
                             this.transform.rotation = UnityEngine.Quaternion.Slerp(this.transform.rotation, UnityEngine.Quaternion.LookRotation(this.proximoPunto.transform.position - this.transform.position), 2 * UnityEngine.Time.deltaTime);
                             controller.Move(up * -this.gravity * UnityEngine.Time.deltaTime);
-                            controller.Move(forward * ((float)2) * this.walkSpeed * UnityEngine.Time.deltaTime);
+                            controller.Move(forward * 2 * this.walkSpeed * UnityEngine.Time.deltaTime);
                         }
                         else
                         {
-                            if (state_2 == this.agachado)
+                            if (tipoEscapeActual == this.agachado)
                             {
                                 // The trigger is set on every frame of a crouched escape.
                                 this.anim.SetTrigger("agachado");
@@ -296,13 +296,13 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (state_1 == this.espera)
+                        if (subEstadoActual == this.espera)
                         {
                             this.walkSpeed = 0;
                         }
                         else
                         {
-                            if (state_1 == this.muere)
+                            if (subEstadoActual == this.muere)
                             {
                                 // The death is reported to GPservicesManejador only once, guarded
                                 // by unaVez44.
@@ -395,8 +395,8 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         // Waiting zones only count while the person is walking and detection is enabled.
         if (collisionInfo.gameObject.tag == "zonaDeEspera")
         {
-            int state_0 = this.sub_estado;
-            if (state_0 == this.camina)
+            int subEstadoActual = this.sub_estado;
+            if (subEstadoActual == this.camina)
             {
                 if ((this.habilitoDeteccion))
                 {
@@ -421,17 +421,17 @@ public class manejador_persona : UnityEngine.MonoBehaviour
             }
             else
             {
-                if (state_0 == this.espera)
+                if (subEstadoActual == this.espera)
                 {
                 }
                 else
                 {
-                    if (state_0 == this.escapa)
+                    if (subEstadoActual == this.escapa)
                     {
                     }
                     else
                     {
-                        if (state_0 == this.muere)
+                        if (subEstadoActual == this.muere)
                         {
                         }
                     }
@@ -440,18 +440,18 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         }
         if (collisionInfo.gameObject.tag == "puntoRotaEscape")
         {
-            int state_0 = this.sub_estado;
-            if (state_0 == this.camina)
+            int subEstadoActual = this.sub_estado;
+            if (subEstadoActual == this.camina)
             {
             }
             else
             {
-                if (state_0 == this.espera)
+                if (subEstadoActual == this.espera)
                 {
                 }
                 else
                 {
-                    if (state_0 == this.escapa)
+                    if (subEstadoActual == this.escapa)
                     {
                         // While escaping, each rotation point moves the person on to the next
                         // escape point. Detection is off for 1 s so a single trigger is not
@@ -466,7 +466,7 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (state_0 == this.muere)
+                        if (subEstadoActual == this.muere)
                         {
                         }
                     }
@@ -559,8 +559,8 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         IEnumerator enumerator = (IEnumerator)UnityScript.Lang.UnityRuntimeServices.GetEnumerator(cols);
         while (enumerator.MoveNext())
         {
-            object aCol_0 = ((object)enumerator.Current);
-            aCol = ((UnityEngine.Collider)((UnityEngine.Collider)(((aCol_0) is UnityEngine.Collider) ? (aCol_0) : (Boo.Lang.Runtime.RuntimeServices.Coerce(aCol_0, typeof(UnityEngine.Collider))))));
+            object objectoTemporal = ((object)enumerator.Current);
+            aCol = ((UnityEngine.Collider)((UnityEngine.Collider)(((objectoTemporal) is UnityEngine.Collider) ? (objectoTemporal) : (Boo.Lang.Runtime.RuntimeServices.Coerce(objectoTemporal, typeof(UnityEngine.Collider))))));
             if (aCol.gameObject != this.gameObject)
             {
                 aCol.enabled = false;
@@ -577,8 +577,8 @@ public class manejador_persona : UnityEngine.MonoBehaviour
     public virtual void ColorPelo()
     {
         UnityEngine.Renderer matPelo = this.pelo.GetComponent<UnityEngine.Renderer>();
-        int state_0 = this.colorDePelo;
-        if (state_0 == 0)
+        int indiceColor = this.colorDePelo;
+        if (indiceColor == 0)
         {
             matPelo.material.SetColor("_Color", this.colorNegro0);
             matPelo = this.pelo2.GetComponent<UnityEngine.Renderer>();
@@ -586,7 +586,7 @@ public class manejador_persona : UnityEngine.MonoBehaviour
         }
         else
         {
-            if (state_0 == 1)
+            if (indiceColor == 1)
             {
                 matPelo.material.SetColor("_Color", this.colorRojo1);
                 matPelo = this.pelo2.GetComponent<UnityEngine.Renderer>();
@@ -594,7 +594,7 @@ public class manejador_persona : UnityEngine.MonoBehaviour
             }
             else
             {
-                if (state_0 == 2)
+                if (indiceColor == 2)
                 {
                     matPelo.material.SetColor("_Color", this.colorAmarillo2);
                     matPelo = this.pelo2.GetComponent<UnityEngine.Renderer>();
@@ -602,7 +602,7 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    if (state_0 == 3)
+                    if (indiceColor == 3)
                     {
                         matPelo.material.SetColor("_Color", this.colorVerde3);
                         matPelo = this.pelo2.GetComponent<UnityEngine.Renderer>();
@@ -610,7 +610,7 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (state_0 == 4)
+                        if (indiceColor == 4)
                         {
                             matPelo.material.SetColor("_Color", this.colorMarron4);
                             matPelo = this.pelo2.GetComponent<UnityEngine.Renderer>();
@@ -618,7 +618,7 @@ public class manejador_persona : UnityEngine.MonoBehaviour
                         }
                         else
                         {
-                            if (state_0 == 5)
+                            if (indiceColor == 5)
                             {
                                 matPelo.material.SetColor("_Color", this.colorBlanco5);
                                 matPelo = this.pelo2.GetComponent<UnityEngine.Renderer>();
@@ -638,38 +638,38 @@ public class manejador_persona : UnityEngine.MonoBehaviour
     public virtual void darColorMaletin()
     {
         UnityEngine.Renderer matMaletin = this.maletin.GetComponent<UnityEngine.Renderer>();
-        int state_0 = this.colorDeMaletin;
-        if (state_0 == 0)
+        int indiceColor = this.colorDeMaletin;
+        if (indiceColor == 0)
         {
             matMaletin.material.SetColor("_Color", this.colorNegro0);
             matMaletin.material.SetColor("_EmissionColor", this.colorNegro0);
             return;
         }
-        if (state_0 == 1)
+        if (indiceColor == 1)
         {
             matMaletin.material.SetColor("_Color", this.colorRojo1);
             matMaletin.material.SetColor("_EmissionColor", this.colorRojo1);
             return;
         }
-        if (state_0 == 2)
+        if (indiceColor == 2)
         {
             matMaletin.material.SetColor("_Color", this.colorAmarillo2);
             matMaletin.material.SetColor("_EmissionColor", this.colorAmarillo2);
             return;
         }
-        if (state_0 == 3)
+        if (indiceColor == 3)
         {
             matMaletin.material.SetColor("_Color", this.colorVerde3);
             matMaletin.material.SetColor("_EmissionColor", this.colorVerde3);
             return;
         }
-        if (state_0 == 4)
+        if (indiceColor == 4)
         {
             matMaletin.material.SetColor("_Color", this.colorMarron4);
             matMaletin.material.SetColor("_EmissionColor", this.colorMarron4);
             return;
         }
-        if (state_0 == 5)
+        if (indiceColor == 5)
         {
             matMaletin.material.SetColor("_Color", this.colorBlanco5);
             matMaletin.material.SetColor("_EmissionColor", this.colorBlanco5);
