@@ -68,19 +68,19 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
         UnityEngine.Vector3 forward = this.transform.TransformDirection(UnityEngine.Vector3.forward);
         UnityEngine.Vector3 right = this.transform.TransformDirection(UnityEngine.Vector3.right);
         UnityEngine.Vector3 up = this.transform.TransformDirection(UnityEngine.Vector3.up);
-        int state_0 = this.estado;
-        if (state_0 == this.pausado)
+        int estadoActual = this.estado;
+        if (estadoActual == this.pausado)
         {
             this.anim.enabled = false;
             this.walkSpeed = 0;
         }
         else
         {
-            if (state_0 == this.activo)
+            if (estadoActual == this.activo)
             {
                 this.anim.enabled = true;
-                int state_1 = this.sub_estado;
-                if (state_1 == this.corre)
+                int subEstadoActual = this.sub_estado;
+                if (subEstadoActual == this.corre)
                 {
                     this.walkSpeed = this.corrreAvelocidad;
                     // Turning is a Slerp by deltaTime, so each frame covers only a fraction of the
@@ -94,7 +94,7 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
                 }
                 else
                 {
-                    if (state_1 == this.muere)
+                    if (subEstadoActual == this.muere)
                     {
                         // This branch clears the flag every frame, so a cooldown coroutine that
                         // sets it back to true later still cannot make a dead soldier fire.
@@ -102,12 +102,12 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
                     }
                     else
                     {
-                        if (state_1 == this.quieto)
+                        if (subEstadoActual == this.quieto)
                         {
                         }
                         else
                         {
-                            if (state_1 == this.dispara)
+                            if (subEstadoActual == this.dispara)
                             {
                                 // Schedules the switch to real bullets only once. Until
                                 // tiempoHastaDispCertero has passed, each shot spawns only the
@@ -177,8 +177,8 @@ public class manejadorSoldadoEnemigoCamina : UnityEngine.MonoBehaviour
         IEnumerator enumerator = (IEnumerator)UnityScript.Lang.UnityRuntimeServices.GetEnumerator(cols);
         while (enumerator.MoveNext())
         {
-            object aCol_0 = ((object)enumerator.Current);
-            aCol = ((UnityEngine.Collider)((UnityEngine.Collider)(((aCol_0) is UnityEngine.Collider) ? (aCol_0) : (Boo.Lang.Runtime.RuntimeServices.Coerce(aCol_0, typeof(UnityEngine.Collider))))));
+            object objectoTemporal = ((object)enumerator.Current);
+            aCol = ((UnityEngine.Collider)((UnityEngine.Collider)(((objectoTemporal) is UnityEngine.Collider) ? (objectoTemporal) : (Boo.Lang.Runtime.RuntimeServices.Coerce(objectoTemporal, typeof(UnityEngine.Collider))))));
             if (aCol.gameObject != this.gameObject)
             {
                 aCol.enabled = false;
