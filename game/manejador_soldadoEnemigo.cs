@@ -133,9 +133,8 @@ public class manejador_soldadoEnemigo : MonoBehaviour
 	/// </summary>
 	IEnumerator detectarJugadorEn()
 	{
-		bool detectoJugador = true;
 		yield return new WaitForSeconds(tiempoHastaDetecJug);
-		if(anularDisparos == detectoJugador)
+		if(anularDisparos == true)
 			yield break;
 		
 		if(!yaMurio)

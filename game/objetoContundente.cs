@@ -38,14 +38,14 @@ public class objetoContundente : MonoBehaviour
 
         if (collisionInfo.gameObject.tag == "presa")
         {
-            GameObject newBala;
+            GameObject newSangre;
 
             // Two blood effects are spawned on each prey contact.
-            newBala = (GameObject)Instantiate(this.sangre, transform.position, this.transform.rotation);
-            newBala.name = "sangre";
+            newSangre = (GameObject)Instantiate(this.sangre, transform.position, this.transform.rotation);
+            newSangre.name = "sangre";
 
-            newBala = (GameObject)Instantiate(this.sangre, this.transform.position, this.transform.rotation);
-            newBala.name = "sangre";
+            newSangre = (GameObject)Instantiate(this.sangre, this.transform.position, this.transform.rotation);
+            newSangre.name = "sangre";
         }
 
     }
@@ -60,21 +60,19 @@ public class objetoContundente : MonoBehaviour
     public virtual IEnumerator hacerRuido()
     {
 
-        bool verdad;
-        verdad = true;
         yield return new WaitForSeconds(1);
 
         // unaVez keeps crash sound and dust to one time even if the prop is hit again.
-        if (this.unaVez == verdad)
+        if (this.unaVez == true)
         {
             this.unaVez = false;
             this.GetComponent<AudioSource>().PlayOneShot(this.sonidoCrash, 1f);
             this.GetComponent<AudioSource>().PlayOneShot(this.genteGritando, 1f);
 
-            GameObject newBala;
+            GameObject newPolvo;
 
-            newBala = (GameObject)Instantiate(this.nubePolvo, this.transform.position, this.transform.rotation);
-            newBala.name = "polvo";
+            newPolvo = (GameObject)Instantiate(this.nubePolvo, this.transform.position, this.transform.rotation);
+            newPolvo.name = "polvo";
         }
     }
 

@@ -43,8 +43,6 @@ public class scriptBomba : MonoBehaviour
     public virtual void Update()
     {
 
-        bool verdad;
-        verdad = true;
 
 
         if (noSoyCable)
@@ -54,7 +52,7 @@ public class scriptBomba : MonoBehaviour
                 tiempoExplota -= Time.deltaTime;
             else
             {
-                if (unaVez == verdad)
+                if (unaVez == true)
                 {
                     unaVez = false;
                     this.explotar();
@@ -104,10 +102,10 @@ public class scriptBomba : MonoBehaviour
                 desactivoBomba = true;
 
 
-                GameObject newExplosion;
+                GameObject newChispa;
 
-                newExplosion = (GameObject)Instantiate(this.chispazo, this.transform.position, this.transform.rotation);
-                newExplosion.name = "chispa";
+                newChispa = (GameObject)Instantiate(this.chispazo, this.transform.position, this.transform.rotation);
+                newChispa.name = "chispa";
 
                 vidasYpuntos.cantPresasAtrapadas++;
                 desactivoBomba = true;
