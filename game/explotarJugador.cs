@@ -57,8 +57,8 @@ public class explotarJugador : MonoBehaviour {
 	//spawn de humo al detenerse
 	public virtual IEnumerator sonidos ()
 	{
-		GameObject newExplo1 = (GameObject)Instantiate(humo, transform.position, transform.rotation);
-		newExplo1.name = "humo"; //para eliminarla desde script manejadorSonidosCamara (me da problemas con instanciar y con booleanos)
+		GameObject newHumo = (GameObject)Instantiate(humo, transform.position, transform.rotation);
+		newHumo.name = "humo"; //para eliminarla desde script manejadorSonidosCamara (me da problemas con instanciar y con booleanos)
 
 		// The delays space out the glass and scream sounds after the explosion; like it, they
 		// play only while fxSound is on.

@@ -79,10 +79,10 @@ public class objetosExplosivos : MonoBehaviour
                 if (this.sumarPresaAlExplotar)
                     vidasYpuntos.cantPresasAtrapadas++;
 
-                GameObject newHumo;
+                GameObject newExplosion;
 
-                newHumo = (GameObject)Instantiate(this.explosion, this.transform.position, this.transform.rotation);
-                newHumo.name = "explosionOndaExpansiva";
+                newExplosion = (GameObject)Instantiate(this.explosion, this.transform.position, this.transform.rotation);
+                newExplosion.name = "explosionOndaExpansiva";
 
                 if (this.dejarIncendio)
                 {
