@@ -132,13 +132,13 @@ public class vidasYpuntos : MonoBehaviour
 		GUILayout.BeginArea(new Rect(desiredX, desiredY, areaWidth, areaHeight));
 		if (!ganoNivel && (!perdioNivel && (habilitoCronometro && (!ocultarCronometro && !noMostrarTiempo))))
 		{
-			Rect rr1 = new Rect(350, 0, 300, 250);
-			object o = fondoEnrejado;
+			Rect rectEnrejado = new Rect(350, 0, 300, 250);
+			object enrejado = fondoEnrejado;
 			// The field is typed as object and filled from indestructible in Start, so it is
 			// coerced to Texture before drawing.
-			if (!(o is Texture))
-				o = RuntimeServices.Coerce(o, typeof(Texture));
-			GUI.DrawTexture(rr1, (Texture)o);
+			if (!(enrejado is Texture))
+				enrejado = RuntimeServices.Coerce(enrejado, typeof(Texture));
+			GUI.DrawTexture(rectEnrejado, (Texture)enrejado);
 			GUI.DrawTexture(new Rect(430, 28, 150, 70), marcoCronometro);
 			// "f1" shows one decimal, for example 12.3.
 			GUI.Label(new Rect(460, 30, 1280, 800), tiempoHastaPerder.ToString("f1"));
@@ -243,7 +243,7 @@ public class vidasYpuntos : MonoBehaviour
 	}
 	public virtual void Update()
 	{
-		bool rt = true;
+		bool verdad = true;
 		// The dialogs are switched on or off every frame from the flags, so setting a flag is
 		// enough to show or hide one.
 		if (cartelSalir)
@@ -307,7 +307,7 @@ public class vidasYpuntos : MonoBehaviour
 			cartel_ganoMision.SetActiveRecursively(false);
 		testigoCanPresaAtrapadas = cantPresasAtrapadas;
 		// Inspector toggle that forces one loss and then clears itself.
-		if (simuloPerdio == rt)
+		if (simuloPerdio == verdad)
 		{
 			perdioNivel = true;
 			simuloPerdio = false;
@@ -335,13 +335,13 @@ public class vidasYpuntos : MonoBehaviour
 			Time.timeScale = 1f;
 			StartCoroutine(recargarNivel());
 		}
-		if (pritezoAdListener.habSalidaNivelWin == rt)
+		if (pritezoAdListener.habSalidaNivelWin == verdad)
 		{
 			Debug.Log("estoy en vidasYpuntos y pritezoAdListener.habSalidaNivelWin==true     267 >> salir()");
 			pritezoAdListener.habSalidaNivelWin = false;
 			this.salir();
 		}
-		if (pritezoAdListener.habSalidaNivelLose == rt)
+		if (pritezoAdListener.habSalidaNivelLose == verdad)
 		{
 			// escapeConEsc is set only by presiono_salir_si, so a player-initiated exit goes
 			// through escapePorExit instead of salir. It is cleared afterwards either way.
@@ -398,7 +398,7 @@ public class vidasYpuntos : MonoBehaviour
 				// driven by scaled time.
 				StartCoroutine(pausarTodoEn(1f));
 				unaVez = false;
-				manejadorSonidosCamara.ganoNivel = rt;
+				manejadorSonidosCamara.ganoNivel = verdad;
 			}
 			// The panel slides in at 2000 units per second and stops at 935, which takes about
 			// 0.47 s. The reward count-up only starts once it is past 934.
@@ -450,14 +450,14 @@ public class vidasYpuntos : MonoBehaviour
 				AlbeTix.IxviRo.IxviRo.GetInstance().SaveEvent(modoDeNivel, "Lost", PlayerPrefs.GetInt("nivel").ToString(), 1);
 				Debug.Log("SaveScreen() en start de vidasYpuntos perdioNivel && anuloPerdio");
 				AlbeTix.IxviRo.IxviRo.GetInstance().SaveScreen("GameOver");
-				anuloGano = rt;
+				anuloGano = verdad;
 				Debug.Log(("  >>>>>  PERDIO  <<<<<<<" + "    llamo exitGame (linea 343 vidasYpuntos)"));
 				AlbeTix.IxviRo.IxviRo.GetInstance().ExitGame();
 				manejadorLuzInfrarrojo.desactivar = true;
 				efectoRayosXTextura.hacerComun = true;
 				StartCoroutine(pausarTodoEn(1f));
 				unaVez = false;
-				manejadorSonidosCamara.ganoNivel = rt;
+				manejadorSonidosCamara.ganoNivel = verdad;
 			}
 			if (movimiento < 935)
 				movimiento = movimiento + (2000 * Time.deltaTime);
