@@ -14,8 +14,7 @@ public class manejadorAguaCopada : MonoBehaviour
 	 /// </summary>
 	 void Start()
 	{
-		bool flag = true;
-		if (manejResoluciones.noMostrarAgua == flag)
+		if (manejResoluciones.noMostrarAgua == true)
 		{
 			UnityEngine.Object.Destroy(base.gameObject);
 		}

@@ -37,7 +37,6 @@ public class popUps : MonoBehaviour
 	// Update is called once per frame
 	public virtual  void Update (){
 		
-		 bool trueSpanish = true;
 		
 		// Back is ignored while the store popup is open. Otherwise it closes the exit popup, opens
 		// it if settings is closed, or closes settings.
@@ -56,7 +55,7 @@ public class popUps : MonoBehaviour
 		if(popUpSettingHab && !popUpSalirHabilitado){
 			popUpSettings.SetActiveRecursively(true);
 			// The GDPR button appears only after consent has been accepted.
-			if(AlbeTix.IxviRo.IxviRo.GetInstance().isConsentAccepted() == trueSpanish)GPDRbutton.SetActiveRecursively(true);
+			if(AlbeTix.IxviRo.IxviRo.GetInstance().isConsentAccepted() == true)GPDRbutton.SetActiveRecursively(true);
 			else GPDRbutton.SetActiveRecursively(false);
 		} 
 		else popUpSettings.SetActiveRecursively(false);
