@@ -37,7 +37,6 @@ public class ZonaMisionMANEJADOR : MonoBehaviour
 	
 	public virtual void Update (){
 		
-		bool si=true;
 		
 		nivelActual = manejadorEscenarioNiveles.nivelActualJugador;
 		
@@ -66,10 +65,10 @@ public class ZonaMisionMANEJADOR : MonoBehaviour
 		// Paid markers that are unlocked get a violet light colour on top of the states set below.
 		if(sonNivelXPlata && nivelActual>=soyMisionNum){
 		
-			GameObject colorLuz1=transform.Find("Point light abajo").gameObject;
-			colorLuz1.GetComponent<Light>().color=new Color (0.7f,0.2f,0.8f);
-			GameObject colorLuz2=transform.Find("Point light arriba").gameObject;
-			colorLuz2.GetComponent<Light>().color=new Color (0.7f,0.2f,0.8f);
+			GameObject luzAbajo=transform.Find("Point light abajo").gameObject;
+			luzAbajo.GetComponent<Light>().color=new Color (0.7f,0.2f,0.8f);
+			GameObject luzArriba=transform.Find("Point light arriba").gameObject;
+			luzArriba.GetComponent<Light>().color=new Color (0.7f,0.2f,0.8f);
 			
 			
 			tilde.SetActive(false);
@@ -123,7 +122,7 @@ public class ZonaMisionMANEJADOR : MonoBehaviour
 		// Locked paid markers hide themselves; once inactive, Update stops running, so they do not
 		// reappear by themselves in this scene.
 		if(nivelActual<soyMisionNum){
-			if(sonNivelXPlata==si)
+			if(sonNivelXPlata==true)
 				gameObject.SetActive(false);
 			else{
 				((rotadorObjeto)escudo.GetComponent(typeof(rotadorObjeto))).rotarEscudo=false;
