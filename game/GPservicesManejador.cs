@@ -116,10 +116,10 @@ public class GPservicesManejador : MonoBehaviour {
 	}
 	/// <summary>
 	/// The running total is kept in PlayerPrefs and the whole total is reported, not the delta.
-	/// With a stored total of 7 and numero1 = 3, the saved and reported score are both 10.
+	/// With a stored total of 7 and cantidad = 3, the saved and reported score are both 10.
 	/// </summary>
-	public static void aumenteCantPresasA(int numero1){
-		PlayerPrefs.SetInt("cantidadTotalPresas", PlayerPrefs.GetInt("cantidadTotalPresas") + numero1);
+	public static void aumenteCantPresasA(int cantidad){
+		PlayerPrefs.SetInt("cantidadTotalPresas", PlayerPrefs.GetInt("cantidadTotalPresas") + cantidad);
 		Debug.Log ("SUBIO CANTIDAD DE ASESINADOS!  google play >  reporto leaderboard NUEVA cantidad presas > "+PlayerPrefs.GetInt("cantidadTotalPresas").ToString());
 		AlbeTix.IxviRo.IxviRo.GetInstance().GPGReportScore(PlayerPrefs.GetInt("cantidadTotalPresas"),GPservicesManejador.IDcantObjetivosAlcanzados);
 	}

@@ -17,15 +17,15 @@ public class dk : MonoBehaviour
         anchoPantallaPartida = 0;
         float alto;
         alto = 0;
-        float dividendo;
-        dividendo = 0;
+        float relacionMaxima;
+        relacionMaxima = 0;
         anchoPantallaPartida = Screen.width;
         alto = Screen.height;
-        dividendo = 1.34f;
+        relacionMaxima = 1.34f;
 
         Debug.Log(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition(Boo.Lang.Runtime.RuntimeServices.op_Addition("ancho: ", anchoPantallaPartida.ToString()), "alto:"), alto.ToString()), "ancho/alto: "), (anchoPantallaPartida / alto).ToString()));
         //para que sea mas cuadradao ponemos 1.34f (4/3)
-        if (!(anchoPantallaPartida / alto > dividendo))
+        if (!(anchoPantallaPartida / alto > relacionMaxima))
         {
             fondoNormal.SetActive(false);
             fondoResol43.SetActive(true);
