@@ -25,7 +25,7 @@ public class textoMisiones : MonoBehaviour
 
 	public virtual  void  Update ()
 	{
-		var trueSpanish = true;
+		var verdadero = true;
 		// Area number is the block of ten the selected level falls in, for example level 23 gives
 		// area 3. Levels above 40 keep the previous text.
 		if(soyNumeroArea){
@@ -60,14 +60,14 @@ public class textoMisiones : MonoBehaviour
 				diamante.SetActiveRecursively(false);
 				
 				//texto de misiones aceptada nombre de mision es espeial??
-				if(MANAGER_DATOS.Mision_selec_EsEspecial == trueSpanish){
+				if(MANAGER_DATOS.Mision_selec_EsEspecial == verdadero){
 					diamante.SetActiveRecursively(true);
 				}
 				
 				//texto si la mision se completo
 				if(manejadorEscenarioNiveles.nivelActualJugador > manejadorEscenarioNiveles.nivel_selec){		
 						
-					if(MANAGER_DATOS.Mision_selec_EsEspecial == trueSpanish){
+					if(MANAGER_DATOS.Mision_selec_EsEspecial == verdadero){
 						diamante.SetActiveRecursively(true);
 					}
 					else tilde.SetActiveRecursively(true);
