@@ -61,18 +61,18 @@ public class AnimacionCofreRegalos : MonoBehaviour {
 		regalarDiamante = false;
 		regalarTrofeo = false;
 
-		float pepe = 0.0f;
-		pepe = Random.value;
+		float numAleatorio = 0.0f;
+		numAleatorio = Random.value;
 
 		// Random.value lies in [0,1], so money is given half the time, diamonds and trophies a
 		// quarter each; e.g. 0.6 gives a diamond.
-		if(pepe < 0.5f)
+		if(numAleatorio < 0.5f)
 				regalarDinero = true;
 
-		if(pepe >= 0.5f && pepe < 0.75f)
+		if(numAleatorio >= 0.5f && numAleatorio < 0.75f)
 					regalarDiamante = true;
 
-		if(pepe >= 0.75f && pepe <= 1.0f)
+		if(numAleatorio >= 0.75f && numAleatorio <= 1.0f)
 					regalarTrofeo = true;
 	
 	}

@@ -108,16 +108,16 @@ public class entregaRegalosCofre : MonoBehaviour {
 		regalarDiamante = false;
 		regalarTrofeo = false;
 
-		float pepe = 0.0f;
-		pepe = Random.value;
+		float numAleatorio = 0.0f;
+		numAleatorio = Random.value;
 
-		if(pepe < 0.5f)
+		if(numAleatorio < 0.5f)
 				regalarDinero = true;
 
-		if(pepe >= 0.5f && pepe < 0.75f)
+		if(numAleatorio >= 0.5f && numAleatorio < 0.75f)
 					regalarDiamante = true;
 
-		if(pepe >= 0.75f && pepe <= 1.0f)
+		if(numAleatorio >= 0.75f && numAleatorio <= 1.0f)
 					regalarTrofeo = true;
 	
 	}
