@@ -521,7 +521,7 @@ public class menuArmeria : MonoBehaviour
 		{
 			// Sawtooth from 0 to 0.2 at 1 unit per second, wrapping every 0.2 s, while the notice
 			// is shown. It is left where it stopped when the notice hides.
-			escalador+=1*Time.deltaTime;
+			escalador+=Time.deltaTime;
 			if(escalador>0.2f){escalador=0;}
 		}
 		

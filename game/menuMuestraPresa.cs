@@ -1217,13 +1217,13 @@ if( Input.GetKeyDown(KeyCode.Escape) ) {
 	
 	
 		/// <summary>
-		/// With f = 5, alpha goes from 0 to 1 in about 0.2 s. The loop stops on the first frame at
+		/// With lerpFactor = 5, alpha goes from 0 to 1 in about 0.2 s. The loop stops on the first frame at
 		/// or above 1, so alpha may end slightly above 1.
 		/// </summary>
 		public virtual IEnumerator FadeIn() {
-		float f = 5f;
+		float lerpFactor = 5f;
 			while (alpha <1){
-				 alpha 		+= Time.deltaTime * f; 
+				 alpha 		+= Time.deltaTime * lerpFactor; 
 				yield return null;
 				}
 		}
@@ -1232,9 +1232,9 @@ if( Input.GetKeyDown(KeyCode.Escape) ) {
 		/// This is the mirror of FadeIn and may end slightly below 0.
 		/// </summary>
 		public virtual IEnumerator FadeOut() {
-		float f = 5f;
+		float lerpFactor = 5f;
 			while (alpha >0){
-				 alpha 		-= Time.deltaTime * f; 
+				 alpha 		-= Time.deltaTime * lerpFactor; 
 				yield return null;
 				}
 		}
