@@ -101,17 +101,11 @@ public class maneja_RegalosDiarios : MonoBehaviour {
 			// date stored before in the device's own format still reads while that format is unchanged.
 			PlayerPrefs.SetString("FechaPrimerAcceso2",System.DateTime.Now.ToString("o"));
 			System.DateTime fechaActual= System.DateTime.Now;
-			System.DateTime resultadoFecha = fechaActual.AddHours(24);
-			string fechaString = resultadoFecha.ToString("o");
-			PlayerPrefs.SetString("regalo2fecha",fechaString);
+			PlayerPrefs.SetString("regalo2fecha",fechaActual.AddHours(24).ToString("o"));
 			
-			System.DateTime resultadoFecha2 = fechaActual.AddHours(48);
-			string fecha3String = resultadoFecha2.ToString("o");
-			PlayerPrefs.SetString("regalo3fecha",fecha3String);
+			PlayerPrefs.SetString("regalo3fecha",fechaActual.AddHours(48).ToString("o"));
 			
-			System.DateTime resultadoFecha3 = fechaActual.AddHours(120);
-			string fechaString3 = resultadoFecha3.ToString("o");
-			PlayerPrefs.SetString("regalo4fecha",fechaString3);
+			PlayerPrefs.SetString("regalo4fecha",fechaActual.AddHours(120).ToString("o"));
 			 
 		}
 		
@@ -126,23 +120,23 @@ public class maneja_RegalosDiarios : MonoBehaviour {
 		}
 		
 		// A negative or zero remaining time means the unlock date has passed.
-		TimeSpan portcentajeDiferencia = (System.DateTime.Parse(PlayerPrefs.GetString("regalo2fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
-		Debug.Log("diferencia"+ portcentajeDiferencia.ToString() );
+		TimeSpan diferencia = (System.DateTime.Parse(PlayerPrefs.GetString("regalo2fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
+		Debug.Log("diferencia"+ diferencia.ToString() );
 		// Conditions are checked in order and estado is overwritten. Since each gift needs the
 		// previous one claimed, at most one normally matches per call.
-		if(portcentajeDiferencia.TotalSeconds <=0 && PlayerPrefs.GetString("regalo1Cobrado") == "SI" && PlayerPrefs.GetString("regalo2Cobrado") != "SI" ){
+		if(diferencia.TotalSeconds <=0 && PlayerPrefs.GetString("regalo1Cobrado") == "SI" && PlayerPrefs.GetString("regalo2Cobrado") != "SI" ){
 			estado = 1;
 			StartCoroutine(mostrarPopUp());
 		}
-		TimeSpan portcentajeDiferencia2=   (System.DateTime.Parse(PlayerPrefs.GetString("regalo3fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
-		Debug.Log("diferencia2"+ portcentajeDiferencia2.ToString() );
-		if(portcentajeDiferencia2.TotalSeconds <=0 && PlayerPrefs.GetString("regalo2Cobrado") == "SI" && PlayerPrefs.GetString("regalo3Cobrado") != "SI" ){
+		TimeSpan diferencia2=   (System.DateTime.Parse(PlayerPrefs.GetString("regalo3fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
+		Debug.Log("diferencia2"+ diferencia2.ToString() );
+		if(diferencia2.TotalSeconds <=0 && PlayerPrefs.GetString("regalo2Cobrado") == "SI" && PlayerPrefs.GetString("regalo3Cobrado") != "SI" ){
 			estado = 2;
 			StartCoroutine(mostrarPopUp());
 		}
-		TimeSpan portcentajeDiferencia3=   (System.DateTime.Parse(PlayerPrefs.GetString("regalo4fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
-		Debug.Log("diferencia3"+ portcentajeDiferencia3.ToString() );
-		if(portcentajeDiferencia3.TotalSeconds <=0 && PlayerPrefs.GetString("regalo3Cobrado") == "SI" && PlayerPrefs.GetString("regalo4Cobrado") != "SI" ){
+		TimeSpan diferencia3=   (System.DateTime.Parse(PlayerPrefs.GetString("regalo4fecha"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind)).Subtract( System.DateTime.Now );
+		Debug.Log("diferencia3"+ diferencia3.ToString() );
+		if(diferencia3.TotalSeconds <=0 && PlayerPrefs.GetString("regalo3Cobrado") == "SI" && PlayerPrefs.GetString("regalo4Cobrado") != "SI" ){
 			estado = 3;
 			StartCoroutine(mostrarPopUp());
 		}
