@@ -90,15 +90,15 @@ public class manejador_TIEMPOScofresBonific : MonoBehaviour {
 		DateTime ahora = System.DateTime.Now; 
 
 		//le sumo el la cantidad de horas que quiero que espere, y lo almaceno en otra variable (no se puede superponer mas de 10 minutos a la fecha local)
-		DateTime cofreCada4hs = ahora.AddHours(cadaHoras);
+		DateTime proxHabilitacion = ahora.AddHours(cadaHoras);
 		//sumara las horas y se sumara a los minutos de la fecha actual
 		// 3:25 pm + 4 horas = 7:25 pm
 
 		//como guardo playerprefs solo guarda strings, porque guarda texto plano, por eso se guarda en string
-		string textoCurioso = cofreCada4hs.ToString("o");
+		string proxHabilitacionTexto = proxHabilitacion.ToString("o");
 
 		//como solo puedo guardar strings en este caso guardo la fecha mas X tiempo para corroborar cuando se podra desbloquear el cofre
-		PlayerPrefs.SetString(nombreDeObjeto+"ProxHabilitacion", textoCurioso) ; 
+		PlayerPrefs.SetString(nombreDeObjeto+"ProxHabilitacion", proxHabilitacionTexto) ; 
 
 		//seteo playerpref para no entrar mas en el if "si" lo siguiente ya va a funcionar siempre, y solo entraria en este if de nuevo al instalar el juego y no tener ese dato
 		//como tampoco puedo almacenar booleanos, guardo si o no
@@ -110,13 +110,13 @@ public class manejador_TIEMPOScofresBonific : MonoBehaviour {
 	public virtual void decidoSiCofreHabilitado (){
 
 		//aqui convierto de string a datetime nuevamente para poder hacer la resta y saber si aun no debe aparecer el cofre.
-		//Si debe aparecer "cofreCada4hs" sera menor que horario tcp actual, por lo tanto me dara negativo y cofreHabilitado = true
+		//Si debe aparecer "proxHabilitacion" sera menor que horario tcp actual, por lo tanto me dara negativo y cofreHabilitado = true
 		//sino me dara positivo" y cofreHabilitado = false
 
 		//resto del tiempo en el que se habilitara el cofre y la hora actual (si la fecha de vencimiento es menor que la actual habilito el cofre)
-		DateTime habilita4HS = DateTime.Parse(PlayerPrefs.GetString(nombreDeObjeto+"ProxHabilitacion"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind);
+		DateTime proxHabilitacion = DateTime.Parse(PlayerPrefs.GetString(nombreDeObjeto+"ProxHabilitacion"), CultureInfo.CurrentCulture, DateTimeStyles.RoundtripKind);
 		// The result is negative once the stored time has passed.
-		TimeSpan proxCofreTiempo = habilita4HS.Subtract(DateTime.Now);
+		TimeSpan proxCofreTiempo = proxHabilitacion.Subtract(DateTime.Now);
 
 
 		
