@@ -9,21 +9,21 @@ public class escaladorArmeria : MonoBehaviour {
 	// Use this for initialization
 	public virtual void Start () {
 
-		var x=0.0f;
-		var y=0.0f;
+		var ancho=0.0f;
+		var alto=0.0f;
 
 		var resoldivid = 0.0f;
 
-		x = Screen.width;
-		y = Screen.height;
+		ancho = Screen.width;
+		alto = Screen.height;
 
 		// 1.34 separates 4:3 screens (about 1.33) from wider ones; e.g. 1024x768 gives 1.33 and
 		// switches to the 4:3 layout.
 		resoldivid = 1.34f;
 
-		Debug.Log("ancho: "+x.ToString()+"alto:"+y.ToString()+"ancho/alto: "+ (x/y).ToString() );
+		Debug.Log("ancho: "+ancho.ToString()+"alto:"+alto.ToString()+"ancho/alto: "+ (ancho/alto).ToString() );
 
-		if( (x/y) > resoldivid ) //resol de 16:9 = 381;
+		if( (ancho/alto) > resoldivid ) //resol de 16:9 = 381;
 			{
 			//maximo
 			}
