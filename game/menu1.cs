@@ -909,8 +909,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				// grows.
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(480, 210, this.efectoAgrandador * 0.7f, this.efectoAgrandador * 0.7f), this.estrella))
 				{
-					UnityEngine.GameObject r = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
-					r.name = "boom";
+					UnityEngine.GameObject boom = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
+					boom.name = "boom";
 					this.efectoAgrandador = 0;
 					manejadorSonidosCamara.ganoNivel = true;
 					this.instanciaCartel++;
@@ -922,8 +922,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 150, 500, 500), string.Empty))
 				{
-					UnityEngine.GameObject s = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
-					s.name = "boom";
+					UnityEngine.GameObject boom = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
+					boom.name = "boom";
 					this.instanciaCartel++;
 					this.efectoAgrandador = 0;
 					manejadorSonidosCamara.ganoNivel = true;
@@ -938,8 +938,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			{
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(400, 150, 500, 500), string.Empty))
 				{
-					UnityEngine.GameObject w = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
-					w.name = "boom";
+					UnityEngine.GameObject boom = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
+					boom.name = "boom";
 					this.instanciaCartel++;
 					manejadorSonidosCamara.ganoNivel = true;
 					this.efectoAgrandador = 0;
@@ -956,8 +956,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 					// The flag is cleared when the diamond is claimed so the diamond step is not
 					// shown again on later wins.
 					UnityEngine.PlayerPrefs.SetString("ganoDiamantes", "NO");
-					UnityEngine.GameObject x = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
-					x.name = "boom";
+					UnityEngine.GameObject boom = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
+					boom.name = "boom";
 					manejadorSonidosCamara.ganoNivel = true;
 					this.efectoAgrandador = 0;
 				}
@@ -979,8 +979,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 				UnityEngine.GUI.Label(new UnityEngine.Rect(100, 435, 1100, 300), this.new_area);
 				if (UnityEngine.GUI.Button(new UnityEngine.Rect(480, 220, this.efectoAgrandador * 0.7f, this.efectoAgrandador * 0.7f), this.estrella))
 				{
-					UnityEngine.GameObject y = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
-					y.name = "boom";
+					UnityEngine.GameObject boom = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
+					boom.name = "boom";
 					UnityEngine.PlayerPrefs.SetString("pasoDeZona", "NO");
 					this.instanciaCartel++;
 					manejadorSonidosCamara.ganoNivel = true;
@@ -1654,8 +1654,8 @@ public class menu1 : global::UnityEngine.MonoBehaviour
 			// steps show it only then.
 			if (UnityEngine.PlayerPrefs.GetString("ganoDiamantes") == "SI")
 				UnityEngine.PlayerPrefs.SetInt("diamantes", UnityEngine.PlayerPrefs.GetInt("diamantes") + 1);
-			UnityEngine.GameObject a = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
-			a.name = "boom";
+			UnityEngine.GameObject boom = ((UnityEngine.GameObject) (UnityEngine.Object.Instantiate(this.explosion, this.transform.position, this.transform.rotation)));
+			boom.name = "boom";
 			this.cartelNuevoNivel = true;
 			manejadorSonidosCamara.ganoNivel = true;
 			UnityEngine.PlayerPrefs.SetString("ganoNuevoNivel", "NO");
