@@ -84,10 +84,9 @@ public partial class Manager_botones : MonoBehaviour{
 	/// </summary>
 	public virtual void salirHaciaMuestraPresa () {
 		
-		bool es =true;
 		
 		//SI ES ESPECIAL
-		if (MANAGER_DATOS.Mision_selec_EsEspecial == es){
+		if (MANAGER_DATOS.Mision_selec_EsEspecial == true){
 			
 			// Both the level check and at least one gem are required; otherwise the missing-gem
 			// notice is shown for 1.5 seconds.
@@ -263,52 +262,52 @@ public partial class Manager_botones : MonoBehaviour{
 
 	}
 
-    public virtual void botonSound (string valor1) {
+    public virtual void botonSound (string valor) {
 		
 		manejadorSonidosCamara.huboCargaArma=true;
 		
-		if (valor1=="si")
+		if (valor=="si")
 			PlayerPrefs.SetString("fxSound","SI");
 		
-		if (valor1=="no")
+		if (valor=="no")
 			PlayerPrefs.SetString("fxSound","NO");
 
 	}
 
-    public virtual void botonLenguaje (string valor2) {
+    public virtual void botonLenguaje (string valor) {
 
 		manejadorSonidosCamara.huboCargaArma=true;
 
 	
-		Debug.Log("cambio a:"+valor2);
+		Debug.Log("cambio a:"+valor);
 		
 		// Codes are stored as 1 to 7 in PlayerPrefs; an unknown code keeps the previous number,
 		// and the ads language is reapplied from it.
-		if (valor2=="en") {
+		if (valor=="en") {
 			PlayerPrefs.SetInt("lenguaje",1);
 		}
 		
-		if (valor2=="es") {
+		if (valor=="es") {
 			PlayerPrefs.SetInt("lenguaje",2);
 		}
 		
-		if (valor2=="pt") {
+		if (valor=="pt") {
 			PlayerPrefs.SetInt("lenguaje",3);
 		}
 				
-		if (valor2=="it") {
+		if (valor=="it") {
 			PlayerPrefs.SetInt("lenguaje",4);
 		}
 		
-		if (valor2=="fr") {
+		if (valor=="fr") {
 			PlayerPrefs.SetInt("lenguaje",5);
 		}
 		
-		if (valor2=="de") {
+		if (valor=="de") {
 			PlayerPrefs.SetInt("lenguaje",6);
 		}
 		
-		if (valor2=="ru") {
+		if (valor=="ru") {
 			PlayerPrefs.SetInt("lenguaje",7);
 		}
 

@@ -175,9 +175,8 @@ public class menu0 : MonoBehaviour {
 	
 	// Update is called once per frame
 	public void Update () {
-        bool ok = true;
         // The ad listener's signal lets the screen leave. It is consumed here so it fires once.
-        if (pritezoAdListener.habPlay == ok)
+        if (pritezoAdListener.habPlay == true)
         {
             pritezoAdListener.habPlay = false;
             termineLoad = true;
