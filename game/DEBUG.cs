@@ -28,10 +28,10 @@ public class DEBUG : MonoBehaviour {
 		
 		// Both multiplications by zero leave only a small negative offset, so the area starts just
 		// above and left of the screen corner.
-		float screenWidthNormalized= Screen.width *0  -ajustex*0.5f;
-		float screenHeightNormalized=Screen.height *0 -ajustey*0.05f;
+		float posicionX= Screen.width *0  -ajustex*0.5f;
+		float posicionY=Screen.height *0 -ajustey*0.05f;
 		
-		GUILayout.BeginArea(new Rect(screenWidthNormalized,screenHeightNormalized,areaWidth,areaHeight));//(abscisa,ordenada)
+		GUILayout.BeginArea(new Rect(posicionX,posicionY,areaWidth,areaHeight));//(abscisa,ordenada)
 		
 		// The DEB button only appears when the inspector flag is set; the panel itself stays open
 		// until VOLVER clears debug.

@@ -37,11 +37,11 @@ public class ONGUImenuNivelesFantasy : MonoBehaviour {
 	
 		GUI.skin = menuSkin;
 		
-		float qx = (((float)Screen.width *0) -rx* 0.5f) ;
-		float qy = (((float)Screen.height *0) -(ry* 0.05f));
+		float posicionX = (((float)Screen.width *0) -rx* 0.5f) ;
+		float posicionY = (((float)Screen.height *0) -(ry* 0.05f));
 		
 		// This outer area is closed by the final EndArea, so the inner area must close first.
-		GUILayout.BeginArea (new Rect (qx,qy,areaWidth,areaHeight));
+		GUILayout.BeginArea (new Rect (posicionX,posicionY,areaWidth,areaHeight));
 		
 		GUI.DrawTexture(new Rect(0,0,1280,800),fondoOscuro);
 		GUI.DrawTexture(new Rect(0,0,1280,800),fondoOscuro);
