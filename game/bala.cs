@@ -85,8 +85,6 @@ public class bala : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool verdadero;
-		verdadero = true;
 		// destruirBalaYa is static, so one true value removes every live bullet on its next
 		// Update.
 		if (destruirBalaYa)
@@ -106,7 +104,7 @@ public class bala : MonoBehaviour
 				if (contadorSonido > 0.4f)
 				{
 					contadorSonido = 0f;
-					if (sonidoHabilitado == verdadero)
+					if (sonidoHabilitado == true)
 					{
 						GetComponent<AudioSource>().PlayOneShot(ruidoVolando, 1f);
 					}
@@ -174,8 +172,6 @@ public class bala : MonoBehaviour
 
 	public virtual void OnTriggerEnter(Collider collisionInfo)
 	{
-		bool verdadero;
-		verdadero = true;
 		// Only the slow bullet reacts to prey here.
 		if (collisionInfo.gameObject.tag == "presa" && soyBalaSlow)
 		{
@@ -196,7 +192,7 @@ public class bala : MonoBehaviour
 			triceratops.forzarMorirTriceratops = true;
 			allosaurio.forzarMorirAllosaurus = true;
 			manejador_persona.pausarPersonaje = false;
-			if (sonidoHabilitado == verdadero)
+			if (sonidoHabilitado == true)
 			{
 				GetComponent<AudioSource>().PlayOneShot(ruidoImpacto, 1f);
 			}

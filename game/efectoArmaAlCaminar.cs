@@ -118,8 +118,6 @@ public class efectoArmaAlCaminar : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool verdadero;
-		verdadero = true;
 		// The phase wraps to 0 once it passes 10, so the sine argument stays between 0 and 100
 		// radians.
 		if (!(paraSen <= 10f))
@@ -129,7 +127,7 @@ public class efectoArmaAlCaminar : MonoBehaviour
 
 		// rotarArma is static and cleared here, so the walking sway lasts only while someone sets
 		// it each frame. The first instance to update takes it.
-		if (rotarArma == verdadero)
+		if (rotarArma == true)
 		{
 			altoMovimiento = altoMoviendo03;
 			rotarArma = false;

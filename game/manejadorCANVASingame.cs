@@ -59,8 +59,6 @@ public class manejadorCANVASingame : MonoBehaviour
 
     public virtual void Update()
     {
-        bool verdad;
-        verdad = true;
 
         // Kept as a local copy each frame; estadoCanvas compares this copy for "apuntando" but
         // reads the static directly for the binocular state.
@@ -82,7 +80,7 @@ public class manejadorCANVASingame : MonoBehaviour
 
         // The bright and the dark fire button are always swapped together, so exactly one of them
         // is visible.
-        if (BOTONERACAMARA.botonDispHabilitado==verdad)
+        if (BOTONERACAMARA.botonDispHabilitado==true)
         {
             botonDisparar.SetActive(true);
             botonDispararOscuro.SetActive(false);
